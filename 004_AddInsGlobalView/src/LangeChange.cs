@@ -1,0 +1,17 @@
+using System.Windows.Forms;
+using Alnonex.Framework.HSControls;
+using Alnonex.Framework.Communication.Protocol;
+using Alnonex.DayTrading.Common;
+
+namespace AddIns_Global_View
+{
+    public partial class LangeChange
+    {
+        /// <summary>
+        /// Constructor body is empty, so it runs no setup itself.
+        /// </summary>
+        public LangeChange()
+        {
+        }
+    }
+}
