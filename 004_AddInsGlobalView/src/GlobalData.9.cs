@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using H5sdkLog;
 using Alnonex.H5.SDK;
 using System.IO;
 namespace AddIns_Global_View

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Alnonex.H5.SDK;
-using H5sdkLog;
 using System.Threading;
 
 namespace AddIns_Global_View
@@ -10,7 +9,7 @@ namespace AddIns_Global_View
     /// <summary>
     /// Instance event type used by ReInitData.
     /// </summary>
-    public delegate void ReInitHandle();
+    // public delegate void ReInitHandle();  (declared once, in basicClass.cs)
     
     /// <summary>
     /// Static handlers bound to H5 SDK session events. They drive GlobalData connection flags,

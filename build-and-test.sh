@@ -1,0 +1,14 @@
+#!/usr/bin/env bash
+# Builds the whole solution, then runs every test project under Mono and Xvfb.
+set -u
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build Alnonex.slnx -nologo -v q || exit 1
+rm -rf out/test-results; mkdir -p out/test-results
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+rc=0
+for dll in tests/*/bin/Debug/*.Tests.dll; do
+  name=$(basename "$dll" .dll)
+  xvfb-run -a mono "$runner" "$dll" -noshadow -xml "out/test-results/$name.xml" || rc=1
+done
+exit $rc
