@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.AddIn.WinForms;
-using Alnonex.Framework.AddIn.Utilities;
+using static Alnonex.Framework.AddIn.Utilities;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.Entity;
 using Alnonex.Framework.HSControls;

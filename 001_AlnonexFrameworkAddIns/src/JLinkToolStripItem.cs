@@ -11,7 +11,7 @@ namespace Alnonex.Framework.AddIns
     /// <summary>
     /// 跳转链接
     /// </summary>
-    [AddInToolStripItem("Link")]
+    [AddInToolStripItem("JLink")]
     public class JLinkToolStripItem : ToolStripButton
     {
         #region 变量定义

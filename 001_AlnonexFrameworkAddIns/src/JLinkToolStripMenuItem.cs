@@ -10,7 +10,7 @@ namespace Alnonex.Framework.AddIns
     /// <summary>
     /// 跳转链接
     /// </summary>
-    [AddInToolStripItem("Link")]
+    [AddInToolStripItem("JLinkMenu")]
     public class JLinkToolStripMenuItem : ToolStripMenuItem
     {
         private IAddInContainer addInContainer;

@@ -7,7 +7,7 @@ using Alnonex.Framework.AddIn;
 
 namespace Alnonex.Framework.AddIns
 {
-	[AddInToolStripItem("LastToolStripItem")]
+	[AddInToolStripItem("NextToolStripItem")]
 	public class NextToolStripItem : Alnonex.Framework.HSControls.hsToolStripButton
 	{
 		private IContainer components;

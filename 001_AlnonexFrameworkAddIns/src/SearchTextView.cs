@@ -12,7 +12,7 @@ using Alnonex.Framework.MVP.Collections;
 using Alnonex.Framework.Entity;
 using Alnonex.Framework.AddIns.Properties;
 using Alnonex.Framework.AddIn;
-using Alnonex.Framework.AddIn.Utilities;
+using static Alnonex.Framework.AddIn.Utilities;
 using Alnonex.Framework.UIFrame;
 
 namespace Alnonex.Framework.AddIns

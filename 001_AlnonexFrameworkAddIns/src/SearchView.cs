@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Alnonex.Framework.AddIn;
-using Alnonex.Framework.AddIn.Utilities;
+using static Alnonex.Framework.AddIn.Utilities;
 using Alnonex.Framework.AddIn.WinForms;
 using Alnonex.Framework.AddIn.WinForms.Docking;
 using Alnonex.Framework.Entity;

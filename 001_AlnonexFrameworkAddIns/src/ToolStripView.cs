@@ -4,7 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Alnonex.Framework.AddIn;
-using Alnonex.Framework.AddIn.Utilities;
+using static Alnonex.Framework.AddIn.Utilities;
 using Alnonex.Framework.AddIn.WinForms;
 using Alnonex.Framework.AddIns.Properties;
 using Alnonex.Framework.Entity;
