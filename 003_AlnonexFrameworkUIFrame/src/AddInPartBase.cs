@@ -741,7 +741,7 @@ namespace Alnonex.Framework.UIFrame
                     this.InitFactor(this);
                     if (this.Parent == null)
                     {
-                        Alnonex.Framework.MVP.MsgBoxUtility.ShowTips("新打开的插件不能正常缩放，请重新选择缩放比例！", null, false);
+                        Alnonex.Framework.UIFrame.MsgBoxUtility.ShowTips("新打开的插件不能正常缩放，请重新选择缩放比例！", null, false);
                         return;
                     }
                 }
