@@ -85,7 +85,7 @@ namespace Alnonex.Framework.Office.Microsoft
         {
             // Word is started through its COM class ID, so each call launches a separate instance
             // that only CloseDocument ends.
-            global::Microsoft.Office.Interop.Word.Application wordApp = (global::Microsoft.Office.Interop.Word.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046")));
+            global::Microsoft.Office.Interop.Word.Application wordApp = (global::Microsoft.Office.Interop.Word.Application)Activator.CreateInstance(typeof(global::Microsoft.Office.Interop.Word.Application));
             // The instance is hidden and spelling and grammar checks are off, so no window appears
             // and no background checking runs while text is filled.
             wordApp.Visible = false;
@@ -400,7 +400,7 @@ namespace Alnonex.Framework.Office.Microsoft
 
             // A separate hidden Word instance is started for each conversion, and the finally
             // block always shuts it down.
-            global::Microsoft.Office.Interop.Word.Application wordApplication = (global::Microsoft.Office.Interop.Word.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("000209FF-0000-0000-C000-000000000046")));
+            global::Microsoft.Office.Interop.Word.Application wordApplication = (global::Microsoft.Office.Interop.Word.Application)Activator.CreateInstance(typeof(global::Microsoft.Office.Interop.Word.Application));
             global::Microsoft.Office.Interop.Word.Document wordDocument = null;
 
 

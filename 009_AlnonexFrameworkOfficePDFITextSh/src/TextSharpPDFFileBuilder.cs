@@ -9,6 +9,7 @@ using iTextSharp.text.pdf;
 using System.IO;
 using iTextSharp.text.exceptions;
 using Alnonex.Framework.Office.DataGridViewExport;
+using Header = Alnonex.Framework.Office.DataGridViewExport.Header;
 
 namespace Alnonex.Framework.Office.PDF.ITextSharp.DataGridViewExport
 {
@@ -24,7 +25,7 @@ namespace Alnonex.Framework.Office.PDF.ITextSharp.DataGridViewExport
         /// The ",1" suffix selects a face inside the TrueType collection; the path is fixed, so the
         /// font must exist at this location.
         /// </summary>
-        private const string fontName = @"c:\windows\fonts\simsun.ttc,1";
+        private static readonly string fontName = System.Configuration.ConfigurationManager.AppSettings["PdfFontFile"] ?? "/usr/share/fonts/truetype/wqy/wqy-zenhei.ttc,0";
         private IFileBuilder fileBuilder = null;//内部绘制PDF的对象
         private Document document = null;
         private PdfWriter writer = null;
@@ -96,7 +97,7 @@ namespace Alnonex.Framework.Office.PDF.ITextSharp.DataGridViewExport
             pg.Alignment = GetAlignParagraphCenter(header.Align);
             Chunk text = new Chunk(header.Text, pg.Font);
             pg.Add(text);
-            pg.Add(Chunk.NEWLINE);
+            pg.Add(Chunk.Newline);
             // The extra space chunk after the newline keeps a blank line under the title.
             pg.Add(new Chunk(" ", pg.Font));  //添加新的空行,使文字向下顺延
             headers.Add(pg);
@@ -111,9 +112,9 @@ namespace Alnonex.Framework.Office.PDF.ITextSharp.DataGridViewExport
             pa.Font = SetStyleFont(footer.Font, footer.Color, true);
             pa.Alignment = GetAlignParagraphCenter(footer.Align);
             Chunk text = new Chunk(footer.Text, pa.Font);
-            pa.Add(Chunk.NEWLINE);
+            pa.Add(Chunk.Newline);
             pa.Add(text);
-            pa.Add(Chunk.NEWLINE);
+            pa.Add(Chunk.Newline);
             footers.Add(pa);
         }
         /// <summary>
