@@ -565,7 +565,7 @@ namespace Alnonex.Framework.UIFrame
             (this.theme as BaseTheme).Name = theme.Name;
             //修改当前插件的背景色为皮肤对应的颜色
             this.BackColor = theme.AddPart_BackColor;
-            Alnonex.Framework.HSControls.HSControlUtility.InitAll(this, iTheme, null);
+            Alnonex.Framework.UIFrame.HSControlUtility.InitAll(this, iTheme, null);
         }
         /// <summary>
         /// 设置样式
