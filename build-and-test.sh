@@ -1,5 +1,5 @@
 #!/usr/bin/env bash
-# Builds the whole solution, then runs every test project under Mono and Xvfb.
+# Builds the whole solution, then runs every test project of the solution under Mono and Xvfb.
 set -u
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
@@ -7,8 +7,8 @@ dotnet build Alnonex.slnx -nologo -v q || exit 1
 rm -rf out/test-results; mkdir -p out/test-results
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 rc=0
-for dll in tests/*/bin/Debug/*.Tests.dll; do
-  name=$(basename "$dll" .dll)
-  xvfb-run -a mono "$runner" "$dll" -noshadow -xml "out/test-results/$name.xml" || rc=1
+for proj in $(grep -o 'tests/[^"]*\.csproj' Alnonex.slnx); do
+  name=$(basename "$proj" .csproj)
+  timeout 900 xvfb-run -a mono "$runner" "$(dirname "$proj")/bin/Debug/$name.dll" -noshadow -xml "out/test-results/$name.xml" || rc=1
 done
 exit $rc

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
-using UnifiedLogin.ServerCommunication;
 using Alnonex.H5.SDK;
 using Alnonex.Framework.Communication;
 

@@ -10,9 +10,7 @@ using System.Collections;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using Alnonex.Framework.Communication;
-using Alnonex.Framework.Communication.HSDataBase;
 
-using Alnonex.Framework.Communication.Msg;
 namespace AddIns_Global_View
 {
     /// <summary>
@@ -771,7 +769,7 @@ namespace AddIns_Global_View
                             {
                                 string file = UpdateData.Upfilelist[i].Substring(2);
                                 string downPath = UpdateData.DOWN_PATH + file;
-                                GlobalData.SilentDownFile(H5sdkAdapter.RequestNo.H5SDK_ENUM_FT_COMMON_FILE, downPath);
+                                GlobalData.SilentDownFile(RequestNo.H5SDK_ENUM_FT_COMMON_FILE, downPath);
                             }
                         };
                         new Thread(thread2).Start();

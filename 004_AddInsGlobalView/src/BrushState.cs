@@ -25,6 +25,10 @@ namespace AddIns_Global_View
         /// <summary>
         /// Values count up from 0; add new tools after this one to keep existing numbers.
         /// </summary>
-        DrawText                    //画文字
+        DrawText,                   //画文字
+        // 画线工具栏(DrawToolbar)使用的名称 / names the drawing toolbar uses
+        Line, VerticalLine, HorizonLine, ParallelLine, Arrow, ArrowUp, ArrowDown,
+        Rectangle, Ellipse, Spline, String,
+        ChangeColor = Hand          //工具栏的“手”按钮 = 不画线
     }
 }

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using Alnonex.H5.SDK;
 using Alnonex.Framework.Communication;
 
-using AddIns_Global_View.Resource;
 
 namespace AddIns_Global_View
 {
@@ -46,7 +45,42 @@ namespace AddIns_Global_View
             btnLeftBankToExHK, btnLeftExToBankHK, btnLeftTransferHK, btnLeftBankMoney,
             btnLeftTouPiaoBiaoJue, btnLeftTouPiaoBiaoQuery, btnLeftChangePassword, btnLeftBankExWeb, btnLeftBankExLiuShuiWeb, btnLeftQianYue, btnLeftURLBank, btnLeftChangePasswordDY,
             btnLeftSpaySkfare,
-            btnLeftXNBCZ, btnLeftXNBCX
+            btnLeftXNBCZ, btnLeftXNBCX,
+            // 交易界面、菜单项使用的名称(其它插件按这些名称比较 curItemID)
+            AdvanceBuy, AdvanceSell, AllPurchase, Amount, Appointment, BTN_LEFT_CHUANZHANG_BUY, BTN_LEFT_CHUANZHANG_IN, BTN_LEFT_CHUANZHANG_INBANK,
+            BTN_LEFT_CHUANZHANG_OUT, BTN_LEFT_CHUANZHANG_SELL, BTN_LEFT_PRODUCT_INFO, BTN_LEFT_Quit_OPR_INFO, BTN_LEFT_TRANSFER, BTN_LEFT_TRANSFER_APPORVE, BTN_Left_Quit_INFO, BTN_QUOTE_LEFT_FY_TRADE_BUY,
+            BTN_QUOTE_LEFT_FY_TRADE_SELL, BTN_QUOTE_LEFT_TRADE_BUY, BTN_QUOTE_LEFT_TRADE_SELL, BTN_TRADE_LEFT_INQUERY_DELIEVE, BTN_TRADE_LEFT_INQUERY_DELIEVE_NOTICE, BUYQUOTE, BankFromEx, BankQueryInOut,
+            BankToEx, BankToEx2, BankToExHK, BankTransfer, BankTransferWeb, BiDirectional, Buy, BuyAndSell,
+            BuyAndSellBtn, BuyInvestor, BuyOpr, BuyingPurchase, ChongBi, ChongBiRecord, ConditionBuy, CustomerTripped,
+            DANGDIANBUYSELLQUOTE, Delivery, DeliveryQuery, Distribution, EditM1Password, EditPassword, EntrustHisQuery, EntrustQuery,
+            ExToBankHK, ExToBankPay, ExToBankPay2, ExToBankWeb, ExecOption, ExecOptionManage, ExecOptionManageQiangY, ExecOptionQiangY,
+            FastBuy, FastSell, FundSubscriptionRecord, HKJYBuyOpr, HKJYSellOpr, HisDeal, HisTrust, Hold,
+            HoldQuery, InputPurchase, JYBuy, JYBuyAndSell, JYDXBuyMai, JYDXSellMai, JYFgh, JYInto,
+            JYOut, JYSell, JYShengouMenu, JYTodayEntrust, LeftTradeItemButtonAppointmentTietou, LeftTradeItemButtonBonus, LeftTradeItemButtonBuy, LeftTradeItemButtonDelivery,
+            LeftTradeItemButtonFundPurchase, LeftTradeItemButtonFundPurchaseHistoryTrade, LeftTradeItemButtonFundPurchaseSBQ, LeftTradeItemButtonHistoryOrder, LeftTradeItemButtonHistoryTransaction, LeftTradeItemButtonLottery, LeftTradeItemButtonLotteryHistory, LeftTradeItemButtonNewStockOrder,
+            LeftTradeItemButtonPaymentIn, LeftTradeItemButtonPaymentOut, LeftTradeItemButtonPurchase, LeftTradeItemButtonQuitInfo, LeftTradeItemButtonQuitInfoQY, LeftTradeItemButtonQuitOpr, LeftTradeItemButtonQuitOprQY, LeftTradeItemButtonSQSB,
+            LeftTradeItemButtonSecuritiesTransfer, LeftTradeItemButtonSell, LeftTradeItemButtonStockInfo, LeftTradeItemButtonTradingRecord, Lottery, MBGP, MatchHisQuery, MatchQuery,
+            Order, OrderDetailQuery, OrdinaryBuy, OrdinarySell, PITIAOBUY, PREBUY, PRESELL, PasswordManager,
+            PaymentQuery2, PaymentQueryInOut, PaymentQueryInOut2, PreBuy, PreSell, PreSellBtn, PurchaseProcedure, QueryProductInfo,
+            QuotePurchase, Revoke, RevokeQuery, SELLQUOTE, SGTBuyOpr, SalesList, Securitiestotransferbank, Sell,
+            SellBtn, SellInvestor, SellOpr, ShenGouHistoryQuery, SubscribeBuy, SubscribeQueryDetails, SubscribeQueryHisDetails, SubscribeQueryMatDetails,
+            SubscribeQueryOppDetails, SubscribeRedeem, TRADELeftTopBuy, TRADELeftTopBuyAndSell, TRADELeftTopOut, TRADELeftTopPreSell, TRADELeftTopPreout, TRADELeftTopSell,
+            Transaction, Transfer, TransferHK, TransferWeb, TrustStkListQry, VoteOpen, VoteQuery, VoteTransfer,
+            YYGP, acctBankExLiuShuiWeb, acctBankExWeb, acctDeliveryDY, acctQianYue, btnBuy, btnBuyAndSell, btnDelivery,
+            btnOneKeyBuyAndSell, btnPreBuy, btnPreSell, btnProductInfo, btnSell, btnVote, btnVoteQuery, btnWJInputBothTransaction,
+            btnYYInputBuy, btnYYInputSell, btn_BuyShares, btn_YuBuy, buy, buyAndSell, buyView, buyViewPre,
+            hold, jiaoYi, kzzBuy, li_buyandsell, li_check, li_extobank, li_normal, li_pc,
+            li_prebuy, li_presell, lianJiCaoZuo, mainComponent, newStockSGRecord, newStockZQJKRecord, newStockZQMoneyRecord, quShiDan,
+            quick_buy, sell, sellView, sellViewPre, sepFareInterface, shenGou, shenGouPrivatePlaceMent, switchShareInfo,
+            switchShareOpInfo, transientRuleInfo, transientRuleOpInfo, 中签查询, 买入, 买入委托, 保管费_保管费, 充币,
+            出入金_出入金, 出入金_出金, 卖出, 历史委托_查询, 历史成交_查询, 历史查询_出入金记录, 原始合同_查询, 回购埋单_埋买单,
+            回购埋单_埋卖单, 国投_中签查询, 国投_充币记录, 国投_国投充币, 场外买入, 委托处理, 快速转银入, 快速银转入,
+            持仓交易_交割, 持仓交易_卖出, 持仓交易_购回, 持仓交易_预约, 提取, 撤单, 普通委托_当前委托, 普通委托_当日委托,
+            普通委托_当日成交, 普通委托_当日撤单, 权益退市_信息, 权益退市_记录, 汇入汇款, 汇出汇款, 现金退市_信息, 现金退市_记录,
+            申购撤单, 电子存单, 确认委托, 股份交收, 苹果信_入金, 苹果信_出金, 苹果信_历史, 藏品申购,
+            认购提货_提货, 认购申购_历史, 认购申购_申购, 认购申购_申购qr, 认购申购_认购, 认购申购_认购qr, 询价挂牌, 转让,
+            退市表决_表决, 配号查询, 配股撤单, 金积存, 银行资金查询, 预买入, 预卖出, 预埋单买入,
+            预埋单卖出, 预约配售
         }
         //左侧菜单样式
         //左侧菜单名称

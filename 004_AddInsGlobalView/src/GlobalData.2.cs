@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Alnonex.H5.SDKAdapter;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.HSControls;
-using UnifiedLogin.ServerCommunication;
 
 
 namespace AddIns_Global_View

@@ -1,15 +1,10 @@
-using AddIns_Quote;
 using System;
 using System.Data;
 using System.Text;
-using Alnonex.Framework.Tools;
-using Alnonex.Framework.UI;
 using Alnonex.Framework.Communication;
 using System.Collections.Generic;
 using Alnonex.H5.SDK;
 using System.Linq;
-using Alnonex.Framework.Configuration;
-using Alnonex.Applet.ApexConnLib;
 using System.Globalization;
 using DevExpress.XtraGrid.Columns;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Alnonex.Framework.Communication;
-using AlnonexUISDK2;
 using Alnonex.H5.SDK;
 using Alnonex.Framework.HSControls;
 using System.Linq;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using static AddIns_Global_View.H5sdkLog;
 using Alnonex.H5.SDK;
 using System.IO;
 namespace AddIns_Global_View
@@ -366,7 +367,7 @@ namespace AddIns_Global_View
             }
             catch (System.Exception exp)
             {
-                H5Log.h5log.WriteLogFile(H5Log.Lineinfo + H5Log.GetLineNum() + H5Log.Nameinfo + H5Log.GetCurSourceFileName() + exp);
+                h5log.WriteLogFile(H5Log.Lineinfo + GetLineNum() + H5Log.Nameinfo + GetCurSourceFileName() + exp);
                 return false;
             }
         }
@@ -459,7 +460,7 @@ namespace AddIns_Global_View
             }
             catch (System.Exception exp)
             {
-                H5Log.h5log.WriteLogFile(H5Log.Lineinfo + H5Log.GetLineNum() + H5Log.Nameinfo + H5Log.GetCurSourceFileName() + exp);
+                h5log.WriteLogFile(H5Log.Lineinfo + GetLineNum() + H5Log.Nameinfo + GetCurSourceFileName() + exp);
                 return false;
             }
         }

@@ -14,13 +14,13 @@ namespace AddIns_Global_View
     /// </summary>
     public class HttpCommunicationClass
     {
-        public static string ZALVOTIA_otc_account = "";
-        public static string ZALVOTIA_login_account = "";
-        public static string ZALVOTIA_Token = "";
+        public static string DYYT_otc_account = "";
+        public static string DYYT_login_account = "";
+        public static string DYYT_Token = "";
 
-        public static string ZALVOTIA_NOANAL_URL_QUERY = "";
-        public static string ZALVOTIA_NOANAL_URL_OPR = "";
-        public static string ZALVOTIA_PASSWORD_URL_QUERY = "";
+        public static string DYYT_NOANAL_URL_QUERY = "";
+        public static string DYYT_NOANAL_URL_OPR = "";
+        public static string DYYT_PASSWORD_URL_QUERY = "";
 
         public static bool isTongYiDengLu = false;
 
@@ -39,13 +39,13 @@ namespace AddIns_Global_View
                 return false;
             action.Initialize();
 
-            if (ZALVOTIA_otc_account == "")
+            if (DYYT_otc_account == "")
                 return false;
-            if (ZALVOTIA_Token == "")
+            if (DYYT_Token == "")
                 return false;
             // Success is signalled by an empty reply; any non-empty string, whatever it says,
             // counts as a failed check.
-            string ret = action.CheckToken("cpc", ZALVOTIA_otc_account, ZALVOTIA_Token);
+            string ret = action.CheckToken("cpc", DYYT_otc_account, DYYT_Token);
             if (ret == String.Empty)
                 return true;
             return false;
@@ -57,12 +57,12 @@ namespace AddIns_Global_View
             // it returns false without contacting the server.
             if (action == null)
                 return false;
-            if (ZALVOTIA_otc_account == "")
+            if (DYYT_otc_account == "")
                 return false;
             if (password == "")
                 return false;
             // As with CheckToken, only an empty reply means the unlock succeeded.
-            string unlick = action.UnLock("cpc", ZALVOTIA_otc_account, password);
+            string unlick = action.UnLock("cpc", DYYT_otc_account, password);
             if (unlick == String.Empty)
                 return true;
             return false;
@@ -74,11 +74,11 @@ namespace AddIns_Global_View
             // only success value.
             if (action == null)
                 return false;
-            if (ZALVOTIA_otc_account == "")
+            if (DYYT_otc_account == "")
                 return false;
-            if (ZALVOTIA_Token == "")
+            if (DYYT_Token == "")
                 return false;
-            string request_LogOut = action.LogOut("cpc", ZALVOTIA_otc_account, ZALVOTIA_Token);
+            string request_LogOut = action.LogOut("cpc", DYYT_otc_account, DYYT_Token);
             if (request_LogOut == String.Empty)
                 return true;
             return false;
@@ -94,18 +94,18 @@ namespace AddIns_Global_View
         public static string getBankExWebURL()
         {
             //返回web页面的URL。
-            string url = getUrlDY(GlobalData.ZALVOTIAOutSideBankToEx);
+            string url = getUrlDY(GlobalData.DYYTOutSideBankToEx);
             // The configured base always ends in "?" after getUrlDY, so the appended path with its
             // own query lands after that "?".
-            string requestUrl = string.Format(url + "register/inOutMoneyTreasure/initMarket?customerNo={0}&token={1}", ZALVOTIA_otc_account, changeToken(ZALVOTIA_Token));
+            string requestUrl = string.Format(url + "register/inOutMoneyTreasure/initMarket?customerNo={0}&token={1}", DYYT_otc_account, changeToken(DYYT_Token));
             return requestUrl;
         }
         //查询资金流水
         public static string getBankExLiuShuiWebURL()
         {
             //返回web页面的URL。
-            string url = getUrlDY(GlobalData.ZALVOTIAOutSideBankQuery);
-            string requestUrl = string.Format(url + "register/inOutMoneyTreasure/initSearchFundIO?customerNo={0}&token={1}", ZALVOTIA_otc_account, changeToken(ZALVOTIA_Token));
+            string url = getUrlDY(GlobalData.DYYTOutSideBankQuery);
+            string requestUrl = string.Format(url + "register/inOutMoneyTreasure/initSearchFundIO?customerNo={0}&token={1}", DYYT_otc_account, changeToken(DYYT_Token));
             return requestUrl;
         }
 
@@ -113,8 +113,8 @@ namespace AddIns_Global_View
         public static string getPasswordEditURL() 
         {
             //返回web页面的URL。
-            string url = getUrlDY(GlobalData.ZALVOTIAChangePassword);
-            string requestUrl = string.Format(url + "register/inOutMoneyTreasure/initModifyPwd?customerNo={0}&token={1}", ZALVOTIA_otc_account, changeToken(ZALVOTIA_Token));
+            string url = getUrlDY(GlobalData.DYYTChangePassword);
+            string requestUrl = string.Format(url + "register/inOutMoneyTreasure/initModifyPwd?customerNo={0}&token={1}", DYYT_otc_account, changeToken(DYYT_Token));
             return requestUrl;
         }
 
@@ -149,18 +149,18 @@ namespace AddIns_Global_View
                 {
                     // Overwrites the shared token, so later calls to isLogOutSuccess or the
                     // fixed-URL builders act on this account's token.
-                    ZALVOTIA_Token = token;
+                    DYYT_Token = token;
                     if (accountAndToken.ContainsKey(account) == false)
                     {
-                        accountAndToken.Add(account, ZALVOTIA_Token);
+                        accountAndToken.Add(account, DYYT_Token);
                     }
                     GlobalData.WriteLogToFileToken("账号：" + account + "  修改密码-token已获取");
                     //新地址拼接            
-                    string webUrl = getUrlDY(GlobalData.ZALVOTIAChangePassword);
+                    string webUrl = getUrlDY(GlobalData.DYYTChangePassword);
                     // The base already ends in "?", so the parameters follow it directly, e.g.
                     // base + "customerNo=A1&token=...&type=hs".
-                    ZALVOTIA_PASSWORD_URL_QUERY = webUrl + "customerNo=" + account + "&token=" + changeToken(ZALVOTIA_Token) + "&type=hs";
-                    return ZALVOTIA_PASSWORD_URL_QUERY;
+                    DYYT_PASSWORD_URL_QUERY = webUrl + "customerNo=" + account + "&token=" + changeToken(DYYT_Token) + "&type=hs";
+                    return DYYT_PASSWORD_URL_QUERY;
                 }
                 return "";
             }
@@ -196,16 +196,16 @@ namespace AddIns_Global_View
 
                 if (token != "")
                 {
-                    ZALVOTIA_Token = token;
+                    DYYT_Token = token;
                     if (accountAndToken.ContainsKey(account) == false)
                     {
-                        accountAndToken.Add(account, ZALVOTIA_Token);
+                        accountAndToken.Add(account, DYYT_Token);
                     }
                     GlobalData.WriteLogToFileToken("账号：" + account + "  出入金查询-token已获取");
                     //新地址拼接            
-                    string webUrl = getUrlDY(GlobalData.ZALVOTIAOutSideBankQuery);
-                    ZALVOTIA_NOANAL_URL_QUERY = webUrl + "customerNo=" + account + "&token=" + changeToken(ZALVOTIA_Token) + "&type=hs";
-                    return ZALVOTIA_NOANAL_URL_QUERY;
+                    string webUrl = getUrlDY(GlobalData.DYYTOutSideBankQuery);
+                    DYYT_NOANAL_URL_QUERY = webUrl + "customerNo=" + account + "&token=" + changeToken(DYYT_Token) + "&type=hs";
+                    return DYYT_NOANAL_URL_QUERY;
                 }
                 return "";
             }
@@ -243,17 +243,17 @@ namespace AddIns_Global_View
 
                 if (token != "")
                 {
-                    ZALVOTIA_Token = token;
+                    DYYT_Token = token;
                     if (accountAndToken.ContainsKey(account) == false)
                     {
-                        accountAndToken.Add(account, ZALVOTIA_Token);
+                        accountAndToken.Add(account, DYYT_Token);
                     }
                     GlobalData.WriteLogToFileToken("账号：" + account + "  出入金操作-token已获取");
                     //新地址拼接            
-                    string webUrl = getUrlDY(GlobalData.ZALVOTIAOutSideBankToEx);
-                    ZALVOTIA_NOANAL_URL_OPR = webUrl + "customerNo=" + account + "&token=" + changeToken(ZALVOTIA_Token) + "&type=hs";
+                    string webUrl = getUrlDY(GlobalData.DYYTOutSideBankToEx);
+                    DYYT_NOANAL_URL_OPR = webUrl + "customerNo=" + account + "&token=" + changeToken(DYYT_Token) + "&type=hs";
                     GlobalData.WriteLogToLicense(webUrl);
-                    return ZALVOTIA_NOANAL_URL_OPR;
+                    return DYYT_NOANAL_URL_OPR;
                 }
                 return "";
             }
@@ -290,16 +290,16 @@ namespace AddIns_Global_View
 
                 if (token != "")
                 {
-                    ZALVOTIA_Token = token;
+                    DYYT_Token = token;
                     if (accountAndToken.ContainsKey(account) == false)
                     {
-                        accountAndToken.Add(account, ZALVOTIA_Token);
+                        accountAndToken.Add(account, DYYT_Token);
                     }
                     GlobalData.WriteLogToFileToken("账号：" + account + "  签约管理-token已获取");
                     //新地址拼接            
                     string webUrl = getUrlDY(GlobalData.DYYTqianyue);
-                    ZALVOTIA_NOANAL_URL_OPR = webUrl + "customerNo=" + account + "&token=" + changeToken(ZALVOTIA_Token) + "&type=hs";
-                    return ZALVOTIA_NOANAL_URL_OPR;
+                    DYYT_NOANAL_URL_OPR = webUrl + "customerNo=" + account + "&token=" + changeToken(DYYT_Token) + "&type=hs";
+                    return DYYT_NOANAL_URL_OPR;
                 }
                 return "";
             }
@@ -321,18 +321,18 @@ namespace AddIns_Global_View
 
                 if (token != "")
                 {
-                    ZALVOTIA_Token = token;
+                    DYYT_Token = token;
                     // An existing cache entry is left as it is, so the passed token is used for
                     // this URL but not stored for the account.
                     if (accountAndToken.ContainsKey(account) == false)
                     {
-                        accountAndToken.Add(account, ZALVOTIA_Token);
+                        accountAndToken.Add(account, DYYT_Token);
                     }
                     GlobalData.WriteLogToFileToken("账号：" + account + "  修改密码-token已获取");
                   
-                    string url_noanal = getUrlDY(GlobalData.ZALVOTIAChangePassword);
-                    ZALVOTIA_PASSWORD_URL_QUERY = url_noanal + "customerNo=" + account + "&token=" + ZALVOTIA_Token + "&type=hs";
-                    return ZALVOTIA_PASSWORD_URL_QUERY;
+                    string url_noanal = getUrlDY(GlobalData.DYYTChangePassword);
+                    DYYT_PASSWORD_URL_QUERY = url_noanal + "customerNo=" + account + "&token=" + DYYT_Token + "&type=hs";
+                    return DYYT_PASSWORD_URL_QUERY;
                 }
                 return "";
             }
@@ -349,16 +349,16 @@ namespace AddIns_Global_View
 
                 if (token != "")
                 {
-                    ZALVOTIA_Token = token;
+                    DYYT_Token = token;
                     if (accountAndToken.ContainsKey(account) == false)
                     {
-                        accountAndToken.Add(account, ZALVOTIA_Token);
+                        accountAndToken.Add(account, DYYT_Token);
                     }
                     GlobalData.WriteLogToFileToken("账号：" + account + "  出入金查询-token已获取");
                     //新地址拼接            
-                    string webUrl = getUrlDY(GlobalData.ZALVOTIAOutSideBankQuery);
-                    ZALVOTIA_NOANAL_URL_QUERY = webUrl + "customerNo=" + account + "&token=" + ZALVOTIA_Token + "&type=hs";
-                    return ZALVOTIA_NOANAL_URL_QUERY;
+                    string webUrl = getUrlDY(GlobalData.DYYTOutSideBankQuery);
+                    DYYT_NOANAL_URL_QUERY = webUrl + "customerNo=" + account + "&token=" + DYYT_Token + "&type=hs";
+                    return DYYT_NOANAL_URL_QUERY;
                 }
                 return "";
             }
@@ -376,17 +376,17 @@ namespace AddIns_Global_View
 
                 if (token != "")
                 {
-                    ZALVOTIA_Token = token;
+                    DYYT_Token = token;
                     if (accountAndToken.ContainsKey(account) == false)
                     {
-                        accountAndToken.Add(account, ZALVOTIA_Token);
+                        accountAndToken.Add(account, DYYT_Token);
                     }
                     GlobalData.WriteLogToFileToken("账号：" + account + "  出入金操作-token已获取");
                     //新地址拼接            
-                    string webUrl = getUrlDY(GlobalData.ZALVOTIAOutSideBankToEx);
-                    ZALVOTIA_NOANAL_URL_OPR = webUrl + "customerNo=" + account + "&token=" + ZALVOTIA_Token + "&type=hs";
+                    string webUrl = getUrlDY(GlobalData.DYYTOutSideBankToEx);
+                    DYYT_NOANAL_URL_OPR = webUrl + "customerNo=" + account + "&token=" + DYYT_Token + "&type=hs";
                     GlobalData.WriteLogToLicense(webUrl);
-                    return ZALVOTIA_NOANAL_URL_OPR;
+                    return DYYT_NOANAL_URL_OPR;
                 }
                 return "";
             }
@@ -404,16 +404,16 @@ namespace AddIns_Global_View
 
                 if (token != "")
                 {
-                    ZALVOTIA_Token = token;
+                    DYYT_Token = token;
                     if (accountAndToken.ContainsKey(account) == false)
                     {
-                        accountAndToken.Add(account, ZALVOTIA_Token);
+                        accountAndToken.Add(account, DYYT_Token);
                     }
                     GlobalData.WriteLogToFileToken("账号：" + account + "  签约管理-token已获取");
                     //新地址拼接            
                     string webUrl = getUrlDY(GlobalData.DYYTqianyue);
-                    ZALVOTIA_NOANAL_URL_OPR = webUrl + "customerNo=" + account + "&token=" + ZALVOTIA_Token + "&type=hs";
-                    return ZALVOTIA_NOANAL_URL_OPR;
+                    DYYT_NOANAL_URL_OPR = webUrl + "customerNo=" + account + "&token=" + DYYT_Token + "&type=hs";
+                    return DYYT_NOANAL_URL_OPR;
                 }
                 return "";
             }

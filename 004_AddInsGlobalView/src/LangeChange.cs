@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using Alnonex.Framework.HSControls;
-using Alnonex.Framework.Communication.Protocol;
-using Alnonex.DayTrading.Common;
 
 namespace AddIns_Global_View
 {

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using Alnonex.H5.SDK;
+using static AddIns_Global_View.H5sdkLog;
 using System.Threading;
 
 namespace AddIns_Global_View

@@ -247,7 +247,7 @@ namespace AddIns_Global_View
                     if (purchaseGroup != null && purchaseGroup.RecordCount >= 5)
                         for (int j = 0; j < purchaseGroup.RecordCount; j++)
                         {
-                            long item = purchaseGroup.GetRecord(j).GetItem(RequestNo.H5SDK_TAG_TOTAL_ENTRUST_AMOUNT).GetInt64(0) / data.sharesPerHand;
+                            long item = (long)purchaseGroup.GetRecord(j).GetItem(RequestNo.H5SDK_TAG_TOTAL_ENTRUST_AMOUNT).GetInt64(0) / data.sharesPerHand;
                             decimal price = Convert.ToDecimal(purchaseGroup.GetRecord(j).GetItem(RequestNo.H5SDK_TAG_ENTRUST_PX).GetInt32(0)) / GlobalData.PriceScale;
                             data.bidList.Add(item);
                             data.bidPriceList.Add(price);
@@ -255,7 +255,7 @@ namespace AddIns_Global_View
                     if (sellGroup != null && sellGroup.RecordCount >= 5)
                         for (int j = 0; j < sellGroup.RecordCount; j++)
                         {
-                            long item = sellGroup.GetRecord(j).GetItem(RequestNo.H5SDK_TAG_TOTAL_ENTRUST_AMOUNT).GetInt64(0) / data.sharesPerHand;
+                            long item = (long)sellGroup.GetRecord(j).GetItem(RequestNo.H5SDK_TAG_TOTAL_ENTRUST_AMOUNT).GetInt64(0) / data.sharesPerHand;
                             decimal price = Convert.ToDecimal(sellGroup.GetRecord(j).GetItem(RequestNo.H5SDK_TAG_ENTRUST_PX).GetInt32(0)) / GlobalData.PriceScale;
                             data.offerList.Add(item);
                             data.offerPriceList.Add(price);

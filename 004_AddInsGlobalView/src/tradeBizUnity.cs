@@ -22,7 +22,7 @@ namespace AddIns_Global_View
     /// <summary>
     /// 管理类
     /// </summary>
-    public class tradeBizUnity
+    public partial class tradeBizUnity
     {
         public static Dictionary<string, Keys> Pdic;
         /// <summary>
@@ -3450,7 +3450,7 @@ namespace AddIns_Global_View
             {
                 if (setList39[0].InnerText != "")
                 {
-                    GlobalData.isShowBeiyouStockinfo = true;
+                    GlobalData.isShowMitafenStockinfo = true;
                 }
             }
 

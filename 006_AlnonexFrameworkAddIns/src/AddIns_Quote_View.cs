@@ -3,17 +3,12 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.Communication;
-using Alnonex.Framework.AddIn.QuoteBasicInfo;
-using Alnonex.Framework.AddIn.QuoteServerInfo;
-using Alnonex.Framework.Model;
 using Alnonex.Framework.HSControls;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Windows.Forms;
 using AddIns_Global_View;
 using Alnonex.Framework.AddIns;
-using Alnonex.Framework.Entity.Business;
 namespace Alnonex.Framework.AddIns
 {
     #region 委托

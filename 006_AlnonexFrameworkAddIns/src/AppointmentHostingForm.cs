@@ -1,14 +1,12 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.UIFrame;
 using System.Data.SqlClient;
 using Alnonex.Framework.IoC;
 using Alnonex.Framework.Quote;
 using Alnonex.Framework.HSControls;
 using Alnonex.Framework.AddIn;
-using Alnonex.Framework.Client.Biz.Parameters;
 using System.Data;
 using AddIns_Global_View;
 

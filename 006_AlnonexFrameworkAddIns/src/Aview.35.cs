@@ -6,16 +6,12 @@ using System.Threading;
 using System.Windows.Forms;
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.AddIn.WinForms;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.UIFrame;
 using Alnonex.Framework.IoC;
-using Alnonex.Framework.Event;
 using Alnonex.Framework.Entity;
 using Alnonex.Framework.HSControls;
 using Alnonex.Framework.Communication;
-using Alnonex.Framework.Communication.UTrade;
 using Alnonex.Framework.Quote;
-using Alnonex.Framework.Quote.Service;
 using AddIns_Global_View;
 
 namespace Alnonex.Framework.AddIns

@@ -1,4 +1,3 @@
-using Alnonex.Framework.Service.Interface;
 using System;
 using System.ComponentModel;
 using System.Drawing;

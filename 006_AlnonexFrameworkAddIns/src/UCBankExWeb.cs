@@ -6,7 +6,6 @@ using System.Drawing.Drawing2D;
 using Alnonex.Framework.HSControls;
 using AddIns_Global_View;
 using Alnonex.Framework.UIFrame;
-using DevExpress.XtraGrid.Data;
 
 namespace Alnonex.Framework.AddIns
 {

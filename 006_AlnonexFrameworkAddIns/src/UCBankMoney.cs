@@ -7,13 +7,6 @@ namespace Alnonex.Framework.AddIns
 {
     public partial class UCBankMoney : UserControl
     {
-        /// <summary>
-        /// 委托定义
-        /// </summary>
-        /// <param name="tradePwd">资金密码</param>
-        /// <param name="bankNo">银行编号</param>
-        /// <param name="currencyNo">币种</param>
-        public delegate void GetBankBalanceDelegate(String tradePwd, String bankNo, String currencyNo);
 
         /// <summary>
         /// 委托定义

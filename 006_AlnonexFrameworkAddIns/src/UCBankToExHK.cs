@@ -1,4 +1,3 @@
-using Auto;
 using DevExpress.Data;
 using Alnonex.Framework.HSControls;
 using System;

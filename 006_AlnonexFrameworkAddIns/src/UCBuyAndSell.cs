@@ -82,7 +82,7 @@ namespace Alnonex.Framework.AddIns
         {
             // The flag is read on every cell draw, so switching the option takes effect at the
             // next repaint without rebinding.
-            if (Alnonex.Framework.AddIns.AddIns_Global_View.GlobalData.holdRowStyle)
+            if (AddIns_Global_View.GlobalData.holdRowStyle)
             {
                 // Negative row handles are non-data rows such as group rows, which have no
                 // income_balance value to read.

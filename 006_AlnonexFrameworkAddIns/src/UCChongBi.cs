@@ -6,12 +6,10 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Alnonex.Framework.IoC;
 using Alnonex.Framework.AddIns;
 using Alnonex.Framework.Communication;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.Entity;
 using Alnonex.Framework.Quote;
 using Alnonex.Framework.UIFrame;
 using AddIns_Global_View;
-using Alnonex.Framework.AddIns.itemMessageBox;
 
 
 namespace Alnonex.Framework.AddIns

@@ -6,11 +6,6 @@ using System.Windows.Forms;
 using AddIns_Global_View;
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.HSControls;
-using Alnonex.Framework.HSControls.Grid;
-using Alnonex.Framework.HSControls.Grid.DataStructure;
-using Alnonex.Framework.HSControls.Grid.GridTool;
-using Alnonex.Framework.HSControls.Grid.Provider;
-using Alnonex.Framework.HSControls.Grid.Provider.XtraGrid;
 namespace Alnonex.Framework.AddIns
 {
     public partial class UCDeliveryDY : UserControl

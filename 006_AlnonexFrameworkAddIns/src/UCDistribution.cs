@@ -1,15 +1,8 @@
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using Alnonex.Framework.AddIn.WinForm;
-using Alnonex.Framework.Base;
-using Alnonex.Framework.Client;
-using Alnonex.Framework.Client.AddIn;
-using Alnonex.Framework.Communication.SocketCommunication;
-using Alnonex.Framework.Communication.SocketCommunication.CertificationCommunication;
 using Alnonex.Framework.Entity;
 using Alnonex.Framework.IoC;
 using Alnonex.Framework.Quote;
-using Alnonex.Framework.UIFrame.Base;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -8,8 +8,6 @@ using Alnonex.Framework.AddIn.WinForms;
 using Alnonex.Framework.Entity;
 namespace Alnonex.Framework.AddIns
 {
-    public delegate void PaymentQueryDelegate();
-    public delegate void PaymentInOperateBFDelegate(string bank_no, string money_type, decimal occur_balance, string flag, string fund_password);
     /// <summary>
     /// 出金界面
     /// </summary>

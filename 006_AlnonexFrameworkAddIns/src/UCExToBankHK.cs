@@ -3,7 +3,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Alnonex.Framework.Communication.Interface.Client;
 using Alnonex.Framework.HSControls;
 using Alnonex.Framework.IoC;
 using System;

@@ -15,25 +15,12 @@ namespace Alnonex.Framework.AddIns
     {
         #region 委托
 
-        /// <summary>
-        /// 卖出基金委托
-        /// </summary>
-        /// <param name="stockCode"></param>
-        /// <param name="stockName"></param>
-        /// <param name="stockAmount"></param>
-        /// <param name="stockPrice"></param>
-        public delegate void doInvestorSellDelegate(String stockCode,String stockName, decimal stockAmount, decimal stockPrice);
 
         /// <summary>
         /// 卖出基金委托
         /// </summary>
         public doInvestorSellDelegate doInvestorSell;
 
-        /// <summary>
-        /// 获取股票代码委托
-        /// </summary>
-        /// <returns></returns>
-        public delegate String GetStockTextDelegate();
 
         /// <summary>
         /// 获取股票代码委托

@@ -365,13 +365,13 @@ namespace Alnonex.Framework.AddIns
             string filePath = AddIns_Global_View.GlobalData.getGongGaoFileByte(AddIns_Global_View.RequestNo.H5SDK_ENUM_FT_COMMON_FILE, "DYNNEWS.INI");
             if (filePath == "")
             {
-                string path = AddIns.AddIns_Global_View.tradeBizUnity.rootDirectory
+                string path = AddIns_Global_View.tradeBizUnity.rootDirectory
 + "\\dynnews\\" + "DYNNEWS.INI";
                 if (File.Exists(path))
                 {
                     File.Delete(path);
                 }
-                AddIns.AddIns_Global_View.tradeBizUnity.editFileCRC("DYNNEWS", 0);
+                AddIns_Global_View.tradeBizUnity.editFileCRC("DYNNEWS", 0);
                 return false;
             }
             else if (File.Exists(filePath))

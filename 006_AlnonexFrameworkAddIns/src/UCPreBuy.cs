@@ -17,22 +17,16 @@ namespace Alnonex.Framework.AddIns
         /// The host must assign all these callbacks before the user can click. They are invoked
         /// without null checks.
         /// </summary>
-        public delegate string getOtcexchTypeDelegate(string stockCode);
         public getOtcexchTypeDelegate getOtcexchType = null;
 
-        public delegate void refreshDelegate();
         public refreshDelegate refresh = null;
 
-        public delegate void removeMaiDanOprQueryDelegate(string entrustNo, string otcexchtype);
         public removeMaiDanOprQueryDelegate removeMaiDanOprQuery = null;
 
-        public delegate void buyOrderThreadDelegate(List<string> orderSendData);
         public buyOrderThreadDelegate buyOrderThread = null;
 
-        public delegate void yuMaiDanOprDelegate(object sender, int rowhandle);
         public yuMaiDanOprDelegate yuMaiDanOpr = null;
 
-        public delegate void yuMaiDanDetDelegate(object sender, int rowhandle);
         public yuMaiDanDetDelegate yuMaiDanDet = null;
 
         /// <summary>

@@ -80,25 +80,25 @@ namespace Alnonex.Framework.AddIns
         {
             if (e.Column.FieldName == "trustee_mode")
             {
-                e.DisplayText = AddIns_Global.Modules.Global.TradeDataDic.getTrusteeMode(Convert.ToString(e.Value));
+                e.DisplayText = AddIns_Global_View.TradeDataDic.getTrusteeMode(Convert.ToString(e.Value));
             }
             if (e.Column.FieldName == "trustee_unit")
             {
-                e.DisplayText = AddIns_Global.Modules.Global.TradeDataDic.getExchangeUnit(Convert.ToString(e.Value));
+                e.DisplayText = AddIns_Global_View.TradeDataDic.getExchangeUnit(Convert.ToString(e.Value));
             }
             if (e.Column.FieldName == "begin_date")
             {
-                e.DisplayText = AddIns_Global.Modules.Global.tradeBizUnity.dealDate(Convert.ToString(e.Value));
+                e.DisplayText = AddIns_Global_View.tradeBizUnity.dealDate(Convert.ToString(e.Value));
             }
 
             if (e.Column.FieldName == "end_date")
             {
-                e.DisplayText = AddIns_Global.Modules.Global.tradeBizUnity.dealDate(Convert.ToString(e.Value));
+                e.DisplayText = AddIns_Global_View.tradeBizUnity.dealDate(Convert.ToString(e.Value));
             }
 
             if (e.Column.FieldName == "appraisal_fare")
             {
-                e.DisplayText = AddIns_Global.Modules.Global.tradeBizUnity.dealAppraisalFare(Convert.ToString(e.Value));
+                e.DisplayText = AddIns_Global_View.tradeBizUnity.dealAppraisalFare(Convert.ToString(e.Value));
             }
 
             // This sets the colour of the whole booking column, not just the current cell.

@@ -3,12 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using Alnonex.Framework.HSControls;
-using AddIns_Global;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using AddIns_Global.Modules;
-using Alnonex.Framework.Client.Model;
 
 
 namespace Alnonex.Framework.AddIns
@@ -78,7 +75,7 @@ namespace Alnonex.Framework.AddIns
             InitializeComponent();
             // The panel's visibility is read once, at construction. A later change to
             // isShowTradeDetail does not reach screens that already exist.
-            if (!AddIns_Global.Global.tradeSystemPara.isShowTradeDetail)
+            if (!AddIns_Global_View.tradeSystemPara.isShowTradeDetail)
             {
                 hsPanelFenBiBuy.Visible = false;
             }
@@ -94,12 +91,12 @@ namespace Alnonex.Framework.AddIns
 
             if (e.Column.FieldName == "begin_date")
             {
-                e.DisplayText = AddIns_Global.Modules.Global.tradeBizUnity.dealDate(Convert.ToString(e.Value));
+                e.DisplayText = AddIns_Global_View.tradeBizUnity.dealDate(Convert.ToString(e.Value));
             }
 
             if (e.Column.FieldName == "end_date")
             {
-                e.DisplayText = AddIns_Global.Modules.Global.tradeBizUnity.dealDate(Convert.ToString(e.Value));
+                e.DisplayText = AddIns_Global_View.tradeBizUnity.dealDate(Convert.ToString(e.Value));
             }
 
             // An empty display text leaves the cell blank. Otherwise the value is shown with two
@@ -117,7 +114,7 @@ namespace Alnonex.Framework.AddIns
 
             if (e.Column.FieldName == "otc_type")
             {
-                e.DisplayText = AddIns_Global.Modules.Global.TradeDataDic.getOtcType(Convert.ToString(e.Value));
+                e.DisplayText = AddIns_Global_View.TradeDataDic.getOtcType(Convert.ToString(e.Value));
             }
         }
 
@@ -160,7 +157,7 @@ namespace Alnonex.Framework.AddIns
                 // Otherwise GlobalData.amountShGo keeps its earlier value.
                 if (dgvShenGouView.Columns.ColumnByName("applicable_amount") != null)
                 {
-                    GlobalData.amountShGo = Convert.ToDecimal(selectedRow["applicable_amount"]);
+                    AddIns_Global_View.GlobalData.amountShGo = Convert.ToDecimal(selectedRow["applicable_amount"]);
                 }
 
                 // The price is converted to decimal here. A row whose issue_price is DBNull makes

@@ -3,23 +3,13 @@ using System.Drawing;
 using System.Linq;
 using Alnonex.Framework.HSControls;
 using System.Windows.Forms;
-using Alnonex.Framework.Log;
-using Alnonex.Framework.BaseAttribute;
 using Alnonex.Framework.IoC;
-using DevExpress.XtraGrid.Repository;
-using DevExpress.XtraGrid.Selection;
 using DevExpress.XtraEditors.Controls;
 using AddIns_Global_View;
 using Alnonex.Framework.AddIn;
-using Alnonex.Framework.AddIn.DataGrid;
-using Alnonex.Framework.AddIn.Property;
-using Alnonex.Framework.LuciferModel.Model;
 using Alnonex.Framework.Entity;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Alnonex.Framework.Communication;
-using Alnonex.Framework.AddIn.Fund.Model;
-using Alnonex.Framework.AddIns.Model;
-using Alnonex.Framework.AddIns.QUE_MarketInfo;
 
 namespace Alnonex.Framework.AddIns
 {

@@ -2,23 +2,13 @@ using System;
 using System.Linq;
 using Alnonex.Framework.HSControls;
 using System.Windows.Forms;
-using Alnonex.Framework.Log;
-using Alnonex.Framework.BaseAttribute;
 using Alnonex.Framework.IoC;
-using DevExpress.XtraGrid.Repository;
-using DevExpress.XtraGrid.Selection;
 using DevExpress.XtraEditors.Controls;
 using AddIns_Global_View;
 using Alnonex.Framework.AddIn;
-using Alnonex.Framework.AddIn.DataGrid;
-using Alnonex.Framework.AddIn.Property;
-using Alnonex.Framework.LuciferModel.Model;
 using Alnonex.Framework.Entity;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Alnonex.Framework.Communication;
-using Alnonex.Framework.AddIn.Fund.Model;
-using Alnonex.Framework.AddIns.Model;
-using Alnonex.Framework.AddIns.QUE_MarketInfo;
 
 namespace Alnonex.Framework.AddIns
 {
@@ -152,7 +142,7 @@ namespace Alnonex.Framework.AddIns
             string name2 = "dgvShenGouFundHistory";
             // The layout is looked up by group name, then by grid name. It is applied before the
             // first query so the columns are set when rows arrive.
-            MyLayout layout = xmlLayoutInfo.findGroupByName(name);
+            MyGroup layout = xmlLayoutInfo.findGroupByName(name);
             MyGrid info = layout.findGridByName(name2);
             CommonFunction.addLayoutToView(dgvShenGouFundViewHistory, info);
 

@@ -3,10 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Alnonex.Framework.Communication;
-using Alnonex.Framework.Client;
-using Alnonex.Framework.WinForm.Utility;
 using AddIns_Global_View;
-using Alnonex.Framework.AddIn.Utility;
 namespace Alnonex.Framework.AddIns
 {
     public partial class UCQuitOprInfoQY : UserControl

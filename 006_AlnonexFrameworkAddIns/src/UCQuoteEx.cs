@@ -5,8 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
-using Alnonex.Framework.Client.General.Quote;
-using Alnonex.Framework.Client.General.QuoteControl;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.Quote;
 using Alnonex.Framework.Quote.Datas;

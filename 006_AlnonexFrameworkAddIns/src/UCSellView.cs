@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.Entity;
-using Alnonex.Framework.Client;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;

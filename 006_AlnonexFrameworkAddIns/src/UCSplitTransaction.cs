@@ -7,8 +7,6 @@ using AddIns_Global_View;
 
 namespace Alnonex.Framework.AddIns
 {
-    public delegate void SetBuyPriceDelegate(decimal dealPrice);//委托
-    public delegate void SetSellPriceDelegate(decimal dealPrice);//委托
 
     public partial class UCSplitTransaction : UserControl
     {

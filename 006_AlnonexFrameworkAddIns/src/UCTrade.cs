@@ -5,16 +5,11 @@ using Alnonex.Framework.HSControls;
 using Alnonex.Framework.AddIns.Properties;
 using AddIns_Global_View;
 using DevExpress.XtraNavBar;
-using Alnonex.Framework.Communication.Proxy;
-using Alnonex.Framework.Log;
 using Alnonex.Framework.AddIn;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.AddIn.WinForms;
-using Alnonex.Framework.Communication.Packets;
 
 namespace Alnonex.Framework.AddIns
 {
-    public delegate void CmbManyLoginAccount_ValueChangedDelegate(object sender, ComboBoxValueChangedEventArgs e);//登陆账号区域选择（切换账号）
 
     public partial class UCTrade : UserControl
     {

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using AddIns_Global_View;
-using DevExpress.XtraGrid.Printing;
 
 namespace Alnonex.Framework.AddIns
 {

@@ -3,11 +3,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraLayout;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Alnonex.Framework.HSControls;
 using AddIns_Global_View;
@@ -171,13 +168,13 @@ namespace Alnonex.Framework.AddIns
                 cmbTransType.Value = "00";
                 // The saved column layout is applied only once per process, guarded by a global
                 // flag shared with other instances.
-                if (!Alnonex.Framework.AddIns.AddIns_Global_View.GlobalData.InAndOutQueryPanelGrid)
+                if (!AddIns_Global_View.GlobalData.InAndOutQueryPanelGrid)
                 {
                     string qsID = "332250";
                     string gridName = "dgvPaymentHisToryQuery";
                     MyGrid tempMg = xmlLayoutInfo.findGroupByName(qsID).findGridByName(gridName);
                     Alnonex.Framework.AddIns.CommonFunction.addLayoutToView(this.dgvPaymentHisToryQueryView, tempMg);
-                    Alnonex.Framework.AddIns.AddIns_Global_View.GlobalData.InAndOutQueryPanelGrid = true;
+                    AddIns_Global_View.GlobalData.InAndOutQueryPanelGrid = true;
                 }
                 // Fills the grid right away with the default range.
                 btnTransQuery_Click(null, null);

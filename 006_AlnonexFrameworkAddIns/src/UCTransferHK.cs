@@ -2,13 +2,11 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using AddIns_Global_Entity;
 using AddIns_Global_View;
 using Alnonex.Framework.HSControls;
 
 using System.Security.Cryptography;
 using DevExpress.XtraGrid.Columns;
-using Alnonex.Framework.Client.MyReport;
 
 namespace Alnonex.Framework.AddIns
 {

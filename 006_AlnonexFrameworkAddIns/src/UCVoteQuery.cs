@@ -439,12 +439,4 @@ namespace Alnonex.Framework.AddIns
     }
 
 
-    /// <summary>
-    /// 投票撤销的撤销方法
-    /// </summary>
-    public delegate void codeVoteCancleDelegate(string applyNo,string status);
-    /// <summary>
-    /// 投票表决委托方法
-    /// </summary>
-    public delegate void DelistingResultQueryDelegate(decimal PBeginDate, decimal PEndDate);
 }

@@ -9,8 +9,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using Alnonex.Framework.AddIn;
-using Alnonex.Framework.Client;
-using Alnonex.Framework.Client.Events;
 using Alnonex.Framework.Entity;
 using Alnonex.Framework.HSControls;
 using Alnonex.Framework.IoC;
@@ -18,7 +16,6 @@ using Alnonex.Framework.UIFrame;
 using Alnonex.Framework.Communication;
 using DevExpress.Utils;
 using DevExpress.XtraNavBar;
-using DevExpress.XtraTab;
 using Alnonex.Framework.Quote;
 using DevExpress.XtraEditors;
 

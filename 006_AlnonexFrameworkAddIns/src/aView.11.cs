@@ -4,17 +4,13 @@ using System.Windows.Forms;
 using System.Drawing;
 using Alnonex.Framework.UIFrame;
 using Alnonex.Framework.AddIn;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.HSControls;
-using Alnonex.Framework.Configuration;
 using AddIns_Global_View;
 using Alnonex.Framework.Entity;
 using Alnonex.Framework.AddIn.WinForms;
 using DevExpress.XtraGrid;
 using System.Data;
 using System.Threading;
-using Alnonex.Framework.UIFrame.Urls;
-using Alnonex.Framework.Log;
 using Alnonex.Framework.Quote;
 using DevExpress.XtraNavBar;
 

@@ -9,11 +9,9 @@ using Alnonex.Framework.AddIn;
 using Alnonex.Framework.UIFrame;
 using Alnonex.Framework.HSControls;
 using Alnonex.Framework.Quote;
-using LineInfoTuListInfo = AddIns_Global_View.BasicInfo.LineInfoTuListInfo;
 
 namespace Alnonex.Framework.AddIns
 {
-    [AddInPart("aa", "模版", "dev00001", "1.0.0", "提供开发模版样例详细说明", "Template")]
     public partial class aView : AddInPartBase
     {
 

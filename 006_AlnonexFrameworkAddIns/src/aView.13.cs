@@ -4,24 +4,12 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 
 using Alnonex.Framework;
-using Alnonex.TDXBase;
 using Alnonex.Framework.HSControls;
 using Alnonex.Framework.IoC;
 using Alnonex.Framework.Entity;
 using Alnonex.Framework.AddIn;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.UIFrame;
 using Alnonex.Framework.Quote;
-using Alnonex.Framework.Quote.Entity;
-using Alnonex.Framework.Quote.Enums;
-using Alnonex.Framework.Quote.Entitys;
-using Alnonex.UFX.Enums;
-using Alnonex.WTFX.Enums;
-using Alnonex.WTFX.Entity;
-using Alnonex.ThostFTDC;
-using Alnonex.Communication.Event;
-using Alnonex.Communication;
-using Alnonex.UFX.Const;
 
 using DevExpress.XtraEditors;
 
@@ -29,21 +17,15 @@ using DevExpress.XtraEditors;
 
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
-using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
-using DevExpress.XtraGrid.Views.Layout;
 
 //申购的命名空间，如果转换成委托界面，删除代码另存时需要注意 20111025
 
-using Alnonex.WTFX.Request.Content;
 using DevExpress.XtraNavBar;
-using Alnonex.Framework.Core;
-using Alnonex.Framework.Security;
 using AddIns_Global_View;
 using System.Data.SqlClient;
 using System.Data.SQLite;

@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraNavBar;
-using Alnonex.Framework.Client;
 using AddIns_Global_View;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.HSControls;
@@ -12,9 +11,7 @@ using Alnonex.Framework.UIFrame;
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.Quote;
 using Alnonex.Framework.Entity;
-using Alnonex.Framework.AddIn.Exchange;
 using Alnonex.Framework.AddIn.WinForms;
-using Alnonex.Framework.AddIn.GlobalMessage;
 using Alnonex.Framework.IoC;
 using Alnonex.Framework.MVP;
 

@@ -6,45 +6,27 @@ using System.Threading;
 using System.Windows.Forms;
 
 using Alnonex.Framework.AddIn;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.Entity;
-using Alnonex.Framework.Log;
 using Alnonex.Framework.UIFrame;
-using Alnonex.Framework.UIFrame.CommonFilters;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.MVP;
-using Alnonex.Framework.Data;
 using Alnonex.Framework.HSControls;
-using Alnonex.Framework.HSException;
-using Alnonex.Framework.Configuration;
-using Alnonex.Framework.Constant;
-using Alnonex.Framework.CommonUtility;
 using Alnonex.Framework.IoC;
 using Alnonex.Framework.Quote;
 
 using AddIns_Global_View;
 using System.Runtime.Remoting;
 
-using AddIns_Global_View.Paths;
 
 using DevExpress.XtraNavBar;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using Alnonex.Framework.QuoteEntity.Data;
 
 namespace Alnonex.Framework.AddIns
 {
     #region 插件模型
-    [AddInPart("aa", "模版",
-       "devuser",
-       "1.0.0",
-       "提供开发模版样例详细说明",
-       "Template")]
     public partial class aView : AddInPartBase
     {
-        private FrmListingDetail frmListingDetail;
-        private frmDelistView formDelistView;
-        public IT2DataHandler T2;
 
 
         private void btnLeftHistoryDeal_Click(object sender, EventArgs e)

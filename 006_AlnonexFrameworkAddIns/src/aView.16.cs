@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.UIFrame;
 using System.Drawing;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.Communication;
 using DevExpress.XtraNavBar;
 using System.Drawing.Drawing2D;
@@ -19,7 +18,6 @@ using DevExpress.XtraEditors.Repository;
 
 namespace Alnonex.Framework.AddIns
 {
-    [AddInPart("aa", "模版", "devuser01", "1.0.0", "提供开发模版样例详细说明", "Template")]
     public partial class aView : AddInPartBase
     {
         #region  12.31版行情转委托

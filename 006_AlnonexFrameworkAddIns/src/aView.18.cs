@@ -7,11 +7,8 @@ using System.Drawing;
 using Alnonex.Framework.UIFrame;
 using Alnonex.Framework.Quote;
 using Alnonex.Framework.HSControls;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.AddIn;
 using AddIns_Global_View;
-using AddIns_Global_View.Service;
-using AddIns_Global_View.Utils;
 using Alnonex.Framework.Communication;
 
 using DevExpress.XtraGrid.Columns;

@@ -5,18 +5,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
 using System.Net.Sockets;
-using Alnonex.Framework.Client.Application;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.UIFrame;
-using Alnonex.Framework.Application;
-using Alnonex.Framework.WindowsApp;
-using Alnonex.Framework.CommandController;
-using Alnonex.Framework.Configuration;
-using Alnonex.Framework.ComponentModel;
 using Alnonex.Framework.IoC;
-using GlobalConstDefine = Alnonex.Framework.Constant.GlobalConstDefine;
-using Alnonex.Framework.Client.SysConfig;
-using Alnonex.Framework.Client.Common;
 using Alnonex.Framework.AddIns.Properties;
 using System.Diagnostics.Eventing.Reader;
 namespace Alnonex.Framework.AddIns

@@ -13,22 +13,15 @@ using Alnonex.Framework.HSControls;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.MVP;
 using Alnonex.Framework.UIFrame;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.Quote;
 using Alnonex.Framework.IoC;
 
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.Data;
-using DevExpress.XtraGrid.Printing;
-using DevExpress.XtraPrinting;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Drawing;
 using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 

@@ -1,10 +1,7 @@
 using Alnonex.Framework.AddIn;
-using Alnonex.Framework.AddIns.AddInTest;
-using Alnonex.Framework.AddIns.AddInTest.Entity;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.Entity;
 using Alnonex.Framework.IoC;
-using Alnonex.Framework.MDS.AddIns.Quote;
 using Alnonex.Framework.MVP;
 using Alnonex.Framework.Quote;
 using Alnonex.Framework.UIFrame;

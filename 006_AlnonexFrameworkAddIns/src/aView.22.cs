@@ -6,7 +6,6 @@ using Alnonex.Framework.MVP;
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.UIFrame;
 using Alnonex.Framework.HSControls;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.Communication;
 
 namespace Alnonex.Framework.AddIns

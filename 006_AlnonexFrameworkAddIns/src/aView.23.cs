@@ -1,7 +1,5 @@
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.Communication;
-using Alnonex.Framework.Quote.Pool;
-using Alnonex.Framework.Quote.Proxy;
 using Alnonex.Framework.UIFrame;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ namespace Alnonex.Framework.AddIns
     using DevExpress.XtraBars;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraNavBar;
     using Alnonex.Framework.AddIn;
     using Alnonex.Framework.Communication;

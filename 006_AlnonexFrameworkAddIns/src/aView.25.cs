@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Security.Cryptography;
 using DevExpress.XtraNavBar;
 
-using Alnonex.Framework.Client;
 using Alnonex.Framework.UIFrame;
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.HSControls;

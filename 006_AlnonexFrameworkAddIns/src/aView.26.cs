@@ -4,7 +4,6 @@ using Alnonex.Framework.AddIns;
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.UIFrame;
 using Alnonex.Framework.Communication;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.Quote;
 using Alnonex.Framework.Entity;
 using Alnonex.Framework.HSControls;

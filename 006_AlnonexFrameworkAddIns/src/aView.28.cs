@@ -1,23 +1,14 @@
-using AddInChild;
 using AddIns_Global_View;
-using AddIns_Global_View.CControl;
 using DevExpress.Utils;
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.AddIn.WinForms;
-using Alnonex.Framework.Client.DataCache;
-using Alnonex.Framework.Client.Help;
-using Alnonex.Framework.Communication.Response;
-using Alnonex.Framework.Core;
 using Alnonex.Framework.HSControls;
 using Alnonex.Framework.Quote;
 using Alnonex.Framework.UIFrame;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Entity;
-using FormMng;
 using System.Data.SQLite;
-using FormMng.Entity;
 using System.Linq;
 
 namespace Alnonex.Framework.AddIns

@@ -1,7 +1,6 @@
 using DevExpress.Utils;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
 using Alnonex.Framework.AddIn;
@@ -14,7 +13,6 @@ using System.Windows.Forms;
 using Alnonex.Framework.UIFrame;
 using AddIns_Global_View;
 using DevExpress.XtraBars;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.IoC;
 using System.Data.SQLite;
 using System.Collections.Generic;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Alnonex.Framework.Client.Base;
-using Alnonex.Framework.UIFrame.Workbench;
 using Alnonex.Framework.HSControls;
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.Communication;

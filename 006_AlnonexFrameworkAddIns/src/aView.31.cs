@@ -4,21 +4,14 @@ using System.Threading;
 using System.Windows.Forms;
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.AddIn.WinForms;
-using Alnonex.Framework.Client;
-using Alnonex.Framework.Client.UI.MessageBox;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.Entity;
 using Alnonex.Framework.HSControls;
 using Alnonex.Framework.IoC;
 using Alnonex.Framework.MVP;
-using Alnonex.Framework.Quote.Entity;
 using Alnonex.Framework.UIFrame;
 using System.Collections.Generic;
-using Alnonex.Framework.Quote.UIFrame.AddIn;
 using Alnonex.Framework.Quote;
-using Alnonex.Securities.Trade.AddInParts.TradeConstants;
-using Alnonex.Securities.Trade.AddInParts;
-using Alnonex.Framework.Quote.UIFrame;
 
 using AddIns_Global_View;
 

@@ -7,14 +7,11 @@ using Alnonex.Framework.Entity;
 using AddIns_Global_View;
 using DevExpress.XtraEditors;
 using Alnonex.Framework.Communication;
-using Alnonex.Framework.Client;
 using System.Data;
 using System.Threading;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraSplashScreen;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Layout;
 using Alnonex.Framework.IoC;
 using Alnonex.Framework.Quote;
 

@@ -8,7 +8,6 @@ using Alnonex.Framework.AddIn;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.IoC;
 using Alnonex.Framework.UIFrame;
-using Alnonex.Framework.Client;
 
 using System.Data;
 using System.Data.SQLite;
@@ -18,7 +17,6 @@ using System.Net.NetworkInformation;
 using Alnonex.Framework.Quote;
 using Microsoft.VisualBasic.PowerPacks;
 using System.Security.Cryptography;
-using Alnonex.Framework.TypeConverter;
 using DevExpress.XtraEditors.Repository;
 using Alnonex.Framework.HSControls;
 

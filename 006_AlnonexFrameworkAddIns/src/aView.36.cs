@@ -6,7 +6,6 @@ using System.Threading;
 using System.Windows.Forms;
 using Alnonex.Framework.MVP;
 using Alnonex.Framework.UIFrame;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.HSControls;
@@ -15,7 +14,6 @@ using AddIns_Global_View;
 using DevExpress.XtraGrid.Columns;
 using System.Collections.Concurrent;
 using Alnonex.Framework.AddIn.WinForms;
-using Microsoft.VisualBasic.PowerPacks.Printing;
 
 
 namespace Alnonex.Framework.AddIns

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using Alnonex.Framework.AddIn;
-using Alnonex.Framework.Client;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.Entity;
 using Alnonex.Framework.HSControls;

@@ -1,6 +1,5 @@
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.AddIn.WinForms;
-using Alnonex.Framework.AddIns.Control;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.Entity;
 using Alnonex.Framework.HSControls;

@@ -12,8 +12,7 @@ namespace Alnonex.Framework.AddIns
     using AddIns_Global_View;
     using System.Data.SQLite;
 
-    [AddInPart("aa", "模版", "devuser01", "1.0.0", "提供开发模版样例详细说明", "Template")]
-    public class aView : AddInPartBase
+    public partial class aView : AddInPartBase
     {
         /// <summary>
         /// Rebuilds the side menu and the quick-action trade buttons from the trade-function

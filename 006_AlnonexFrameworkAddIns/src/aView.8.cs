@@ -8,7 +8,6 @@ using Alnonex.Framework.Entity;
 using Alnonex.Framework.HSControls;
 using Alnonex.Framework.IoC;
 using Alnonex.Framework.MVP;
-using Alnonex.Framework.Quote.QuoteControl;
 using Alnonex.Framework.UIFrame;
 
 namespace Alnonex.Framework.AddIns
@@ -16,7 +15,6 @@ namespace Alnonex.Framework.AddIns
     /// <summary>
     /// 实例窗体类
     /// </summary>
-    [AddInPart("aa", "模版", "dev001", "1.0.0", "提供开发模版样例详细说明", "Template")]
     public partial class aView : AddInPartBase
     {
         #region 报价盘键盘响应

@@ -1,4 +1,3 @@
-using Alnonex.Framework.Client;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -11,7 +10,6 @@ using System.Windows.Forms;
 
 using AddIns_Global_View;
 
-using DevExpress.Printing;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -21,15 +19,11 @@ using DevExpress.XtraNavBar;
 using Alnonex.Framework.AddIn;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.Entity;
-using Alnonex.Framework.Entity.Message;
 using Alnonex.Framework.HSControls;
-using Alnonex.Framework.HSControls.HSNetDataGrid;
 using Alnonex.Framework.IoC;
 using Alnonex.Framework.MVP;
 using Alnonex.Framework.Quote;
 using Alnonex.Framework.UIFrame;
-using AlnonexComm.Common;
-using AlnonexComm.Communication;
 
 using Microsoft.VisualBasic.PowerPacks;
 

@@ -307,7 +307,7 @@ namespace Alnonex.Framework.Communication
                         HighPrice = (decimal)r.GetItem(H5Adapter.TAG_HIGH_PX).GetInt32(0) / PriceScale,
                         LowPrice = (decimal)r.GetItem(H5Adapter.TAG_LOW_PX).GetInt32(0) / PriceScale,
                         ClosePrice = (decimal)r.GetItem(H5Adapter.TAG_CLOSE_PX).GetInt32(0) / PriceScale,
-                        TotalVolume = (long)(r.GetItem(H5Adapter.TAG_BUSINESS_AMOUNT).GetInt64(0) / SharesPerHand),
+                        TotalVolume = (ulong)(r.GetItem(H5Adapter.TAG_BUSINESS_AMOUNT).GetInt64(0) / SharesPerHand),
                         AvgPrice = r.GetItem(H5Adapter.TAG_TURNOVER).GetInt64(0),
                     });
                 }

@@ -97,7 +97,7 @@ namespace Alnonex.Framework.Quote
         {
             List<TrendUnit> units = new List<TrendUnit>();
             decimal totalBalance = 0;
-            long totalVolume = 0;
+            ulong totalVolume = 0;
             decimal unit = 0;
             foreach (Kline k in minutes)
             {

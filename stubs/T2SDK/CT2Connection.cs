@@ -157,7 +157,7 @@ namespace alnonex.t2sdk
         /// </summary>
         public string GetServerAddress()
         {
-            string servers = config.GetString("servers", "127.0.0.1:9101");
+            string servers = config.GetString("servers", "127.0.0.1:9100");
             return servers.Split(',')[0].Trim();
         }
 

@@ -23,7 +23,7 @@ namespace T2Server
             if (!Path.IsPathRooted(seed))
                 seed = Path.Combine(dir, seed);
             TradeServer server = new TradeServer(new TradeEngine(Table.LoadAll(seed)));
-            server.Start(cfg.GetString("host", "127.0.0.1"), cfg.GetInt("port", 9101));
+            server.Start(cfg.GetString("host", "127.0.0.1"), cfg.GetInt("port", 9100));
             Console.WriteLine("T2Server listening on {0}", server.Address);
             Thread.Sleep(Timeout.Infinite);
             return 0;
@@ -112,7 +112,7 @@ namespace T2Server
                     Table result = engine.Handle(request.FunctionId, req);
                     if (result == null)
                     {
-                        reply.ErrorNo = -1;
+                        reply.ErrorNo = -100;
                         reply.ErrorInfo = "无此功能";
                         break;
                     }

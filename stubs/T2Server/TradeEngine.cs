@@ -136,7 +136,8 @@ namespace T2Server
             r["error_info"] = "";
             for (int i = 0; i + 1 < pairs.Length; i += 2)
             {
-                cols.Add(pairs[i]);
+                if (!cols.Contains(pairs[i]))
+                    cols.Add(pairs[i]);
                 r[pairs[i]] = pairs[i + 1];
             }
             Table t = new Table("ok", cols);

@@ -7,7 +7,7 @@ namespace Alnonex.Framework.Quote.Tests
 {
     public class ChartScaleTests
     {
-        private static Kline Bar(ulong day, decimal o, decimal h, decimal l, decimal c, long v)
+        private static Kline Bar(ulong day, decimal o, decimal h, decimal l, decimal c, ulong v)
         {
             return new Kline { Time = day, OpenPrice = o, HighPrice = h, LowPrice = l, ClosePrice = c, TotalVolume = v };
         }

@@ -15,7 +15,6 @@ namespace Alnonex.Framework.Communication
     {
         private readonly string dbPath;
         private readonly string password;
-        private bool passwordSupported = true;
 
         public SQLiteDataHandler(string dbFile, string password)
         {
@@ -25,31 +24,30 @@ namespace Alnonex.Framework.Communication
             this.password = password;
         }
 
-        public string DbPath
+        private static readonly Lazy<bool> codecAvailable = new Lazy<bool>(ProbeCodec);
+
+        /// <summary>
+        /// 本地库是否带加密编解码器（编译选项中有 HAS_CODEC）。
+        /// </summary>
+        private static bool ProbeCodec()
         {
-            get { return dbPath; }
+            using (SQLiteConnection conn = new SQLiteConnection("Data Source=:memory:"))
+            using (SQLiteCommand command = new SQLiteCommand("PRAGMA compile_options", conn))
+            {
+                conn.Open();
+                using (SQLiteDataReader reader = command.ExecuteReader())
+                    while (reader.Read())
+                        if (Convert.ToString(reader[0]).IndexOf("HAS_CODEC", StringComparison.OrdinalIgnoreCase) >= 0)
+                            return true;
+            }
+            return false;
         }
 
         private SQLiteConnection Open()
         {
-            string baseString = "Data Source=" + dbPath + ";Version=3;FailIfMissing=false";
-            if (passwordSupported && !string.IsNullOrEmpty(password))
-            {
-                SQLiteConnection withKey = new SQLiteConnection(baseString);
-                try
-                {
-                    withKey.SetPassword(password);
-                    withKey.Open();
-                    return withKey;
-                }
-                catch (Exception ex) when (ex is EntryPointNotFoundException || ex is NotSupportedException
-                                           || (ex is SQLiteException && ex.Message.IndexOf("encrypt", StringComparison.OrdinalIgnoreCase) >= 0))
-                {
-                    withKey.Dispose();
-                    passwordSupported = false;
-                }
-            }
-            SQLiteConnection conn = new SQLiteConnection(baseString);
+            SQLiteConnection conn = new SQLiteConnection("Data Source=" + dbPath + ";Version=3;FailIfMissing=false");
+            if (!string.IsNullOrEmpty(password) && codecAvailable.Value)
+                conn.SetPassword(password);
             conn.Open();
             return conn;
         }

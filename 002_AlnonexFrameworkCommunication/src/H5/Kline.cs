@@ -10,7 +10,7 @@ namespace Alnonex.Framework.Communication
         public decimal HighPrice { get; set; }
         public decimal LowPrice { get; set; }
         public decimal ClosePrice { get; set; }
-        public long TotalVolume { get; set; }
+        public ulong TotalVolume { get; set; }
         /// <summary>成交额（调用方按此含义填写）。</summary>
         public decimal AvgPrice { get; set; }
     }
@@ -22,7 +22,7 @@ namespace Alnonex.Framework.Communication
     {
         public decimal LastPrice { get; set; }
         public decimal AveragePrice { get; set; }
-        public long DealVolume { get; set; }
+        public ulong DealVolume { get; set; }
         public decimal DealBalance { get; set; }
     }
 }

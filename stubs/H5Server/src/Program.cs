@@ -1,6 +1,6 @@
 // Stand-in quote server for the H5 market-data SDK stand-in. Usage:
 //   mono H5Server.exe [--port N] [--data market.xml] [--files dir] [--step-ms N]
-// Defaults: port 9100, market.xml and files/ beside the exe, one price step per second.
+// Defaults: port 9101, market.xml and files/ beside the exe, one price step per second.
 // Listens on 127.0.0.1 only. Prints "listening on 127.0.0.1:PORT" once ready; runs until Ctrl+C
 // or until the process is ended. --port 0 picks a free port.
 using System;
@@ -14,7 +14,7 @@ namespace H5Server
         public static int Main(string[] args)
         {
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
-            int port = 9100;
+            int port = 9101;
             string data = Path.Combine(baseDir, "market.xml");
             string files = Path.Combine(baseDir, "files");
             int stepMs = 1000;
