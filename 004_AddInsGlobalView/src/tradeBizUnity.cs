@@ -330,12 +330,12 @@ namespace AddIns_Global_View
                         xlApp.Quit();
                         if (workbook != null)
                         {
-                            Marshal.ReleaseComObject(workbook);
+                            if (Marshal.IsComObject(workbook)) Marshal.ReleaseComObject(workbook);
                             workbook = null;
                         }
                         if (xlApp != null)
                         {
-                            Marshal.ReleaseComObject(xlApp);
+                            if (Marshal.IsComObject(xlApp)) Marshal.ReleaseComObject(xlApp);
                             xlApp = null;
                         }
                         GC.Collect();
@@ -828,63 +828,43 @@ namespace AddIns_Global_View
             }
 
             //2. get the suffix
-            string strConn = "";
             string strExtension = Path.GetExtension(filePath);
             if (string.IsNullOrEmpty(strExtension)) return null;
-            //3. according to the suffix to get the connection strings
-            if (strExtension == ".xls")
-                strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filePath + ";;Extended Properties=\"Excel 8.0;HDR=YES;IMEX=1\"";
-            else
-                strConn = "Provider=Microsoft.ACE.OLEDB.12.0;Data Source=" + filePath + ";;Extended Properties=\"Excel 12.0;HDR=YES;IMEX=1\"";
-
-            //4. sql string to get the data we need 
-            string strExcel = "Select * FROM [{0}]";
-
-            //the connection object
-            OleDbConnection connect = null;
-            OleDbDataAdapter adapter = null;
-
-            //定义数据表
-            DataTable dtTable = null;
-
-
+            // Mono has no OleDb: the first sheet is read through NPOI (.xls and .xlsx). As with
+            // HDR=YES the first row gives the column names (an empty one is F<n>), and as with IMEX=1
+            // each cell is taken as text.
             DataSet dsImport = new DataSet();
-
             try
             {
-                connect = new OleDbConnection(strConn);
-                connect.Open();
-                string bbb = "";
-
-                dtTable = connect.GetOleDbSchemaTable(OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" });
-                //定义适配器类对象             
-                adapter = new OleDbDataAdapter();
-                //遍历Excel表的所有Sheet       
-                for (int i = 0; i < dtTable.Rows.Count; i++)
+                using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
-                    bbb = (string)dtTable.Rows[i]["TABLE_NAME"];
-                    if (!bbb.Contains("$") || bbb.Replace("'", "").EndsWith("$"))
+                    NPOI.SS.UserModel.ISheet sheet = NPOI.SS.UserModel.WorkbookFactory.Create(fs).GetSheetAt(0);
+                    DataTable sheetTable = dsImport.Tables.Add("dsName");
+                    NPOI.SS.UserModel.IRow head = sheet.GetRow(sheet.FirstRowNum);
+                    int colCount = 0;
+                    for (int r = sheet.FirstRowNum; r <= sheet.LastRowNum; r++)
+                        if (sheet.GetRow(r) != null) colCount = Math.Max(colCount, (int)sheet.GetRow(r).LastCellNum);
+                    for (int c = 0; c < colCount; c++)
                     {
-
-                        adapter.SelectCommand = new OleDbCommand(string.Format(strExcel, bbb), connect);
-                        DataSet ds = new DataSet();
-                        //适配器向数据集填充数据 
-                        adapter.Fill(ds, "dsName");
-                        dsImport.Tables.Add(ds.Tables[0].Copy());
+                        string name = head == null ? "" : getExcelCellText(head.GetCell(c));
+                        if (name == "" || sheetTable.Columns.Contains(name)) name = "F" + (c + 1);
+                        sheetTable.Columns.Add(name, typeof(string));
+                    }
+                    for (int r = sheet.FirstRowNum + 1; r <= sheet.LastRowNum; r++)
+                    {
+                        NPOI.SS.UserModel.IRow excelRow = sheet.GetRow(r);
+                        DataRow dataRow = sheetTable.NewRow();
+                        for (int c = 0; excelRow != null && c < colCount; c++)
+                        {
+                            string text = getExcelCellText(excelRow.GetCell(c));
+                            if (text != "") dataRow[c] = text;
+                        }
+                        sheetTable.Rows.Add(dataRow);
                     }
                 }
             }
             catch (Exception)
             {
-            }
-            finally
-            {
-                if (connect.State == ConnectionState.Open)
-                {
-                    connect.Close();
-                    adapter.Dispose();
-                    connect.Dispose();
-                }
             }
 
             if (dsImport != null && dsImport.Tables.Count > 0)
@@ -932,6 +912,22 @@ namespace AddIns_Global_View
         /// <summary>
         /// 功能列表添加XML
         /// </summary>
+        /// <summary>
+        /// Text of an Excel cell as the OleDb provider would give it (a formula by its cached value).
+        /// </summary>
+        private static string getExcelCellText(NPOI.SS.UserModel.ICell cell)
+        {
+            if (cell == null) return "";
+            NPOI.SS.UserModel.CellType type = cell.CellType == NPOI.SS.UserModel.CellType.Formula ? cell.CachedFormulaResultType : cell.CellType;
+            switch (type)
+            {
+                case NPOI.SS.UserModel.CellType.Numeric:
+                    return NPOI.SS.UserModel.DateUtil.IsCellDateFormatted(cell) ? cell.DateCellValue.ToString() : cell.NumericCellValue.ToString();
+                case NPOI.SS.UserModel.CellType.Boolean: return cell.BooleanCellValue.ToString();
+                case NPOI.SS.UserModel.CellType.String: return cell.StringCellValue;
+                default: return "";
+            }
+        }
         public static void addYuMaiDanInfosXML(List<yuMaiDanInfo> yuMaiInfoList)
         {
             string weclomeFileAddress = rootDirectory + "//yuMaiDanInfos.xml";

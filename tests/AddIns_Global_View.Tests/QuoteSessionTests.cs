@@ -1,0 +1,164 @@
+// (e) issue 7 through 004's own code: GlobalData's H5 session (set up as the start does it, see
+// QuoteStart) against the stand-in quote server: product list, snapshot, trend, K-lines, a pushed
+// change; (b) code/name lookup on the product list it loaded; the update session's download.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading;
+using Alnonex.Framework.Communication;
+using H5Server;
+using Xunit;
+
+namespace AddIns_Global_View.Tests
+{
+    public class QuoteFixture : IDisposable
+    {
+        public readonly QuoteServer Server;
+        public readonly string FilesDir;
+        public readonly bool Started;
+
+        public QuoteFixture()
+        {
+            // the stand-in's files plus an update server's version file one version ahead
+            FilesDir = TestEnv.NewTempDir();
+            foreach (string f in Directory.GetFiles(Path.Combine(TestEnv.BinDir, "files"), "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(FilesDir, f.Substring(Path.Combine(TestEnv.BinDir, "files").Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(f, target);
+            }
+            Directory.CreateDirectory(Path.Combine(FilesDir, "Update"));
+            File.WriteAllText(Path.Combine(FilesDir, "Update", "Versioninfo.xml"), AutoUpdateTests.VersionFile("1.0.0.0", "1.0.0.1"));
+
+            Server = new QuoteServer(Market.Load(Path.Combine(TestEnv.BinDir, "market.xml")), FilesDir, 100);
+            Server.Start(0);
+            // config.xml and the watch-list database are read from beside the executable
+            using (TestEnv.BesideExecutable("config.xml", "Quotation.db3"))
+            {
+                tradeBizUnity.initSystemConfig();
+                GlobalData.updatePort = (ushort)Server.Port;
+                Started = QuoteStart.Run("127.0.0.1:" + Server.Port);
+            }
+        }
+
+        public void Dispose()
+        {
+            if (GlobalData.updateSession != null) GlobalData.updateSession.Close();
+            if (GlobalData.session != null) GlobalData.session.Close();
+            Server.Stop();
+            Directory.Delete(FilesDir, true);
+        }
+    }
+
+    public class QuoteSessionTests : IClassFixture<QuoteFixture>
+    {
+        private readonly QuoteFixture fixture;
+
+        public QuoteSessionTests(QuoteFixture fixture)
+        {
+            this.fixture = fixture;
+            Assert.True(fixture.Started, "no login on the quote server");
+        }
+
+        [Fact]
+        public void ConnectsAndLoadsProductList()
+        {
+            Assert.True(GlobalData.session.Connected && GlobalData.session.Logon);
+            Assert.True(GlobalData.ConnectFlag);
+            Assert.Equal("127.0.0.1", GlobalData.loginIp);
+            Assert.Equal((ushort)fixture.Server.Port, GlobalData.loginPort);
+            Assert.Equal(7, GlobalData.getStockInitDt().Rows.Count);
+            Assert.True(GlobalData.PriceScale > 0);
+            Assert.Equal(2, GlobalData.MarketTradeDate.Count);
+            Assert.Contains("XSHG.ESA", GlobalData.codeTypeCNameList.Keys);
+        }
+
+        // (b) the lookups over GlobalData.stockInfoDataT
+        [Fact]
+        public void LooksUpCodesAndNames()
+        {
+            Assert.Equal("贵州茅台", GlobalData.getStockName("600519"));
+            Assert.Equal("", GlobalData.getStockName("999999"));
+            Assert.True(GlobalData.isExitStockFunc("300750"));
+            Assert.False(GlobalData.isExitStockFunc("999999"));
+            Assert.Equal("XSHE.ESA", GlobalData.getCodeType("000002"));
+            Assert.Equal((int)MarketType.MARKET_SZSE, GlobalData.getMarketType("300750"));
+            Assert.Equal(new List<string> { "浦发银行", "万科A" }, GlobalData.GetNamelist(new List<string> { "600000", "999999", "000002" }));
+            Assert.Equal(new List<string> { "601318" }, GlobalData.GetStockID(new List<string> { "中国平安" }));
+            Assert.Contains("宁德时代", GlobalData.GetStockName("XSHE.ESA"));
+            Assert.Equal("XSHE", GlobalData.getStrMarket((int)MarketType.MARKET_SZSE));
+        }
+
+        [Fact]
+        public void SnapshotTrendAndKLines()
+        {
+            QuoteData q = GlobalData.getQuoteInfo("600000");
+            Assert.NotNull(q);
+            Assert.Equal("600000", q.StockID);
+            Assert.Equal(8.52m, q.preClose);
+            Assert.InRange(q.last, 8.52m * 0.9m, 8.52m * 1.1m);
+
+            List<outPortTrendUnit> trend = GlobalData.getTrendUnitInfo("300750", "XSHE.ESA", "宁德时代", 198.40m);
+            Assert.NotNull(trend);
+            Assert.NotEmpty(trend);
+            Assert.True(trend[0].LastPrice > 0);
+
+            List<Kline> days = GlobalData.getKLineInfo("300750", "XSHE.ESA", 6);
+            Assert.NotNull(days);
+            Assert.True(days.Count > 20);
+            for (int i = 1; i < days.Count; i++)
+                Assert.True(days[i].Time > days[i - 1].Time);
+            Assert.True(days[5].HighPrice >= days[5].LowPrice);
+        }
+
+        [Fact]
+        public void SubscriptionPushesChanges()
+        {
+            List<QuoteData> pushed = new List<QuoteData>();
+            ManualResetEventSlim two = new ManualResetEventSlim();
+            Action<List<QuoteData>> onPush = list =>
+            {
+                lock (pushed) { pushed.AddRange(list.FindAll(x => x.StockID == "600519")); if (pushed.Count >= 2) two.Set(); }
+            };
+            GlobalData.TimeKLineQuoteVisible = 0;
+            GlobalData.StockCodeVisibleList.Add("600519");
+            Subscribe.CallBackEvent += onPush;
+            try
+            {
+                GlobalData.subscribeCodes(new List<string> { "600519" });
+                Assert.True(two.Wait(10000), "no pushes");
+                lock (pushed)
+                {
+                    Assert.Equal(1528m, pushed[0].preClose);
+                    Assert.True(pushed[1].vol > pushed[0].vol, "volume did not grow");
+                }
+            }
+            finally
+            {
+                Subscribe.CallBackEvent -= onPush;
+                GlobalData.StockCodeVisibleList.Remove("600519");
+            }
+        }
+
+        // auto-update through the update session: download the server's version file and compare
+        [Fact]
+        public void UpdateSessionDownloadsVersionFileAndFindsUpdate()
+        {
+            string dir = TestEnv.NewTempDir();
+            string oldDir = Environment.CurrentDirectory;
+            try
+            {
+                Environment.CurrentDirectory = dir;
+                File.Copy(Path.Combine(TestEnv.BinDir, "Versioninfo.xml"), Path.Combine(dir, "Versioninfo.xml"));
+                Assert.True(QuoteStart.UpdateDue());
+                Assert.True(File.Exists(Path.Combine(dir, "UpdateTemp", "Versioninfo.xml")));
+                Assert.Equal("1.0.0.1", UpdateData.Versioninfonew[UpdateData.Versioninfonew.Count - 1]);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDir;
+                Directory.Delete(dir, true);
+            }
+        }
+    }
+}
