@@ -9,7 +9,7 @@ namespace Alnonex.Framework.AddIns
     /// Menu form of "AddNewPart"; it has no null guard, so the container must be injected before
     /// the first click.
     /// </summary>
-    [AddInToolStripItem("AddNewPart")]
+    [AddInToolStripItem("AddNewPartMenu")]
     public class AddNewPartToolStripMenuItem : ToolStripMenuItem
     {
 

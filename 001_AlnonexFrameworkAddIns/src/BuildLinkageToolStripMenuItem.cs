@@ -5,7 +5,7 @@ using Alnonex.Framework.AddIn;
 
 namespace Alnonex.Framework.AddIns
 {
-	[AddInToolStripItem("BuildLinkage")]
+	[AddInToolStripItem("BuildLinkageMenu")]
 	public class BuildLinkageToolStripMenuItem : ToolStripMenuItem
 	{
 		public BuildLinkageToolStripMenuItem()

@@ -7,7 +7,7 @@ namespace Alnonex.Framework.AddIns {
     /// Menu entry for the "CloseDocument" add-in key; the container comes from the fully qualified
     /// Dependency attribute.
     /// </summary>
-    [AddInToolStripItem( "CloseDocument" )]
+    [AddInToolStripItem( "CloseDocumentMenu" )]
     public class CloseDocumentToolStripMenuItem : ToolStripMenuItem {
 
         #region 成员变量

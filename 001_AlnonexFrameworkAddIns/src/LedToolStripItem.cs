@@ -57,7 +57,7 @@ namespace Alnonex.Framework.AddIns
                 return;
             }
             var item = sender as LedToolStripItem;
-            e.Graphics.Clear(item.BackColor);
+            e.Graphics.FillRectangle(new SolidBrush(item.BackColor), 0, 0, item.Width, item.Height);
             //计算文本长度
             SizeF size = e.Graphics.MeasureString(item.Text, item.Font);
             //坐标递减

@@ -5,7 +5,7 @@ using Alnonex.Framework.IoC;
 
 namespace Alnonex.Framework.AddIns
 {
-    [AddInToolStripItem("LoadDocument")]
+    [AddInToolStripItem("LoadDocumentMenu")]
     public class LoadDocumentToolStripMenuItem : ToolStripMenuItem
     {
         private IAddInContainer addInContainer;

@@ -34,7 +34,7 @@ namespace Alnonex.Framework.AddIns
                 communication = value;
                 h5 = communication.DBFactory.GetH5Data();
                 int nLen = 1;
-                IStockInfo stockInfo = h5.GetStockInfo(257, "1A0001", false);
+                IStockInfo stockInfo = h5.GetStockInfo(258, "399001", false);
                 if (stockInfo == null)
                     return;
                 // nLen = 1 asks for one daily bar. kes[0] below assumes at least one is returned.
@@ -58,7 +58,7 @@ namespace Alnonex.Framework.AddIns
                 // SubStock runs on its own thread, so RecvSubStock is called off the UI thread.
                 new Thread(() =>
                 {
-                    h5.SubStock(2, 7, 257, "1A0001", resultId.Length, ref resultId, RecvSubStock, -1, false);
+                    h5.SubStock(2, 7, 258, "399001", resultId.Length, ref resultId, RecvSubStock, -1, false);
                 }).Start();
             }
         }
@@ -109,7 +109,7 @@ namespace Alnonex.Framework.AddIns
         protected override void OnClick(EventArgs e)
         {
             base.OnClick(e);
-            addInContainer.LoadDocument("分时 0.StockCode=SHSE-600704");
+            addInContainer.LoadDocument("分时 0.StockCode=SZSE-399001");
         }
 
         protected override void Dispose(bool disposing)

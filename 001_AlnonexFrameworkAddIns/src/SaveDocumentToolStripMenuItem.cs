@@ -7,7 +7,7 @@ namespace Alnonex.Framework.AddIns {
     /// <summary>
     /// Menu form of the "SaveDocument" item, with the same click behaviour as the toolbar button.
     /// </summary>
-    [AddInToolStripItem( "SaveDocument" )]
+    [AddInToolStripItem( "SaveDocumentMenu" )]
     public class SaveDocumentToolStripMenuItem : ToolStripMenuItem {
 
         private IAddInContainer addInContainer;

@@ -35,7 +35,7 @@ namespace Alnonex.Framework.AddIns
                     }
                 }
 
-                Width = Owner.Width - width;
+                Width = System.Math.Max(0, Owner.Width - width);
 
                 return base.Size;
             }

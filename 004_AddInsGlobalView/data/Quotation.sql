@@ -16,3 +16,13 @@ CREATE TABLE IF NOT EXISTS SecurityCollection (
     StockName TEXT,
     MarketType TEXT
 );
+-- The securities of the stand-in quote server's market (stubs/H5Server/market.xml); MarketType 257 = SH, 258 = SZ.
+INSERT INTO SecurityCollection (StockID, StockName, MarketType) VALUES ('600000', '浦发银行', '257');
+INSERT INTO SecurityCollection (StockID, StockName, MarketType) VALUES ('600519', '贵州茅台', '257');
+INSERT INTO SecurityCollection (StockID, StockName, MarketType) VALUES ('601318', '中国平安', '257');
+INSERT INTO SecurityCollection (StockID, StockName, MarketType) VALUES ('600001', '青花瓷瓶', '257');
+INSERT INTO SecurityCollection (StockID, StockName, MarketType) VALUES ('600002', '紫砂茶壶', '257');
+INSERT INTO SecurityCollection (StockID, StockName, MarketType) VALUES ('000001', '上证指数', '257');
+INSERT INTO SecurityCollection (StockID, StockName, MarketType) VALUES ('000002', '万科A', '258');
+INSERT INTO SecurityCollection (StockID, StockName, MarketType) VALUES ('300750', '宁德时代', '258');
+INSERT INTO SecurityCollection (StockID, StockName, MarketType) VALUES ('399001', '深证成指', '258');

@@ -67,7 +67,7 @@ namespace AddIns_Global_View.Tests
             Assert.True(GlobalData.ConnectFlag);
             Assert.Equal("127.0.0.1", GlobalData.loginIp);
             Assert.Equal((ushort)fixture.Server.Port, GlobalData.loginPort);
-            Assert.Equal(7, GlobalData.getStockInitDt().Rows.Count);
+            Assert.Equal(9, GlobalData.getStockInitDt().Rows.Count);
             Assert.True(GlobalData.PriceScale > 0);
             Assert.Equal(2, GlobalData.MarketTradeDate.Count);
             Assert.Contains("XSHG.ESA", GlobalData.codeTypeCNameList.Keys);

@@ -1,0 +1,87 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml;
+using Alnonex.Framework.AddIn;
+using Alnonex.Framework.HSControls;
+using Xunit;
+
+namespace Alnonex.Framework.AddIns.Tests
+{
+    /// <summary>A part with a placed child, which AddInPartBase scales (001's own views keep their size).</summary>
+    [AddInPart("测试缩放插件", "Tests", "tests", "1.0", "缩放测试")]
+    public class ScalablePart : Alnonex.Framework.UIFrame.AddInPartBase
+    {
+        public ScalablePart()
+        {
+            Controls.Add(new Button { Text = "确定", Location = new System.Drawing.Point(10, 10), Size = new System.Drawing.Size(80, 24) });
+        }
+    }
+
+    [Collection("MainWindow")]
+    public class ScaleAndSkinTests
+    {
+        private static T Field<T>(object obj, string name)
+        {
+            return (T)obj.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
+        }
+
+        [Fact]
+        public void TheScaleButtonResizesTheDocumentsPart()
+        {
+            var form = MainWindow.Form;
+            form.LoadDocument(new AddInArgsInfo("测试缩放插件", null, null, null, null, "缩放测试"));
+            Application.DoEvents();
+            Control part = Application.OpenForms.Count > 0 ? FindPart(form) : null;
+            Assert.NotNull(part);
+            var before = part.Controls.Cast<Control>().ToDictionary(c => c, c => c.Width);
+            Assert.NotEmpty(before);
+
+            Field<ToolStripMenuItem>(MainWindow.Item<AddInScaleToolStripButtonItem>(), "tsmi150").PerformClick();
+            Application.DoEvents();
+            Assert.Contains(before, p => p.Key.Width > p.Value);
+            Field<ToolStripMenuItem>(MainWindow.Item<AddInScaleToolStripButtonItem>(), "tsmi100").PerformClick();
+        }
+
+        private static Control FindPart(Control root)
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is ScalablePart) return c;
+                Control found = FindPart(c);
+                if (found != null) return found;
+            }
+            return null;
+        }
+
+        [Fact]
+        public void TheSkinMenuWritesTheChosenSkinToStyleXml()
+        {
+            var form = MainWindow.Form;
+            string style = Path.Combine(Path.GetTempPath(), "style_" + Guid.NewGuid().ToString("N") + ".xml");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Style.xml"), style);
+            FieldInfo fileName = typeof(BaseTheme).GetField("StyleFileName", BindingFlags.Static | BindingFlags.NonPublic);
+            object old = fileName.GetValue(null);
+            fileName.SetValue(null, style);
+            try
+            {
+                BaseTheme.Theme = new ControlTheme();
+                BaseTheme.Theme.Initialize();
+                Field<ToolStripMenuItem>(MainWindow.Item<SkinToolStripItem>(), "tsmiBlue").PerformClick();
+
+                XmlDocument doc = new XmlDocument();
+                doc.Load(style);
+                Assert.Equal("浅蓝", doc.DocumentElement.GetAttribute("Selected"));
+                Assert.True(Field<ToolStripMenuItem>(MainWindow.Item<SkinToolStripItem>(), "tsmiBlue").Checked);
+            }
+            finally
+            {
+                fileName.SetValue(null, old);
+                File.Delete(style);
+            }
+        }
+    }
+}
