@@ -297,7 +297,8 @@ namespace Alnonex.Framework.AddIns
         {
             // The wizard view is fetched by its registered name from the shared work item. Blank
             // input is not passed on to it.
-            KeyBoardWizardView keyboard = (KeyBoardWizardView)AddInController.WorkItem.Items.Get("KeyBoardWizardView");
+            KeyBoardWizardView keyboard = (KeyBoardWizardView)AddInController.WorkItem.Items.Get("KeyBoardWizardView")
+                ?? AddInController.WorkItem.Items.Add(new KeyBoardWizardView(quotePanel1, keyBoradSelect_TextChanged, keyBoradSelect_codeBJP), "KeyBoardWizardView");
 
             if (!string.IsNullOrWhiteSpace(vlaue))
             {
