@@ -38,6 +38,8 @@ namespace Alnonex.Framework.AddIns.Tests
                             .Where(a => a is AddInPartAttribute || a is AddInToolStripItemAttribute))
                             if (!Utilities.IO.AddInObjectInfoList.Exists(i => i.Type == type && i.Attribute.GetType() == a.GetType()))
                                 Utilities.IO.AddInObjectInfoList.Add(new AddInObjectInfo<Attribute>("Alnonex.Framework.AddIns.dll", type, a));
+                    // The shipped home document holds the trading view (006), which these tests do not load.
+                    System.IO.File.Delete(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Documents", "HomePage.xml"));
                     form = new MainForm();
                     form.Show();
                     Application.DoEvents();
