@@ -81,6 +81,7 @@ namespace Alnonex.Client
             session.AsyncConnect(GlobalData.ipList[0], GlobalData.portList[0]);
             if (SdkCallback.connectedEvent.WaitOne(15000))
             {
+                GlobalData.isQuoteConnect = true;
                 GlobalData.insertStockInit(GlobalData.getStockInitInformationList(GlobalData.marketTypes));
                 GlobalData.subscribeCodes(GlobalData.GetOptionStocklist());
             }

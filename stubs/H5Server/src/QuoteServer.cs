@@ -356,17 +356,17 @@ namespace H5Server
                 List<HsCommMessage> pushes = new List<HsCommMessage>();
                 lock (c)
                 {
+                    // one push per changed product: the client's per-stock listeners read the first record only
                     foreach (Subscription sub in c.Subscriptions.Values)
-                    {
-                        HsCommMessage push = new HsCommMessage(3, Fn.Snapshot, PacketType.Push);
-                        if (sub.Key.Length > 0) push.GetHead().GetItem(Tag.UserKey).SetRawData(sub.Key, sub.Key.Length);
-                        push.GetHead().GetItem(Tag.ErrorNo).SetInt32(0);
-                        IGroup g = push.SetGroup(Tag.ProdGrp);
-                        lock (market.Sync)
-                            foreach (Product p in changed.Where(sub.Products.Contains))
-                                WriteSnapshot(g.AddRecord(), p);
-                        if (g.RecordCount > 0) pushes.Add(push);
-                    }
+                        foreach (Product p in changed.Where(sub.Products.Contains))
+                        {
+                            HsCommMessage push = new HsCommMessage(3, Fn.Snapshot, PacketType.Push);
+                            if (sub.Key.Length > 0) push.GetHead().GetItem(Tag.UserKey).SetRawData(sub.Key, sub.Key.Length);
+                            push.GetHead().GetItem(Tag.ErrorNo).SetInt32(0);
+                            IGroup g = push.SetGroup(Tag.ProdGrp);
+                            lock (market.Sync) WriteSnapshot(g.AddRecord(), p);
+                            pushes.Add(push);
+                        }
                 }
                 try { foreach (HsCommMessage push in pushes) c.Send(push); }
                 catch (IOException) { c.Tcp.Close(); }

@@ -1,0 +1,206 @@
+// The quote screens of 006 (UCQuoteEx, UCQuotationPanel, TickDirecForm) against the stand-in quote
+// server, started in-process on a free port and joined to 004's GlobalData as the start does it.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using AddIns_Global_View;
+using Alnonex.Framework.AddIns;
+using Alnonex.Framework.Communication;
+using Alnonex.H5.SDKAdapter;
+using H5Server;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Quote.Screens.Tests
+{
+    public class QuoteServerFixture : IDisposable
+    {
+        public readonly QuoteServer Server;
+        public readonly bool Started;
+        private readonly string filesDir;
+
+        public QuoteServerFixture()
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            filesDir = Path.Combine(Path.GetTempPath(), "qs-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(filesDir);
+            Server = new QuoteServer(Market.Load(Path.Combine(bin, "market.xml")), filesDir, 100);
+            Server.Start(0);
+
+            GlobalData.ipList.Add("127.0.0.1");
+            GlobalData.portList.Add((ushort)Server.Port);
+            GlobalData.maketTypeAndNub = new DataTable();
+            GlobalData.maketTypeAndNub.Columns.Add("MaketTpye", typeof(string));
+            GlobalData.maketTypeAndNub.Columns.Add("MarketNub", typeof(int));
+            GlobalData.maketTypeAndNub.Rows.Add("XSHG", (int)MarketType.MARKET_SHSE);
+            GlobalData.maketTypeAndNub.Rows.Add("XSHE", (int)MarketType.MARKET_SZSE);
+            GlobalData.marketTypes.Add((int)MarketType.MARKET_SHSE);
+            GlobalData.marketTypes.Add((int)MarketType.MARKET_SZSE);
+            GlobalData.MarketType = "XSHG";
+
+            H5Session session = new H5Session();
+            session.OnConnectEvent += SdkCallback.session_OnConnectEvent;
+            session.OnStartEvent += SdkCallback.session_OnStartEvent;
+            session.OnSdkLoginEvent += SdkCallback.session_OnSdkLoginEvent;
+            session.OnErrorEvent += SdkCallback.session_OnErrorEvent;
+            session.OnCoreEvent += SdkCallback.session_OnCoreEvent;
+            session.OnCloseEvent += SdkCallback.session_OnCloseEvent;
+            session.OnReceivedEvent += SdkCallback.session_OnReceivedEvent;
+            SdkCallback.loginAnsinfoEvent += GlobalData.WriteLogToFile;
+            GlobalData.session = session;
+            GlobalData.H5 = new H5Adapter(session);
+            session.AsyncConnect("127.0.0.1", (ushort)Server.Port);
+            Started = SdkCallback.connectedEvent.WaitOne(15000);
+            if (Started)
+                GlobalData.insertStockInit(GlobalData.getStockInitInformationList(GlobalData.marketTypes));
+        }
+
+        public void Dispose()
+        {
+            if (GlobalData.session != null) GlobalData.session.Close();
+            Server.Stop();
+            try { Directory.Delete(filesDir, true); } catch { }
+        }
+    }
+
+    public class QuoteScreenTests : IClassFixture<QuoteServerFixture>
+    {
+        private const string Code = "600002";
+
+        public QuoteScreenTests(QuoteServerFixture fixture)
+        {
+            Assert.True(fixture.Started, "no login on the quote server");
+        }
+
+        /// <summary>Waits for a pushed quote of the code through Subscribe.CallBackEventTrade (as aView receives it).</summary>
+        private static QuoteData WaitPush(string code)
+        {
+            QuoteData got = null;
+            ManualResetEvent pushed = new ManualResetEvent(false);
+            Action<QuoteData> onPush = d => { if (d.StockID == code && d.lastVol > 0) { got = d; pushed.Set(); } };
+            Subscribe.CallBackEventTrade += onPush;
+            try
+            {
+                GlobalData.subscribeCodes(new List<string> { code });
+                Assert.True(pushed.WaitOne(15000), "no push for " + code);
+                return got;
+            }
+            finally
+            {
+                Subscribe.CallBackEventTrade -= onPush;
+            }
+        }
+
+        private static void Pump(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end) { Application.DoEvents(); Thread.Sleep(20); }
+        }
+
+        [Fact]
+        public void CodeSetInQuoteExLoadsTrendAndKLines()
+        {
+            using (Form host = new Form())
+            {
+                UCQuoteEx uc = new UCQuoteEx();
+                uc.Dock = DockStyle.Fill;
+                host.Controls.Add(uc);
+                List<string> buttons = new List<string>();
+                uc.ButtonSuccess += (s, e) => buttons.Add((string)s);
+                host.Show();
+                uc.H5 = GlobalData.H5;
+                uc.StockNo = Code;
+
+                Assert.Equal(Code, uc.timeLineChart.StockCode);
+                Assert.True(uc.timeLineChart.TrendUnits.Count > 0, "no trend");
+                Assert.True(uc.kLineChart.KLines.Count > 0, "no K-lines");
+                decimal close = uc.kLineChart.KLines[uc.kLineChart.KLines.Count - 1].ClosePrice;
+                Assert.InRange(close, uc.kLineChart.MinPrice, uc.kLineChart.MaxPrice);
+                Assert.True(uc.stockInfoPanel.LastPrice > 0, "no snapshot in the stock info panel");
+
+                // Enter on the trend switches to the K-lines, Enter on the K-lines back
+                uc.timeLineChart_KeyDown(uc.timeLineChart, new KeyEventArgs(Keys.Enter));
+                Assert.True(uc.IsKLineVisible);
+                Assert.False(uc.IsTimeLineVisible);
+                uc.kLineChart_KeyDown(uc.kLineChart, new KeyEventArgs(Keys.Enter));
+                Assert.True(uc.IsTimeLineVisible);
+                Assert.Equal("Time,KLine," + Code, buttons[buttons.Count - 1]);
+
+                // a code picked in the keyboard lookup switches the view to it
+                GlobalData.keyBoardSeleStockID = "600001";
+                string changed = null;
+                uc.quoteCodeChangeTime += (s, e) => changed = (string)s;
+                uc.keyBoradSelect_codeTime(null, null);
+                Pump(300);
+                Assert.Equal("600001,Time", changed);
+                Assert.Equal("600001", uc.timeLineChart.StockCode);
+                Assert.True(uc.timeLineChart.TrendUnits.Count > 0);
+                host.Close();
+            }
+        }
+
+        [Fact]
+        public void PushedQuoteChangesQuotationPanel()
+        {
+            QuoteData push = WaitPush(Code);
+            using (Form host = new Form())
+            {
+                UCQuotationPanel panel = new UCQuotationPanel();
+                host.Controls.Add(panel);
+                host.Show();
+                panel.clearBuyAndSellFive();
+                Control sell1 = panel.Controls.Find("lbsell1P", true)[0];
+                Control buy1 = panel.Controls.Find("lbbuy1P", true)[0];
+                Assert.Equal("--", sell1.Text);
+
+                panel.initSellOrBuyFive(push);
+                Assert.Equal(string.Format("{0:0.00}", push.offerPriceList[0]), sell1.Text);
+                Assert.Equal(string.Format("{0:0.00}", push.bidPriceList[0]), buy1.Text);
+
+                // a click on a price hands the label (its price) to the order panel's handler
+                object clicked = null;
+                panel.LbBuy1P_ClickEventHandler += (s, e) => clicked = s;
+                typeof(UCQuotationPanel).GetMethod("lbsell1P_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(panel, new object[] { sell1, EventArgs.Empty });
+                Assert.Same(sell1, clicked);
+                host.Close();
+            }
+        }
+
+        [Fact]
+        public void PushedTickReachesTickWindow()
+        {
+            // the tick window's size, as aView sets it from the quote area (rows per column = (height - 58) / 23)
+            GlobalData.quoteHeight = 600;
+            GlobalData.quoteWeight = 800;
+            List<DataTable> pages = GlobalData.getFenBiDT(Code, -1);
+            TickDirecForm form = new TickDirecForm(pages, GlobalData.getPreCloseData(Code), Code);
+            GlobalData.clearFenBiEvent();
+            GlobalData.CallFenBi += form.AsynTime_SendSuccess;
+            try
+            {
+                form.Show();
+                Assert.True(GlobalData.isShowFenBi);
+                int before = GlobalData.dataCunt;
+
+                QuoteData push = WaitPush(Code);
+                string tick = aView.FenBiTick(push);
+                Assert.NotNull(tick);
+                Assert.EndsWith("," + Code, tick);
+                GlobalData.callFenBi(tick);
+                Pump(300);
+                Assert.Equal(before + 1, GlobalData.dataCunt);
+            }
+            finally
+            {
+                GlobalData.clearFenBiEvent();
+                form.Close();
+                GlobalData.isShowFenBi = false;
+            }
+        }
+    }
+}
