@@ -9,7 +9,7 @@ namespace Alnonex.Framework.HSControls
     /// 标签 + 多列下拉框（hsComboBox）。EnableLostFocusValidate 为 true 时，离开时输入的文字
     /// 如果不对应任何一行，按唯一匹配选中，否则清空。
     /// </summary>
-    public class hsLabelComboBox : UserControl, IHSComposeControl, IHSControlBase, IHSControlSkinBase, IHSControlScaleBase
+    public class hsLabelComboBox : UserControl, IHSComposeControl, IHSControlBase, IHSControlSkinBase, IHSControlScaleBase, ISupportInitialize
     {
         private readonly hsLabel label = new hsLabel();
         private readonly hsComboBox comboBox = new hsComboBox();
@@ -31,6 +31,10 @@ namespace Alnonex.Framework.HSControls
         }
 
         public event EventHandler<ComboBoxValueChangedEventArgs> ValueChanged;
+
+        // 设计器生成的代码对本控件调用 BeginInit/EndInit，转给内部的下拉框
+        public void BeginInit() { comboBox.BeginInit(); }
+        public void EndInit() { comboBox.EndInit(); }
 
         [Browsable(false)]
         public hsComboBox ComboBox { get { return comboBox; } }

@@ -269,6 +269,8 @@ private void btnLeftInvestorSell_LinkClicked(object sender, NavBarLinkEventArgs 
             // This callback is a plain assignment, not an event subscription, so repeated clicks
             // replace it rather than stack it and no removal is needed.
             ucTrade1.UcExToBankHK1.PaymentInOperateHK1 = new PaymentInOperateDelegateHK(PaymentInOperate);
+            ucTrade1.UcExToBankHK1.PaymentQueryHK -= new PaymentQueryHKDelegate(PaymentQueryHK);
+            ucTrade1.UcExToBankHK1.PaymentQueryHK += new PaymentQueryHKDelegate(PaymentQueryHK);
             btnLeftExToBankHK_Click(null, null);
         }
 

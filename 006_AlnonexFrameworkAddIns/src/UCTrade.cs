@@ -441,7 +441,7 @@ namespace Alnonex.Framework.AddIns
             // The branch is chosen from GlobalData.curItemID, not from menuName. The caller must
             // set curItemID before calling. If curItemID matches no branch, pnlTrade is left
             // empty.
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Buy)//buying 0
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)//buying 0
             {
                 // ucBuyView1 owns the shared PanelBuy, PanelQuotation and
                 // PanelBuySplitTransaction. The Sell, BuyAndSell, PreBuy, PreSell and Purchase
@@ -472,7 +472,7 @@ namespace Alnonex.Framework.AddIns
 
             }
            
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Sell)//selling 1
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)//selling 1
             {
                 if (ucSellView == null)
                     ucSellView = new UCSellView();
@@ -491,7 +491,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.QueryProductInfo)//product info 4
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftProductInfo)//product info 4
             {
                 if (ucProductInfo == null)
                     ucProductInfo = new UCProductInfo();
@@ -500,7 +500,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Appointment)//appointment 14
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftAppointmentHosting)//appointment 14
             {
                 if (ucAppointment == null)
                     ucAppointment = new UCAppointment();
@@ -509,7 +509,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Revoke)//revoke 18
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCancle)//revoke 18
             {
                 if (ucRevoke == null)
                     ucRevoke = new UCRevoke();
@@ -518,7 +518,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BuyAndSell)//Buy And Sell 15
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)//Buy And Sell 15
             {
                 if (ucBuyAndSell == null)
                     ucBuyAndSell = new UCBuyAndSell();
@@ -533,7 +533,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PreBuy)//Pre Buy 16
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)//Pre Buy 16
             {
                 if (ucPreBuy == null)
                     ucPreBuy = new UCPreBuy();
@@ -550,7 +550,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PreSell)//Pre Sell 17
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)//Pre Sell 17
             {
                 if (ucPreSell == null)
                     ucPreSell = new UCPreSell();
@@ -565,7 +565,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.QuotePurchase)//quote for quotePurchase 9
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)//quote for quotePurchase 9
             {
                 // QuotePurchase and PurchaseProcedure show the same cached ucPurchase instance.
                 // Both branches re-attach the shared buy, quotation and split-order panels to it.
@@ -584,7 +584,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.InputPurchase)//input for purchase 10
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGouFund)//input for purchase 10
             {
                 // InputPurchase and BuyingPurchase both show the one ucPurchaseFund instance, so
                 // its contents carry over between those two menu items.
@@ -595,7 +595,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PurchaseProcedure)//Purchase procedure 11
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGou)//Purchase procedure 11
             {
                 if (ucPurchase == null)
                     ucPurchase = new UCPurchase();
@@ -612,7 +612,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BuyingPurchase)//buying subscript 12
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGouFund)//buying subscript 12
             {
                 if (ucPurchaseFund == null)
                     ucPurchaseFund = new UCPurchaseFund();
@@ -621,7 +621,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.AllPurchase)//Query subscript data 13
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGouFundHistory)//Query subscript data 13
             {
                 if (ucPurchaseFundHistory == null)
                     ucPurchaseFundHistory = new UCPurchaseFundHistory();
@@ -630,7 +630,7 @@ namespace Alnonex.Framework.AddIns
                 this.pnlTrade.Controls.Add(ucPurchaseFundHistory);
                 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Distribution)//profit sharing 25
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftPeiHao)//profit sharing 25
             {
                 if (ucDistribution == null)
                     ucDistribution = new UCDistribution();
@@ -639,7 +639,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Lottery)//lottery 26
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftZhongQian)//lottery 26
             {
                 // Lottery and SalesList share the one ucLottery instance.
                 if (ucLottery == null)
@@ -649,14 +649,14 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.ChongBi)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftXNBCZ)
             {
                 if (ucChongBi == null)
                     ucChongBi = new UCChongBi();
                 ucChongBi.Dock = DockStyle.Fill;
                 this.pnlTrade.Controls.Add(ucChongBi);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.ChongBiRecord)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftXNBCX)
             {
                 if (ucChongBiRecord == null)
                     ucChongBiRecord = new UCChongBiRecord();
@@ -664,7 +664,7 @@ namespace Alnonex.Framework.AddIns
                 this.pnlTrade.Controls.Add(ucChongBiRecord);
             }
 
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.SalesList)//sales list 27
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSZhongQian)//sales list 27
             {
                 if (ucLottery == null)
                     ucLottery = new UCLottery();
@@ -673,7 +673,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Delivery)//delivery 2
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDelivery)//delivery 2
             {
                 if (ucDelivery == null)
                     ucDelivery = new UCDelivery();
@@ -682,7 +682,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.VoteOpen)//vote start 45
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftTouPiaoBiaoJue)//vote start 45
             {
                 if (ucVote == null)
                     ucVote = new UCVote();
@@ -691,7 +691,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.VoteQuery)//vote query 46
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftTouPiaoBiaoQuery)//vote query 46
             {
                 if (ucVoteQuery == null)
                     ucVoteQuery = new UCVoteQuery();
@@ -700,7 +700,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.VoteTransfer)//vote transfer 3
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDeliveryDYYT)//vote transfer 3
             {
                 if (ucDeliveryDY == null)
                     ucDeliveryDY = new UCDeliveryDY();
@@ -709,7 +709,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Hold)//Holding 19
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHold)//Holding 19
             {
                 if (ucHold == null)
                     ucHold = new UCHold();
@@ -718,7 +718,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Order)//orders 20
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftOrder)//orders 20
             {
                 if (ucOrder == null)
                     ucOrder = new UCOrder();
@@ -727,7 +727,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Transaction)//Transaction 21
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDeal)//Transaction 21
             {
                 if (ucTransaction == null)
                     ucTransaction = new UCTransaction();
@@ -736,7 +736,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.HisTrust)//Historical entrustment 22
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHistoryOrder)//Historical entrustment 22
             {
                 if (ucOrderHistory == null)
                     ucOrderHistory = new UCOrderHistory();
@@ -745,7 +745,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.HisDeal)//Transaction query 23
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHistoryDeal)//Transaction query 23
             {
                 if (ucTransactionHistory == null)
                     ucTransactionHistory = new UCTransactionHistory();
@@ -754,7 +754,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.DeliveryQuery)//Delivery query 24
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftJiaoGe)//Delivery query 24
             {
                 if (ucDeliveryQuery == null)
                     ucDeliveryQuery = new UCDeliveryQuery();
@@ -763,7 +763,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BankTransfer)//Bank transfer 28
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankToEx)//Bank transfer 28
             {
                 if (ucBankToEx == null)
                     ucBankToEx = new UCBankToEx();
@@ -772,7 +772,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Securitiestotransferbank)//Securities to transfer the bank 29
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftExToBank)//Securities to transfer the bank 29
             {
                 if (ucExToBank == null)
                     ucExToBank = new UCExToBank();
@@ -781,7 +781,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Transfer)//Transfer (00001 Bank (00000 Exchange) 30
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftTransfer)//Transfer (00001 Bank (00000 Exchange) 30
             {
                 if (ucTransfer == null)
                     ucTransfer = new UCTransfer();
@@ -790,7 +790,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Amount)//Amount 31
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankMoney1 || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankMoney)//Amount 31
             {
                 if (ucBankMoney == null)
                     ucBankMoney = new UCBankMoney();
@@ -799,7 +799,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BankTransferWeb)//steering signal capital 48
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankExWeb)//steering signal capital 48
             {
                 // BankTransferWeb, ExToBankWeb and TransferWeb all show the same ucBankExWeb
                 // instance. Any distinction between them has to come from elsewhere.
@@ -810,7 +810,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.ExToBankWeb)//steering signal capital 49
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankExLiuShuiWeb)//steering signal capital 49
             {
                 if (ucBankExWeb == null)
                     ucBankExWeb = new UCBankExWeb();
@@ -819,7 +819,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TransferWeb)//steering signal capital 50
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQianYue)//steering signal capital 50
             {
                 if (ucBankExWeb == null)
                     ucBankExWeb = new UCBankExWeb();
@@ -828,7 +828,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BankToExHK)//Hong Kong capital inflow 41
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankToExHK)//Hong Kong capital inflow 41
             {
                 if (ucBankToExHK == null)
                     ucBankToExHK = new UCBankToExHK();
@@ -837,7 +837,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BankFromEx)//Hong Kong capital outflows 42
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftExToBankHK)//Hong Kong capital outflows 42
             {
                 if (ucExToBankHK == null)
                     ucExToBankHK = new UCExToBankHK();
@@ -846,7 +846,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TransferHK)//Hong Kong capital flow 43
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftTransferHK)//Hong Kong capital flow 43
             {
                 if (ucTransferHK == null)
                     ucTransferHK = new UCTransferHK();
@@ -855,7 +855,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BuyInvestor)//purchase of investors 36
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftInvestorBuy)//purchase of investors 36
             {
                 if (ucInvestorBuy == null)
                     ucInvestorBuy = new UCInvestorBuy();
@@ -864,21 +864,18 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.SellInvestor)//Investor sale 37
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftInvestorSell)//Investor sale 37
             {
-                // The null test here is on ucInverstorSell, but the screen created and shown is
-                // ucSellView. After this branch runs, ucSellView holds the instance the Sell
-                // branch reuses.
                 if (ucInverstorSell == null)
-                    ucSellView = new UCSellView();
-                ucSellView.Dock = DockStyle.Fill;
-                this.pnlTrade.Controls.Add(ucSellView);
+                    ucInverstorSell = new UCInverstorSell();
+                ucInverstorSell.Dock = DockStyle.Fill;
+                this.pnlTrade.Controls.Add(ucInverstorSell);
 
 
             }
 
 
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.EditPassword || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.EditM1Password)//Change Password 47
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftChangePassword || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftChangePasswordDY)//Change Password 47
             {
                 // EditPassword and EditM1Password both show the one ucChangePassword instance.
                 if (ucChangePassword == null)
@@ -888,7 +885,7 @@ namespace Alnonex.Framework.AddIns
 
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.sepFareInterface)//代收代付费
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSpaySkfare)//代收代付费
             {
                 if (ucSpayFare == null)
                     ucSpayFare = new UCSpayFare();
@@ -896,14 +893,14 @@ namespace Alnonex.Framework.AddIns
                 this.pnlTrade.Controls.Add(ucSpayFare);
             }
 
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.ExecOption)//期权行权
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitInfo)//期权行权
             {
                 if (ucQuitFunc == null)
                     ucQuitFunc = new UCQuitFunc();
                 ucQuitFunc.Dock = DockStyle.Fill;
                 this.pnlTrade.Controls.Add(ucQuitFunc);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.ExecOptionManage)//期权行权管理
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitOprInfo)//期权行权管理
             {
                 if (ucQuitOprInfo == null)
                     ucQuitOprInfo = new UCQuitOprInfo();
@@ -911,14 +908,14 @@ namespace Alnonex.Framework.AddIns
                 this.pnlTrade.Controls.Add(ucQuitOprInfo);
             }
 
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.ExecOptionQiangY)//期权行权(佣金调整)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitInfoQY)//期权行权(佣金调整)
             {
                 if (ucQuitFuncQY == null)
                     ucQuitFuncQY = new UCQuitFuncQY();
                 ucQuitFuncQY.Dock = DockStyle.Fill;
                 this.pnlTrade.Controls.Add(ucQuitFuncQY);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.ExecOptionManageQiangY)//期权行权管理(佣金调整)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitOprInfoQY)//期权行权管理(佣金调整)
             {
                 if (ucQuitOprInfoQY == null)
                     ucQuitOprInfoQY = new UCQuitOprInfoQY();

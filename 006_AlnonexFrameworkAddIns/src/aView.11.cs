@@ -203,7 +203,7 @@ namespace Alnonex.Framework.AddIns
             // When the lower information panel is collapsed, no grid is visible, so nothing is
             // refreshed and the button stays enabled.
             if (hsSplitContainer2.Panel2Collapsed) return;//基础信息折叠，直接返回
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonBuy)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
             {
                 if (fundQueryFlags)
                 {
@@ -223,7 +223,7 @@ namespace Alnonex.Framework.AddIns
                 HoldQuery(); 
                 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonSell)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
             {
 
                 if (fundQueryFlags)
@@ -278,7 +278,7 @@ namespace Alnonex.Framework.AddIns
             {
                 btnCJFresh_Click(null, null);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonPurchase)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
             {
                 if (fundQueryFlags)
                 {
@@ -329,12 +329,12 @@ namespace Alnonex.Framework.AddIns
                 getSelectIndexNew(ucTrade1.UcPurchaseFundHistory1.DgvShenGouFundViewHistory);
                 ucTrade1.UcPurchaseFundHistory1.btnSGQuery_Click(null, null);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonHistoryOrder && fundQueryFlags)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHistoryOrder && fundQueryFlags)
             {
                 getSelectIndexNew(ucTrade1.UcOrderHistory1.DgvHistoryOrderView);
                 ucTrade1.UcOrderHistory1.btnHistoryOrderQuery_Click(null, null);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonHistoryTransaction && fundQueryFlags)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHistoryDeal && fundQueryFlags)
             {
                 getSelectIndexNew(ucTrade1.UcTransactionHistory1.DgvViewHistoryDeal);
                 ucTrade1.UcTransactionHistory1.btnHistoryDealQuery_Click(null, null);
@@ -367,12 +367,12 @@ namespace Alnonex.Framework.AddIns
             {
                 searchRecordQuery("");
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonDelivery)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDelivery)
             {
 
                 ucTrade1.UcDeliveryQuery1.btnJiaoGeQuery_Click(null, null);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonLottery)    //中签查询
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftZhongQian)    //中签查询
             {
 
                 ucTrade1.UcLottery1.btnZhongQianQuery_Click(null, null);
@@ -382,22 +382,22 @@ namespace Alnonex.Framework.AddIns
 
                 ucTrade1.UcLottery1.btnZhongQianQuery_Click(null, null);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonQuitInfo)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitInfo)
             {
                 ucTrade1.ucQuitFunc1.btnQuitInfoQuery_Click(null, null);
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonQuitOpr)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitOprInfo)
             {
                 ucTrade1.ucQuitOprInfo1.hsButton21_Click(null, null);
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonQuitInfoQY)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitInfoQY)
             {
                 ucTrade1.ucQuitFuncQY1.btnQuitInfoQuery_Click(null, null);
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonQuitOprQY)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitOprInfoQY)
             {
                 ucTrade1.ucQuitOprInfoQY1.hsButton21_Click(null, null);
 
@@ -414,7 +414,7 @@ namespace Alnonex.Framework.AddIns
                 HoldQuery();
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnYYInputBuy && fundQueryFlags)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy && fundQueryFlags)
             {
                 if (fundQueryFlags)
                 {
@@ -442,7 +442,7 @@ namespace Alnonex.Framework.AddIns
                     MaiDanQuery();
                 }
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnYYInputSell && fundQueryFlags)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell && fundQueryFlags)
             {
                 if (fundQueryFlags)
                 {
@@ -475,14 +475,14 @@ namespace Alnonex.Framework.AddIns
             {
                 ucTrade1.UcTransferHK1.btnTransQueryHK_Click(null, null);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnDelivery)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDelivery)
             {
                 getSelectIndexNew(ucTrade1.UcDelivery1.DgvViewDelivery);
                 ucTrade1.UcDelivery1.hsButton26_Click(null, null);
             }
 
 
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnProductInfo)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftProductInfo)
             {
                 getSelectIndexNew(ucTrade1.UcProductInfo1.DgvProductInfoView);
 
@@ -493,12 +493,12 @@ namespace Alnonex.Framework.AddIns
                 getSelectIndexNew(ucTrade1.UcAppointment1.DgvAppointmentHostingView);
                 ucTrade1.UcAppointment1.hsButton21_Click_1(null, null);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnVote)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftTouPiaoBiaoJue)
             {
                 getSelectIndexNew(ucTrade1.UcVote1.DgvTouPiaoBiaoJueView);
                 btnCodeDelitingQuery_Click(null, null);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnVoteQuery)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftTouPiaoBiaoQuery)
             {
                 getSelectIndexNew(ucTrade1.UcVoteQuery1.DgvTouPiaoBiaoQueryView);
                 ucTrade1.UcVoteQuery1.btnVoteQuery_Click(null, null);
@@ -530,7 +530,7 @@ namespace Alnonex.Framework.AddIns
 
                 if (!GlobalData.isLockStockBuy)
                 {
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonBuy)
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
                     {
                         ucTrade1.PanelBuy.TextBoxStockCodeBuy.Text = stockCode;
                     }
@@ -538,7 +538,7 @@ namespace Alnonex.Framework.AddIns
                     {
                         ucTrade1.PanelBuy.TextBoxStockCodeBuy.Text = stockCode;
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnYYInputBuy)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
                     {
                         ucTrade1.UcPreBuy1.PreBuy.TextBoxStockCodeBuy.Text = stockCode;
                     }
@@ -549,7 +549,7 @@ namespace Alnonex.Framework.AddIns
             {
                 if (!GlobalData.isLockStockSell)
                 {
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonSell)
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
                     {
                         ucTrade1.PanelSell.Txt2.Text = stockCode;
                     }
@@ -557,7 +557,7 @@ namespace Alnonex.Framework.AddIns
                     {
                         ucTrade1.UcBuyAndSell1.UcBothSell.Txt2.Text = stockCode;
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnYYInputSell)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
                     {
                         ucTrade1.UcPreSell1.PreSell.Txt2.Text = stockCode;
                     }
@@ -594,7 +594,7 @@ namespace Alnonex.Framework.AddIns
             // alone. Only the quote requests below are reissued.
             if (!GlobalData.isQuickTradeSell && !isQuickTradeBuy)
             {
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonBuy)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
                 {
 
                     ucTrade1.PanelQuotation.clearBuyAndSellFive();
@@ -606,7 +606,7 @@ namespace Alnonex.Framework.AddIns
                         clearDataTable(ucTrade1.BuyView.PanelBuySplitTransaction.DgvFenBi);
                     }
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonSell)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
                 {
                     ucTrade1.PanelQuotation.clearBuyAndSellFive();
 
@@ -615,7 +615,7 @@ namespace Alnonex.Framework.AddIns
                         clearDataTable(ucTrade1.BuyView.PanelBuySplitTransaction.DgvFenBi);
                     }
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnYYInputBuy)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
                 {
                     ucTrade1.PanelQuotation.clearBuyAndSellFive();
 
@@ -624,7 +624,7 @@ namespace Alnonex.Framework.AddIns
                         clearDataTable(ucTrade1.BuyView.PanelBuySplitTransaction.DgvFenBi);
                     }
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnYYInputSell)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
                 {
 
                     ucTrade1.PanelQuotation.clearBuyAndSellFive();
@@ -635,7 +635,7 @@ namespace Alnonex.Framework.AddIns
                     }
 
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonPurchase)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                 {
                     ucTrade1.PanelBuy.clearBuyAndSellFive();
 
@@ -695,7 +695,7 @@ namespace Alnonex.Framework.AddIns
         {
             if (GlobalData.buyOrSellFund.Equals("generalBuy"))
             {
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonBuy)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
                 {
                     if (ucTrade1.PanelBuy.TbAvailableFunds.Text == "")
                     {
@@ -709,7 +709,7 @@ namespace Alnonex.Framework.AddIns
                         fundQuery();
                     }
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnYYInputBuy)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
                 {
                     if (ucTrade1.UcPreBuy1.PreBuy.TbAvailableFunds.Text == "")
                     {
@@ -726,14 +726,14 @@ namespace Alnonex.Framework.AddIns
             }
             else if (GlobalData.buyOrSellFund.Equals("generalSell"))
             {
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonSell)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
                 {
                     if (ucTrade1.PanelSell.TbAvaliableFundS.Text == "")
                     {
                         fundQuery();
                     }
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnYYInputSell)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
                 {
                     if (ucTrade1.UcPreSell1.PreSell.TbAvaliableFundS.Text == "")
                     {
@@ -780,24 +780,24 @@ namespace Alnonex.Framework.AddIns
             }
             else
             {
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonBuy)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
                 {
                     return ucTrade1.PanelBuy.TextBoxStockCodeBuy.Text;
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonSell)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
                 {
                     return ucTrade1.PanelSell.Txt2.Text;
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonPurchase ||
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou ||
                     GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonSQSB)
                 {
                     return ucTrade1.PanelBuy.CmbPurchaseCode.Value;
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnYYInputBuy)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
                 {
                     return ucTrade1.UcPreBuy1.PreBuy.TextBoxStockCodeBuy.Text;
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnYYInputSell)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
                 {
                     return ucTrade1.UcPreSell1.PreSell.Txt2.Text;
                 }

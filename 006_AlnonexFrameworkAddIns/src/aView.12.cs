@@ -786,21 +786,21 @@ namespace Alnonex.Framework.AddIns
                 {
 
                     //交易面板
-                    if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.买入)
+                    if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBuy)
                     {
                         ucTrade1.BuyView.PnlSplitTransaction.Visible = AddIns_Global_View.tradeSystemPara.isShowTradeDetail;
 
                     }
-                    else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.卖出)
+                    else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftSell)
                     {
 
                         ucTrade1.UcSellView1.PnlSplitTransaction.Visible = AddIns_Global_View.tradeSystemPara.isShowTradeDetail;
                     }
-                    else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.预埋单买入)
+                    else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
                     {
                         ucTrade1.UcPreBuy1.PanelFenBiYuMaiBuy.Visible = AddIns_Global_View.tradeSystemPara.isShowTradeDetail;
                     }
-                    else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.预埋单卖出)
+                    else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
                     {
                         ucTrade1.UcPreSell1.PanelFenBiYuMaiSell.Visible = AddIns_Global_View.tradeSystemPara.isShowTradeDetail;
                     }

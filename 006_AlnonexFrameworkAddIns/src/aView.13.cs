@@ -117,31 +117,31 @@ namespace Alnonex.Framework.AddIns
             {
                 helpForm.helpStr = "  " + string.Format("用于提货申请以及提货申请记录查询和删除!");
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.RevokeQuery)	//可以撤单记录--
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCancle)	//可以撤单记录--
             {
                 helpForm.helpStr = "  " + string.Format("用于查询用户可以撤单的记录，双击或者右键撤单即可对选中记录进行撤单!");
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.HoldQuery)		//持仓明细查询
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHold)		//持仓明细查询
             {
                 helpForm.helpStr = "  " + string.Format("用于查询用户的资金已经对{0}的持仓!", GlobalData.productName);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.EntrustQuery)		//委托信息查询
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftOrder)		//委托信息查询
             {
                 helpForm.helpStr = "  " + string.Format("用于查询用户的订单，双击订单，即可跳到买卖界面进行交易!");
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.MatchQuery)	//成交信息查询
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDeal)	//成交信息查询
             {
                 helpForm.helpStr = "  " + string.Format("用于查询用户的成交记录!");
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.EntrustHisQuery)	//历史委托信息查询
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHistoryOrder)	//历史委托信息查询
             {
                 helpForm.helpStr = "  " + string.Format("用于查询用户的历史订单记录!");
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.MatchHisQuery)	 //历史成交信息查询
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHistoryDeal)	 //历史成交信息查询
             {
                 helpForm.helpStr = "  " + string.Format("用于查询用户的历史成交记录!");
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BankToEx || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BankToEx2)// 入金
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankToEx || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BankToEx2)// 入金
             {
                 helpForm.helpStr = "  " + string.Format("用户在该界面进行入金操作！");
             }
@@ -268,7 +268,7 @@ namespace Alnonex.Framework.AddIns
 
             #region 1.数据设置及控件公共部分
             // Set before the help button or any handler reads it, so both see the deposit item.
-            AddIns_Global_View.GlobalData.curItemID = GlobalData.LeftBtnNameEnum.BankToEx;
+            AddIns_Global_View.GlobalData.curItemID = GlobalData.LeftBtnNameEnum.btnLeftBankToEx;
             //设置左侧按钮颜色
             setLeftTextColor(btnLeftBankToEx);
             btnLeftBankToEx.Appearance.ForeColor = System.Drawing.Color.White;

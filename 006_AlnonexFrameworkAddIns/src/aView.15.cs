@@ -277,7 +277,7 @@ namespace Alnonex.Framework.AddIns
         private void cmbManyLoginAccount_ValueChanged(object sender, ComboBoxValueChangedEventArgs e)
         {
             //初始化全局对象属性
-            if (ucTrade1.CmbManyLoginAccount.Value != "")
+            if (ucTrade1.CmbManyLoginAccount.Value != "" && ucTrade1.CmbManyLoginAccount.GetSelectItem() != null)
             {
                 GlobalData.account = ucTrade1.CmbManyLoginAccount.GetValueToString("account");
                 GlobalData.password = ucTrade1.CmbManyLoginAccount.GetValueToString("password");
@@ -407,7 +407,7 @@ namespace Alnonex.Framework.AddIns
         private void tbAccount_ValueChanged(object sender, ComboBoxValueChangedEventArgs e)
         {
             //初始化全局对象属性
-            if (tbAccount.Value != "")
+            if (tbAccount.Value != "" && tbAccount.GetSelectItem() != null)
             {
                 GlobalData.account = tbAccount.GetValueToString("account");
                 GlobalData.password = tbAccount.GetValueToString("password");
@@ -728,7 +728,7 @@ namespace Alnonex.Framework.AddIns
         private void btnLeftProductInfo_Click(object sender, EventArgs e)
         {
             lastLeftButtonId = GlobalData.curItemID.ToString();//产品信息
-            GlobalData.curItemID = GlobalData.LeftBtnNameEnum.BTN_LEFT_PRODUCT_INFO;
+            GlobalData.curItemID = GlobalData.LeftBtnNameEnum.btnLeftProductInfo;
             setLeftTextColor(btnLeftProductInfo);
             btnLeftProductInfo.Appearance.ForeColor = System.Drawing.Color.White;
             setBackCor(btnLeftProductInfo);
@@ -762,7 +762,7 @@ namespace Alnonex.Framework.AddIns
         private void btnLeftQuitInfo_Click(object sender, EventArgs e)
         {
             lastLeftButtonId = GlobalData.curItemID.ToString();//份额登记查询
-            GlobalData.curItemID = GlobalData.LeftBtnNameEnum.BTN_Left_Quit_INFO;
+            GlobalData.curItemID = GlobalData.LeftBtnNameEnum.btnLeftQuitInfo;
             setLeftTextColor(btnLeftQuitInfo);
             btnLeftQuitInfo.Appearance.ForeColor = System.Drawing.Color.White;
             setBackCor(btnLeftQuitInfo);
@@ -799,7 +799,7 @@ namespace Alnonex.Framework.AddIns
         private void btnLeftQuitOprInfo_Click(object sender, EventArgs e)
         {
             lastLeftButtonId = GlobalData.curItemID.ToString();//份额登记操作
-            GlobalData.curItemID = GlobalData.LeftBtnNameEnum.BTN_LEFT_Quit_OPR_INFO;
+            GlobalData.curItemID = GlobalData.LeftBtnNameEnum.btnLeftQuitOprInfo;
             setLeftTextColor(btnLeftQuitOprInfo);
             btnLeftQuitOprInfo.Appearance.ForeColor = System.Drawing.Color.White;
             setBackCor(btnLeftQuitOprInfo);

@@ -94,7 +94,7 @@ namespace Alnonex.Framework.AddIns
             // curItemID is saved before it is overwritten so the previously active left button can
             // be restored later. The same three-step pattern opens every left-menu page.
             lastLeftButtonId = AddIns_Global_View.GlobalData.curItemID + "";
-            AddIns_Global_View.GlobalData.curItemID = AddIns_Global_View.GlobalData.LeftBtnNameEnum.acctDeliveryDY;//交易界面按键id
+            AddIns_Global_View.GlobalData.curItemID = AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftDeliveryDYYT;//交易界面按键id
             setBackCor(btnLeftDeliveryDYYT);
             setLeftTextColor(btnLeftDeliveryDYYT);
             btnLeftDeliveryDYYT.Appearance.ForeColor = System.Drawing.Color.White;
@@ -130,7 +130,7 @@ namespace Alnonex.Framework.AddIns
         private void bankExWeb()
         {
             lastLeftButtonId = AddIns_Global_View.GlobalData.curItemID + "";
-            AddIns_Global_View.GlobalData.curItemID = AddIns_Global_View.GlobalData.LeftBtnNameEnum.acctBankExWeb;//交易界面按键id
+            AddIns_Global_View.GlobalData.curItemID = AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBankExWeb;//交易界面按键id
             setBackCor(btnLeftBankExWeb);
             setLeftTextColor(btnLeftBankExWeb);
             btnLeftBankExWeb.Appearance.ForeColor = System.Drawing.Color.White;
@@ -225,7 +225,7 @@ namespace Alnonex.Framework.AddIns
         private void bankExLiuShuiWeb()
         {
             lastLeftButtonId = AddIns_Global_View.GlobalData.curItemID + "";
-            AddIns_Global_View.GlobalData.curItemID = AddIns_Global_View.GlobalData.LeftBtnNameEnum.acctBankExLiuShuiWeb;//交易界面按键id
+            AddIns_Global_View.GlobalData.curItemID = AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBankExLiuShuiWeb;//交易界面按键id
             setBackCor(btnLeftBankExLiuShuiWeb);
             setLeftTextColor(btnLeftBankExLiuShuiWeb);
             btnLeftBankExLiuShuiWeb.Appearance.ForeColor = System.Drawing.Color.White;
@@ -284,7 +284,7 @@ namespace Alnonex.Framework.AddIns
         private void qianYue()
         {
             lastLeftButtonId = AddIns_Global_View.GlobalData.curItemID + "";
-            AddIns_Global_View.GlobalData.curItemID = AddIns_Global_View.GlobalData.LeftBtnNameEnum.acctQianYue;//交易界面按键id
+            AddIns_Global_View.GlobalData.curItemID = AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftQianYue;//交易界面按键id
             setBackCor(btnLeftQianYue);
             setLeftTextColor(btnLeftQianYue);
             btnLeftQianYue.Appearance.ForeColor = System.Drawing.Color.White;
@@ -441,7 +441,7 @@ namespace Alnonex.Framework.AddIns
                 (sender as hsLabel).Focus();
                 ucTrade1.UcPreSell1.PreSell.NudSellPrice.Focus();
             }
-            else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.buyAndSell)
+            else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
             {
                 // On the combined buy-and-sell page, buyOrSellFocus picks the side. Any value
                 // other than "sell" fills the buy side.
@@ -495,7 +495,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     ucTrade1.UcPreSell1.PreSell.setSellAmount(sender, decAmount);
                 }
-                else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.buyAndSell)
+                else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                 {
                     if (buyOrSellFocus.Equals("sell"))
                         ucTrade1.UcBuyAndSell1.UcBothSell.setSellAmount(sender, decAmount);

@@ -478,6 +478,8 @@ namespace Alnonex.Framework.AddIns
                 setSysTime();
                 startQuoteTimer();
                 initAllStockInfo();
+                //快捷键字典（左侧菜单与顶部按钮的快捷键文字）
+                if (!AddIns_Global_View.tradeBizUnity.getTradeKuaiJieXML()) AddIns_Global_View.tradeBizUnity.initDicTradeKuaiJie();
                 dealHoldTable();
 
                 // The index query runs last, after the timers and stock info setup above.

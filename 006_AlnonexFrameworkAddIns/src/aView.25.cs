@@ -265,11 +265,11 @@ namespace Alnonex.Framework.AddIns
 
             sstUserInfo("正在查询申购记录，请稍等...");
             IT2ESBMessage esbMsg = null;
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.newStockSGRecord)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGouFund)
             {
                 esbMsg = T2.GetT2Esbmsg(0/*发送者ID，如果是发送到主机则填零*/, 619031 /*功能号*/);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.FundSubscriptionRecord)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGouFund)
             {
                 esbMsg = T2.GetT2Esbmsg(0/*发送者ID，如果是发送到主机则填零*/, 619052 /*功能号*/);
             }
@@ -524,11 +524,11 @@ namespace Alnonex.Framework.AddIns
 
 
             IT2ESBMessage esbMsg = null;
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.newStockZQMoneyRecord)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftZhongQian)
             {
                 esbMsg = T2.GetT2Esbmsg(0/*发送者ID，如果是发送到主机则填零*/, 619902 /*功能号*/);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.newStockZQJKRecord)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSZhongQian)
             {
                 esbMsg = T2.GetT2Esbmsg(0/*发送者ID，如果是发送到主机则填零*/, 619054 /*功能号*/);
             }

@@ -52,7 +52,7 @@ namespace Alnonex.Framework.AddIns
                     // The buy view is refreshed only when its grid has been built, which
                     // buyPanelGrid records. Otherwise the result falls through to the later
                     // conditions.
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.JYBuy && buyPanelGrid) //买入
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy && buyPanelGrid) //买入
                     {
                         // The event is signalled as soon as the data arrives, before the grid is
                         // bound. With BeginInvoke the binding happens later, so a waiter released
@@ -118,7 +118,7 @@ namespace Alnonex.Framework.AddIns
                             }
                         }
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.JYSell)//卖出
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)//卖出
                     {
                         // Signalled before the binding, as in the buy branch.
                         isSellHoldReturnEvent.Set();
@@ -181,7 +181,7 @@ namespace Alnonex.Framework.AddIns
                             }
                         }
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.JYBuyAndSell && buyAndSellPanelGrid)//买卖
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell && buyAndSellPanelGrid)//买卖
                     {
                         if (this.ucTrade1.UcBuyAndSell1.DgvHoldAmount9.InvokeRequired == true)
                         {
@@ -225,7 +225,7 @@ namespace Alnonex.Framework.AddIns
                             }
                         }
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.JYFgh && holdPanelGrid)//持仓
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHold && holdPanelGrid)//持仓
                     {
                         // Signalled before binding, like the buy and sell views.
                         isHoldReturnEvent.Set();
@@ -312,7 +312,7 @@ namespace Alnonex.Framework.AddIns
                     DataTable checkTable = addRowCheck(dt);
                     // Only the view matching the current menu item is updated; a result for any
                     // other item is dropped.
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.JYDXBuyMai)//买入申报
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)//买入申报
                     {
                         if (buyMaiPanelGrid)
                         {
@@ -361,7 +361,7 @@ namespace Alnonex.Framework.AddIns
                             }
                         }
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.JYDXSellMai)//卖出申报
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)//卖出申报
                     {
                         if (sellMaiPanelGrid)
                         {
@@ -726,7 +726,7 @@ namespace Alnonex.Framework.AddIns
                     // Signalled for every today-orders result, before the menu and grid checks, so
                     // waiters are released even when nothing is shown.
                     isOrderReturnEvent.Set();
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.JYTodayEntrust)//当日委托表菜单
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftOrder)//当日委托表菜单
                     {
                         if (orderPanelGrid)
                         {
@@ -788,7 +788,7 @@ namespace Alnonex.Framework.AddIns
                 }
                 else if (functionID == 619031)//申购可查询
                 {
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.JYShengouMenu)//申购
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)//申购
                     {
                         if (shenGouQueryPanelGrid)
                         {
@@ -845,7 +845,7 @@ namespace Alnonex.Framework.AddIns
                 }
                 else if (functionID == 619909)//申购历史
                 {
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.ShenGouHistoryQuery)//申购历史
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGouFundHistory)//申购历史
                     {
                         if (GlobalData.shenGouHistoryQueryPanelGrid)
                         {
@@ -1038,7 +1038,7 @@ namespace Alnonex.Framework.AddIns
                     DataTable dbt = addRowNumber(dt);
                     // Which transfer grid is updated depends on the current direction menu item;
                     // results for other items are dropped.
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.JYInto)//银->期
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankToEx)//银->期
                     {
                         if (InPanelGrid)
                         {
@@ -1075,7 +1075,7 @@ namespace Alnonex.Framework.AddIns
                             }
                         }
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.JYOut)//期->银
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftExToBank)//期->银
                     {
                         if (OutPanelGrid)
                         {
@@ -1353,7 +1353,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     // One function ID serves two menu items, each with its own grid and grid-built
                     // flag.
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.transientRuleInfo)
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitInfo)
                     {
                         if (quitInfoPanelGrid)
                         {
@@ -1390,7 +1390,7 @@ namespace Alnonex.Framework.AddIns
                             }
                         }
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.switchShareInfo)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitInfoQY)
                     {
                         if (quitInfoQYPanelGrid)
                         {
@@ -1431,7 +1431,7 @@ namespace Alnonex.Framework.AddIns
                 else if (functionID == 619530)//退市整理期操作查询
                 {
                     // One function ID serves two operation views, chosen by the current menu item.
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.transientRuleOpInfo)
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitOprInfo)
                     {
                         if (quitOprInfoPanelGrid)
                         {
@@ -1468,7 +1468,7 @@ namespace Alnonex.Framework.AddIns
                             }
                         }
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.switchShareOpInfo)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitOprInfoQY)
                     {
                         if (quitOprInfoQYPanelGrid)
                         {

@@ -695,12 +695,12 @@ namespace Alnonex.Framework.AddIns
             IT2ESBMessage msg =null ;
             // The service function depends on which left-menu item is active: subscription cancel
             // and rights-issue cancel use different numbers.
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.申购撤单)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGouFund)
             {
                 msg = T2.GetT2Esbmsg(0, 619030);
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.配股撤单)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGouFund)
             {
                 msg = T2.GetT2Esbmsg(0, 619051);
             }
@@ -1085,7 +1085,7 @@ namespace Alnonex.Framework.AddIns
                                         // The address is shown only if the user is still on the
                                         // deposit item when the reply arrives. A reply that
                                         // arrives after switching away is dropped.
-                                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.充币)
+                                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftXNBCZ)
                                         {
                                             ucTrade1.UcChongBi.showChongBiForm(address);
                                         }

@@ -447,21 +447,21 @@ namespace Alnonex.Framework.AddIns
                                     {
                                         if (IsHandleCreated && !IsDisposed)
                                         {
-                                            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.buy)
+                                            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
                                             {
                                                 if (this.buyPanelGrid)
                                                 {
                                                     this.ucTrade1.DgvHoldAmount.DataSource = dataT;//买入面板
                                                 }
                                             }
-                                            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.sell)
+                                            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
                                             {
                                                 if (this.sellPanelGrid)
                                                 {
                                                     this.ucTrade1.UcSellView1.DgvHoldAmount.DataSource = dataT;//卖出
                                                 }
                                             }
-                                            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.buyAndSell)
+                                            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                                             {
                                                 //买卖
                                                 if (this.buyAndSellPanelGrid)
@@ -469,7 +469,7 @@ namespace Alnonex.Framework.AddIns
                                                     this.ucTrade1.UcBuyAndSell1.DgvHoldAmount9.DataSource = dataT;//买卖联动
                                                 }
                                             }
-                                            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.hold)
+                                            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHold)
                                             {
                                                 if (this.holdPanelGrid)
                                                 {

@@ -72,27 +72,27 @@ namespace Alnonex.Framework.AddIns
                         }
                         // Only the combo box of the active screen is rebound. The other screens
                         // pick up tradeBizUnity.bankInfoDT when they become active.
-                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.快速转银入)
+                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankToEx)
                         {
                             // DefaultSelect is set before DataSource so the selection is in place
                             // when the combo box fills.
                             ucTrade1.UcBankToEx1.CmbInBankName.DefaultSelect = GlobalData.BankIndex;
                             ucTrade1.UcBankToEx1.CmbInBankName.DataSource = tradeBizUnity.bankInfoDT;
                         }
-                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.汇出汇款)
+                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankToExHK)
                         {
                             ucTrade1.UcBankToExHK1.CmbInBankNameHk.DataSource = tradeBizUnity.bankInfoDT;
                         }
-                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.汇入汇款)
+                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftExToBankHK)
                         {
                             ucTrade1.UcExToBankHK1.CmbOutBankNameHK.DataSource = tradeBizUnity.bankInfoDT;
                         }
-                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.快速银转入)
+                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftExToBank)
                         {
                             ucTrade1.UcExToBank1.CmbOutBankName.DefaultSelect = GlobalData.BankIndex;
                             ucTrade1.UcExToBank1.CmbOutBankName.DataSource = tradeBizUnity.bankInfoDT;
                         }
-                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.银行资金查询)
+                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankMoney1)
                             ucTrade1.UcBankMoney1.CombBox3.DataSource = tradeBizUnity.bankInfoDT;
                     }
 
@@ -274,7 +274,7 @@ namespace Alnonex.Framework.AddIns
             IT2ESBMessage request = null;
             // The delivery screen uses function 310977. Every other screen uses 619008. The
             // parameters are the same for both.
-            if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.股份交收)
+            if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDelivery)
             {
                 request = T2.GetT2Esbmsg(0, 310977);
             }
@@ -381,7 +381,7 @@ namespace Alnonex.Framework.AddIns
                         
                         // The screen fields are written only when the reply has at least one row.
                         // An empty table leaves the old values in place.
-                        if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.卖出 && !GlobalData.isQuickTradeSell)
+                        if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell && !GlobalData.isQuickTradeSell)
                         {
                             ucTrade1.PanelSell.TbMaxAmountS.Text = maxSell;
                             // The sell button is only ever enabled here. A zero or empty maximum
@@ -399,7 +399,7 @@ namespace Alnonex.Framework.AddIns
                                 ucTrade1.UcBuyAndSell1.UcBothSell.BtnSell.Enabled = true;
                             }
                         }
-                        else if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.预卖出 && !GlobalData.isQuickTradeSell)
+                        else if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell && !GlobalData.isQuickTradeSell)
                         {
                             ucTrade1.UcPreSell1.PreSell.TbMaxAmountS.Text = maxSell;
                             if ((ucTrade1.UcPreSell1.PreSell.TbMaxAmountS.Text != "") && (ucTrade1.UcPreSell1.PreSell.TbMaxAmountS.Text != "0"))
@@ -418,7 +418,7 @@ namespace Alnonex.Framework.AddIns
                                 btnInvestorSell.Enabled = true;
                             }
                         }
-                        if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.股份交收)
+                        if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDelivery)
                         {
                             // When pickType equals deliveryType, currency_amount is shown.
                             // Otherwise delivery_amount is shown.
@@ -437,7 +437,7 @@ namespace Alnonex.Framework.AddIns
                                 ucTrade1.UcDelivery1.LblTextBox2.Value = maxSell;
                             }
                         }
-                        if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.撤单)
+                        if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCancle)
                         {
                             // On the cancel screen the sellable amount goes to AmountSend
                             // subscribers. If there are none, it is dropped.
@@ -544,7 +544,7 @@ namespace Alnonex.Framework.AddIns
                         }
                     }
                     // Both the buy screen and the order-handling screen write to PanelBuy.
-                    if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.买入)
+                    if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
                     {
                         ucTrade1.PanelBuy.TbMaxbuy.Text = maxBuy;
                         if (ucTrade1.PanelBuy.TbMaxbuy.Text != "" && ucTrade1.PanelBuy.TbMaxbuy.Text != "0")
@@ -552,7 +552,7 @@ namespace Alnonex.Framework.AddIns
                             ucTrade1.PanelBuy.BtnBuy.Enabled = true;
                         }
                     }
-                    else if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.预买入)
+                    else if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
                     {
                         ucTrade1.UcPreBuy1.PreBuy.TbMaxbuy.Text = maxBuy;
                         if (ucTrade1.UcPreBuy1.PreBuy.TbMaxbuy.Text != "" && ucTrade1.UcPreBuy1.PreBuy.TbMaxbuy.Text != "0")

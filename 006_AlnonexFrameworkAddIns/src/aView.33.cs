@@ -245,12 +245,12 @@ namespace Alnonex.Framework.AddIns
                             // The same reply table is bound to a different combo box depending on
                             // which left-side item is active. For any other item it is only stored
                             // in addressPackingDT.
-                            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.提取)
+                            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDelivery)
                             {
                                 ucTrade1.UcDelivery1.CmbAddress.DataSource = dt;
                                 ucTrade1.UcDelivery1.CmbAddress.DataSource = dt;
                             }
-                            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.电子存单)
+                            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDeliveryDYYT)
                                 ucTrade1.UcDeliveryDY1.CmbDeAdd.DataSource = dt;
                             // Both branches end with addressPackingDT pointing at the new table.
                             // Clearing the old rows first also empties that old table for any
@@ -272,7 +272,7 @@ namespace Alnonex.Framework.AddIns
 
                         // The address callback is raised only while the 金积存 item is selected. It
                         // receives isNullAddress and is still raised when no rows came back.
-                        if (adressSuccess != null && GlobalData.curItemID == GlobalData.LeftBtnNameEnum.金积存)
+                        if (adressSuccess != null && GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftProductInfo)
                         {
                             adressSuccess(GlobalData.isNullAddress, null);
                         }

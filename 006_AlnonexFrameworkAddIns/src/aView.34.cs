@@ -607,7 +607,7 @@ namespace Alnonex.Framework.AddIns
             esbmsg.SystemNo = 2;
             try
             {
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.买入)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
                 {
                     amount = ucTrade1.PanelBuy.NupBuyAmount.Value;
                     price = ucTrade1.PanelBuy.NupBuyPrice.Value;

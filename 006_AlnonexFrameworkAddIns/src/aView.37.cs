@@ -511,7 +511,7 @@ namespace Alnonex.Framework.AddIns
                     sstUserInfo("");
                     // The reply is routed to whichever transfer panel is current. If neither
                     // matches, the data is dropped.
-                    if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.BankToExHK && InHKPanelGrid)
+                    if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBankToExHK && InHKPanelGrid)
                     {
                         if (dt == null) return;
                         DataTable numbered = addRowNumber(dt);
@@ -526,7 +526,7 @@ namespace Alnonex.Framework.AddIns
                             ucTrade1.UcBankToExHK1.DgvPaymentQueryHK1.DataSource = numbered;
                         }
                     }
-                    else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.ExToBankHK && OutHKPanelGrid)
+                    else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftExToBankHK && OutHKPanelGrid)
                     {
                         if (dt == null) return;
                         DataTable numbered = addRowNumber(dt);

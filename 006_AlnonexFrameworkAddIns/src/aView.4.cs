@@ -28,7 +28,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     return;
                 }
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.DANGDIANBUYSELLQUOTE)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                 {
 
                     // If the buy side already has focus, pressing the key again does nothing. A
@@ -49,7 +49,7 @@ namespace Alnonex.Framework.AddIns
                 }
                 else
                 {
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BUYQUOTE)
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
                     {
                         ucTrade1.PanelBuy.NupBuyPrice.Focus();
                     }
@@ -68,7 +68,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     return;
                 }
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.DANGDIANBUYSELLQUOTE)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                 {
                     if (!buyOrSellFocus.Equals("sell"))
                     {
@@ -89,7 +89,7 @@ namespace Alnonex.Framework.AddIns
                 else
                 {
 
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.SELLQUOTE)
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
                     {
                         ucTrade1.UcSellView1.PanelSell.NudSellPrice.Focus();
                     }
@@ -258,16 +258,16 @@ namespace Alnonex.Framework.AddIns
         /// </summary>
         private void setFoucsControl()
         {
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BUYQUOTE)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
             {
                 ucTrade1.PanelBuy.TextBoxStockCodeBuy.Focus();
             }
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.SELLQUOTE)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
             {
                 ucTrade1.PanelSell.Txt2.Focus();
             }
 
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.DANGDIANBUYSELLQUOTE)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
             {
                 if (buyOrSellFocus.Equals("sell"))
                 {
@@ -503,24 +503,24 @@ namespace Alnonex.Framework.AddIns
             }
             else
             {
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BUYQUOTE)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
                 {
 
                     ucTrade1.PanelBuy.clearBuyPanel();
 
                 }
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.SELLQUOTE)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
                 {
 
                     ucTrade1.PanelSell.clearSellPanel();
 
                 }
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PREBUY)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
                 {
                     ucTrade1.PanelBuy.clearBuyPanel();
 
                 }
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PRESELL)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
                 {
 
                     ucTrade1.UcPreSell1.PreSell.clearSellPanel();
@@ -531,7 +531,7 @@ namespace Alnonex.Framework.AddIns
 
                 }
 
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.DANGDIANBUYSELLQUOTE)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                 {
                  
                     ucTrade1.PanelBuy.clearBuyPanel();
@@ -656,7 +656,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     //基本信息绑定显示
                 
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BUYQUOTE)
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
                     {
                         // The quote is applied only if the code box still holds the same stock, so
                         // a late reply for an earlier code does not overwrite the panel.
@@ -679,7 +679,7 @@ namespace Alnonex.Framework.AddIns
                 
                 
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PREBUY)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
                     {
                         if (ucTrade1.UcPreBuy1.PreBuy.TextBoxStockCodeBuy.Text.Equals(tempData.StockID))
                         {
@@ -697,7 +697,7 @@ namespace Alnonex.Framework.AddIns
                 
 
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.SELLQUOTE)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
                     {
                         if (ucTrade1.PanelSell.Txt2.Text.Equals(tempData.StockID))
                         {
@@ -718,7 +718,7 @@ namespace Alnonex.Framework.AddIns
                 
                 
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PRESELL)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
                     {
 
                         if (ucTrade1.UcPreSell1.PreSell.Txt2.Text.Equals(tempData.StockID))
@@ -738,7 +738,7 @@ namespace Alnonex.Framework.AddIns
                 
 
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.DANGDIANBUYSELLQUOTE)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                     {
 
                         // While a stock is locked in the combined buy/sell view, both sides take
@@ -829,7 +829,7 @@ namespace Alnonex.Framework.AddIns
                     }
 
                     
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BUYQUOTE)
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
                     {
                         if (ucTrade1.PanelBuy.TextBoxStockCodeBuy.Text.Equals(tempData.StockID))
                         {
@@ -838,14 +838,14 @@ namespace Alnonex.Framework.AddIns
                     }
 
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PREBUY)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
                     {
                         if (ucTrade1.UcPreBuy1.PreBuy.TextBoxStockCodeBuy.Text.Equals(tempData.StockID))
                         {
 
                             ucTrade1.PanelQuotation.initSellOrBuyFive(tempData);
                         }
-                    }else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.SELLQUOTE)
+                    }else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
                     {
                         if (ucTrade1.PanelSell.Txt2.Text.Equals(tempData.StockID))
                         {
@@ -854,7 +854,7 @@ namespace Alnonex.Framework.AddIns
                         }
                    
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PRESELL)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
                     {
                         if (ucTrade1.UcPreSell1.PreSell.Txt2.Text.Equals(tempData.StockID))
                         {
@@ -871,7 +871,7 @@ namespace Alnonex.Framework.AddIns
                             ucTrade1.PanelQuotation.initSellOrBuyFive(tempData);
                         }
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.DANGDIANBUYSELLQUOTE)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                     {
                         if ((ucTrade1.PanelBuy.TextBoxStockCodeBuy.Text.Equals(tempData.StockID) && buyOrSellFocus.Equals("buy")) || (ucTrade1.UcBuyAndSell1.UcBothSell.Txt2.Text.Equals(tempData.StockID) && buyOrSellFocus.Equals("sell")))
                         {
@@ -880,22 +880,22 @@ namespace Alnonex.Framework.AddIns
                     }
                     
                     //焦点设置 如果当前是快捷键操作 则不改焦点
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BUYQUOTE&&!GlobalData.eventTrade)
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy&&!GlobalData.eventTrade)
                     {
                         ucTrade1.PanelBuy.NupBuyPrice.Focus();
                         ucTrade1.PanelBuy.NupBuyPrice.Select(0,10);
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PREBUY && !GlobalData.eventTrade)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy && !GlobalData.eventTrade)
                     {
                         ucTrade1.UcPreBuy1.PreBuy.NupBuyPrice.Focus();
                         ucTrade1.UcPreBuy1.PreBuy.NupBuyPrice.Select(0, 10);
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.SELLQUOTE && !GlobalData.eventTrade)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell && !GlobalData.eventTrade)
                     {
                         ucTrade1.PanelSell.NudSellPrice.Focus();
                               ucTrade1.PanelSell.NudSellPrice.Select(0, 10);
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PRESELL && !GlobalData.eventTrade)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell && !GlobalData.eventTrade)
                     {
                         ucTrade1.UcPreSell1.PreSell.NudSellPrice.Focus();
                         ucTrade1.UcPreSell1.PreSell.NudSellPrice.Select(0, 10);
@@ -905,7 +905,7 @@ namespace Alnonex.Framework.AddIns
                         ucTrade1.PanelBuy.NupBuyPrice.Focus();
                         ucTrade1.PanelBuy.NupBuyPrice.Select(0, 10);
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.DANGDIANBUYSELLQUOTE && !GlobalData.eventTrade)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell && !GlobalData.eventTrade)
                     {
                         if (buyOrSellFocus.Equals("sell"))
                         {

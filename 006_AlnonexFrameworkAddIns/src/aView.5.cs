@@ -24,7 +24,7 @@ namespace Alnonex.Framework.AddIns
         {
             //修改买入信息
             //买入
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopBuy)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
             {
                 ucTrade1.PanelBuy.CmbPurchaseCode.Visible = isShowCmb;
                 ucTrade1.PanelBuy.BtnLockStock.Visible = !isShowCmb;
@@ -47,7 +47,7 @@ namespace Alnonex.Framework.AddIns
                 }
             }
             //申购
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopOut)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
             {
                 ucTrade1.PanelBuy.CmbPurchaseCode.Visible = isShowCmb;
                 ucTrade1.PanelBuy.BtnLockStock.Visible = !isShowCmb;
@@ -76,7 +76,7 @@ namespace Alnonex.Framework.AddIns
                 }
             }
             //预约申购
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopPreout)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
             {
                 ucTrade1.UcPreBuy1.PreBuy.CmbPurchaseCode.Visible = isShowCmb;
                 ucTrade1.UcPreBuy1.PreBuy.BtnLockStock.Visible = !isShowCmb;
@@ -89,7 +89,7 @@ namespace Alnonex.Framework.AddIns
                 ucTrade1.UcPreBuy1.PreBuy.ChkAnonymous.Visible = false;
 
             }//买卖
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopBuyAndSell)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
             {
                 ucTrade1.PanelBuy.CmbPurchaseCode.Visible = isShowCmb;
                 ucTrade1.PanelBuy.BtnLockStock.Visible = !isShowCmb;
@@ -112,7 +112,7 @@ namespace Alnonex.Framework.AddIns
             // This block runs after the mode chain and overrides the price and amount labels;
             // crowdfunding subscription gets its own captions, every other mode the configured
             // ones.
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopOut && GlobalData.isDYYTShenGou)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou && GlobalData.isDYYTShenGou)
             {
                 ucTrade1.PanelBuy.CmbPurchaseCode.Visible = isShowCmb;
                 ucTrade1.PanelBuy.BtnLockStock.Visible = !isShowCmb;
@@ -136,7 +136,7 @@ namespace Alnonex.Framework.AddIns
                     ucTrade1.PanelBuy.Lbl4.Text = GlobalData.buyPriceText + ":";
                 }
                 // Subscription replaces both captions, including the price caption set just above.
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopOut)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                 {
                     ucTrade1.PanelBuy.Lbl7.Text = GlobalData.shenGouAmountText;
                     ucTrade1.PanelBuy.Lbl4.Text = GlobalData.shenGouPriceText;
@@ -157,7 +157,7 @@ namespace Alnonex.Framework.AddIns
         private void addSellPanel(hsPanel panel)
         {
             //卖出
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopSell)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
             {
                 ucTrade1.PanelSell.Lbl48.Text = string.Format("卖出{0}", GlobalData.productName);
                 if (GlobalData.sellTopText != "")
@@ -170,13 +170,13 @@ namespace Alnonex.Framework.AddIns
                     ucTrade1.PanelSell.ChkAnonymous.Checked = false;
                 }
             }//预约卖出
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopPreSell)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
             {
                 ucTrade1.UcPreSell1.PreSell.Lbl48.Text = string.Format("预约转让{0}", GlobalData.productName);
                 ucTrade1.UcPreSell1.PreSell.ChkAnonymous.Visible = false;
             }
             //买卖
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopBuyAndSell)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
             {
                 ucTrade1.UcBuyAndSell1.UcBothSell.Lbl48.Text = string.Format("卖出{0}", GlobalData.productName);
                 if (GlobalData.sellTopText != "")
@@ -412,14 +412,14 @@ namespace Alnonex.Framework.AddIns
                 return false;
             }
             //买入
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopBuy)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
             {
                 if (ucTrade1.PanelBuy.TextBoxStockCodeBuy.Text.Equals("") || !ucTrade1.PanelBuy.TextBoxStockCodeBuy.Text.Equals(code))
                 {
                     return false;
                 }
             }//预约申购
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopPreout)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
             {
                 if (ucTrade1.UcPreBuy1.PreBuy.TextBoxStockCodeBuy.Text.Equals("") || !ucTrade1.UcPreBuy1.PreBuy.TextBoxStockCodeBuy.Text.Equals(code))
                 {
@@ -427,28 +427,28 @@ namespace Alnonex.Framework.AddIns
                 }
             }
             //申购
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopOut)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
             {
                 if (ucTrade1.PanelBuy.CmbPurchaseCode.Value.Equals("") || !ucTrade1.PanelBuy.CmbPurchaseCode.Value.Equals(code))
                 {
                     return false;
                 }
             }//卖出
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopSell)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
             {
                 if (ucTrade1.UcSellView1.PanelSell.Txt2.Text.Equals("") || !ucTrade1.UcSellView1.PanelSell.Txt2.Text.Equals(code))
                 {
                     return false;
                 }
             }//预约卖出
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopPreSell)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
             {
                 if (ucTrade1.UcPreSell1.PreSell.Txt2.Text.Equals("") || !ucTrade1.UcPreSell1.PreSell.Txt2.Text.Equals(code))
                 {
                     return false;
                 }
             }//买卖
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopBuyAndSell)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
             {
                 // In the combined buy-and-sell mode only the side that holds focus decides the
                 // match; any buyOrSellFocus value other than "sell" is treated as the buy side.
@@ -518,11 +518,11 @@ namespace Alnonex.Framework.AddIns
                             AsynTime_SendSuccess(quoteData);
                             // Buy is tested in its own if, separate from the chain below, so it is
                             // handled before the buy-and-sell branch.
-                            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopBuy)
+                            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
                             {
                                 ucTrade1.PanelQuotation.initSellOrBuyFiveSend(quoteData);
                             }
-                            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopBuyAndSell)
+                            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                             {
                                 // In buy-and-sell mode the five-level panel is refreshed only when
                                 // the quote matches the side that holds focus, so a quote for the
@@ -531,15 +531,15 @@ namespace Alnonex.Framework.AddIns
                                     || (ucTrade1.UcBuyAndSell1.UcBothSell.Txt2.Text.Equals(quoteData.StockID) && buyOrSellFocus.Equals("sell")))
                                     ucTrade1.PanelQuotation.initSellOrBuyFiveSend(quoteData);
                             }
-                            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopSell)
+                            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
                             {
                                 ucTrade1.PanelQuotation.initSellOrBuyFiveSend(quoteData);
                             }
-                            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopPreout)
+                            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
                             {
                                 ucTrade1.PanelQuotation.initSellOrBuyFiveSend(quoteData);
                             }
-                            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TRADELeftTopPreSell)
+                            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
                             {
                                 ucTrade1.PanelQuotation.initSellOrBuyFiveSend(quoteData);
                             }

@@ -195,17 +195,17 @@ namespace Alnonex.Framework.AddIns
             keyBoard.Size = new System.Drawing.Size(140, 197);
 
             System.Drawing.Point p1 = p;
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnBuy)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
             {
                 p1 = new System.Drawing.Point(ucTrade1.TextBoxStockCodeBuy.Location.X + keyBoard.Size.Width + 5 + GlobalData.mainFormLocaX,
                     ucTrade1.TextBoxStockCodeBuy.Location.Y + hsSplitContainer2.SplitterDistance + keyBoard.Size.Height / 2 + GlobalData.mainFormLocaY + 30);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnPreBuy)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
             {
                 p1 = new System.Drawing.Point(ucTrade1.UcPreBuy1.PreBuy.Location.X + keyBoard.Size.Width + 5 + GlobalData.mainFormLocaX,
                     ucTrade1.UcPreBuy1.PreBuy.Location.Y + hsSplitContainer2.SplitterDistance + keyBoard.Size.Height / 2 + GlobalData.mainFormLocaY + 30);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnBuyAndSell)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
             {
                 if (buyOrSellFocus.Equals("sell"))
                 {
@@ -219,12 +219,12 @@ namespace Alnonex.Framework.AddIns
                 }
             }
             //curItemID为1时，使用键盘精灵为在卖出文本框上
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnSell)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
             {
                 p1 = new System.Drawing.Point(ucTrade1.UcSellView1.PanelSell.Txt2.Location.X + keyBoard.Size.Width + 5 + GlobalData.mainFormLocaX,
                     ucTrade1.UcSellView1.PanelSell.Txt2.Location.Y + hsSplitContainer2.SplitterDistance + keyBoard.Size.Height / 2 + GlobalData.mainFormLocaY + 30);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnPreSell)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
             {
                 p1 = new System.Drawing.Point(ucTrade1.UcPreSell1.PreSell.Txt2.Location.X + keyBoard.Size.Width + 5 + GlobalData.mainFormLocaX,
                     ucTrade1.UcPreSell1.PreSell.Txt2.Location.Y + hsSplitContainer2.SplitterDistance + keyBoard.Size.Height / 2 + GlobalData.mainFormLocaY + 30);

@@ -19,24 +19,24 @@ namespace Alnonex.Framework.AddIns
             {
                 tbInvestorSellCode.Text = code;
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonBuy)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
             {
                 ucTrade1.PanelBuy.TextBoxStockCodeBuy.Text = code;
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonSell)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
             {
                 ucTrade1.PanelSell.Txt2.Text = code;
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonPurchase ||
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou ||
                 GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonSQSB)
             {
                 ucTrade1.PanelBuy.CmbPurchaseCode.Value = code;
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnYYInputBuy)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
             {
                 ucTrade1.UcPreBuy1.PreBuy.TextBoxStockCodeBuy.Text = code;
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnYYInputSell)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
             {
                 ucTrade1.UcPreSell1.PreSell.Txt2.Text = code;
             }

@@ -51,8 +51,8 @@ namespace T2Server
 
             // applications: insert a row built from the request, answer with its number
             Apply(619501, "deliveries", "serial_no", "entrust_no");
-            Apply(619512, "appointments", "apply_no", "apply_no");
-            Apply(619518, "votes", "apply_no", "apply_no");
+            handlers[619512] = Appoint;
+            handlers[619518] = Vote;
             Apply(619528, "quit_applies", "apply_no", "apply_no");
             Apply(619702, "hk_transfers", "serial_no", "serial_no");
             // cancels: find the caller's row by its number and mark it cancelled
@@ -200,15 +200,39 @@ namespace T2Server
                 if (fn == 619903 || fn == 619904)
                     rows = rows.Where(r => r.Get("init_date") != Today || from != "");
                 Table result = new Table(tableName, new[] { "error_no", "error_info" }.Concat(src.Columns.Where(c => c != "password" && c != "fund_password" && c != "user_token" && c != "bank_password")));
+                if (fn == 619903 || fn == 619904)
+                    result.Columns.AddRange(fn == 619903 ? new[] { "entrust_date", "business_price" } : new[] { "entrust_date", "entrust_amount", "business_name" });
                 foreach (Row r in rows.ToList())
                 {
                     Row copy = new Row();
                     foreach (KeyValuePair<string, string> kv in r) copy[kv.Key] = kv.Value;
                     copy["error_no"] = "0";
+                    if (fn == 619903 || fn == 619904)
+                        HistoryColumns(fn, copy);
                     result.Add(copy);
                 }
                 return result;
             };
+        }
+
+        /// <summary>
+        /// The history replies also carry what the client's roll-up (summary by code or date) reads:
+        /// entrust_date on both, business_price on orders (their average price), entrust_amount
+        /// (from their order) and business_name (买入/卖出) on deals.
+        /// </summary>
+        private void HistoryColumns(int fn, Row row)
+        {
+            row["entrust_date"] = row.Get("init_date");
+            if (fn == 619903)
+            {
+                row["business_price"] = row.Get("business_avg");
+            }
+            else
+            {
+                Row o = this["orders"].Rows.FirstOrDefault(r => r.Get("entrust_no") == row.Get("entrust_no") && r.Get("fund_account") == row.Get("fund_account"));
+                row["entrust_amount"] = o != null ? o.Get("entrust_amount") : row.Get("business_amount");
+                row["business_name"] = IsBuy(row.Get("otc_prop")) ? "买入" : "卖出";
+            }
         }
 
         /// <summary>
@@ -266,6 +290,62 @@ namespace T2Server
                 this[tableName].Add(values);
                 return Ok(replyColumn, values[idColumn], "serial_no", values[idColumn]);
             };
+        }
+
+        /// <summary>
+        /// 619518 carries both the vote (otc_code, status = 0 agree / 1 disagree / 2 abstain) on a
+        /// code whose vote_info status is 1 (voting), and its withdrawal (apply_no): status 3.
+        /// </summary>
+        private Table Vote(Row req)
+        {
+            Row acc = Account(req);
+            if (req.Get("apply_no") != "")
+            {
+                Row v = this["votes"].Rows.FirstOrDefault(r => r.Get("apply_no") == req.Get("apply_no") && r.Get("fund_account") == acc.Get("fund_account"));
+                if (v == null)
+                    throw new BizException(-201, "记录不存在");
+                if (v.Get("status") == "3")
+                    throw new BizException(-202, "记录已撤销");
+                v["status"] = "3";
+                return Ok("apply_no", v.Get("apply_no"), "serial_no", v.Get("apply_no"));
+            }
+            Row info = this["vote_info"].Find("otc_code", req.Get("otc_code"));
+            if (info == null || info.Get("status") != "1")
+                throw new BizException(-208, "该代码不在表决期");
+            if (req.Get("status") != "0" && req.Get("status") != "1" && req.Get("status") != "2")
+                throw new BizException(-209, "表决意见错误");
+            Row row = new Row();
+            row["fund_account"] = acc.Get("fund_account");
+            row["apply_no"] = NextNo();
+            row["otc_code"] = req.Get("otc_code");
+            row["status"] = req.Get("status");
+            row["init_date"] = Today;
+            this["votes"].Add(row);
+            return Ok("apply_no", row.Get("apply_no"), "serial_no", row.Get("apply_no"));
+        }
+
+        /// <summary>
+        /// 619512 custody appointment: a row of the request, with the fields its cancel (619513)
+        /// sends back: client name, time of the request, refunded and approved amounts.
+        /// </summary>
+        private Table Appoint(Row req)
+        {
+            Row acc = Account(req);
+            Row values = new Row();
+            foreach (KeyValuePair<string, string> kv in req) values[kv.Key] = kv.Value;
+            values["fund_account"] = acc.Get("fund_account");
+            values["apply_no"] = NextNo();
+            values["init_date"] = Today;
+            values["status"] = "0";
+            values["client_name"] = acc.Get("client_name");
+            values["curr_date"] = Today;
+            values["curr_time"] = Now;
+            values["back_amount"] = "0";
+            values["approval_count"] = "0";
+            values["cancel_operator"] = "";
+            values["cancel_date"] = "0";
+            this["appointments"].Add(values);
+            return Ok("apply_no", values["apply_no"], "serial_no", values["apply_no"]);
         }
 
         private void Cancel(int fn, string tableName, string requestField, string idColumn)
@@ -593,7 +673,9 @@ namespace T2Server
         private Table CancelOrder(Row req, string tableName)
         {
             Row acc = Account(req);
-            Row o = this[tableName].Rows.FirstOrDefault(r => r.Get("entrust_no") == req.Get("entrust_no") && r.Get("fund_account") == acc.Get("fund_account"));
+            // entrust_no is a number: the client shows and sends it padded to six digits ("001001")
+            string no = req.Get("entrust_no").TrimStart('0');
+            Row o = this[tableName].Rows.FirstOrDefault(r => r.Get("entrust_no").TrimStart('0') == no && r.Get("fund_account") == acc.Get("fund_account"));
             if (o == null)
                 throw new BizException(-601, "委托不存在");
             if (o.Get("entrust_status") != "2" && o.Get("entrust_status") != "7")

@@ -1,0 +1,59 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Alnonex.Framework.AddIns;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace Trade.Services.Tests
+{
+    public class AppointmentTests
+    {
+        readonly ITestOutputHelper log;
+        public AppointmentTests(ITestOutputHelper log) { this.log = log; }
+
+        static DataRow Find(Harness h, string applyNo)
+        {
+            return h.Query(619511).Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToString(r["apply_no"]) == applyNo);
+        }
+
+        [Fact]
+        public void Appointment_IsBooked_ShowsInItsQuery_AndCancels()
+        {
+            using (Harness h = new Harness())
+            {
+                int before = h.Query(619511).Rows.Count;
+                // 产品信息 (619510): double-click a product opens the appointment form
+                h.Menu("btnLeftProductInfo");
+                GridView products = (GridView)Harness.Get(h.Screen("UcProductInfo1"), "DgvProductInfoView");
+                Assert.True(Harness.PumpUntil(() => products.RowCount > 0), "products (619510) not shown");
+                h.OnDialog = f =>
+                {
+                    AppointmentHostingForm form = (AppointmentHostingForm)f;
+                    Assert.Equal("600003", form.otc_code.Text);
+                    form.apply_count.Text = "20";
+                    if (form.trustee_fare.Text == "") form.trustee_fare.Text = "20";
+                    Harness.Call(form, "btnCommit_Click", null, EventArgs.Empty);   // asks 确定要申请托管吗 -> Yes
+                };
+                Harness.Call(h.View, "dgvProductInfoView_DoubleClick", null, EventArgs.Empty);
+                Assert.True(Harness.PumpUntil(() => h.Query(619511).Rows.Count == before + 1), "appointment (619512) not booked: " + string.Join(" | ", h.Boxes));
+                DataRow booked = h.Query(619511).Rows.Cast<DataRow>().Last();
+                string applyNo = Convert.ToString(booked["apply_no"]);
+                Assert.Equal("600003", Convert.ToString(booked["otc_code"]));
+                Assert.Equal("20", Convert.ToString(booked["apply_count"]));
+
+                // 预约查询 (619511): shows it; double-click cancels it (619513)
+                h.Menu("btnLeftAppointmentHosting");
+                object uc = h.Screen("UcAppointment1");
+                GridView list = Harness.Get<GridView>(uc, "dgvAppointmentHostingView");
+                Assert.True(Harness.PumpUntil(() => Enumerable.Range(0, list.RowCount).Any(i => Convert.ToString(list.GetDataRow(i)["apply_no"]) == applyNo)), "appointment not in its query");
+                list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => Convert.ToString(list.GetDataRow(i)["apply_no"]) == applyNo);
+                Harness.Call(uc, "dgvAppointmentHosting_DoubleClick", null, EventArgs.Empty);
+                Assert.True(Harness.PumpUntil(() => Convert.ToString(Find(h, applyNo)["status"]) == "9"), "appointment not cancelled: " + string.Join(" | ", h.Boxes));
+                log.WriteLine(string.Join("\n", h.Boxes));
+            }
+        }
+    }
+}

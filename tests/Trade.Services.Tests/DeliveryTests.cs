@@ -1,0 +1,48 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using Alnonex.Framework.HSControls;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+using Xunit.Abstractions;
+
+namespace Trade.Services.Tests
+{
+    public class DeliveryTests
+    {
+        readonly ITestOutputHelper log;
+        public DeliveryTests(ITestOutputHelper log) { this.log = log; }
+
+        [Fact]
+        public void Delivery_IsApplied_ShowsInItsList_AndCancels()
+        {
+            using (Harness h = new Harness())
+            {
+                int before = h.Query(619503).Rows.Count;
+                h.Menu("btnLeftDelivery");
+                object uc = h.Screen("UcDelivery1");
+                hsLabelTextBox code = Harness.Get<hsLabelTextBox>(uc, "hsLabelTextBox1");
+                hsLabelTextBox stock = Harness.Get<hsLabelTextBox>(uc, "hsLabelTextBox2");
+                code.Value = "600001";
+                // the code brings the holding's amount (310977)
+                Assert.True(Harness.PumpUntil(() => stock.Value == "200"), "holding of 600001 not shown: '" + stock.Value + "' " + string.Join(" | ", h.Boxes));
+                Harness.Get<RadioButton>(uc, "hsRadioButton25").Checked = true;   // pick up in person
+                Harness.Get<hsLabelTextBox>(uc, "hsLabelTextBox3").Value = "10";
+                Harness.Call(uc, "btnDeliveryCommit_Click", null, EventArgs.Empty);
+                Assert.True(Harness.PumpUntil(() => h.Query(619503).Rows.Count == before + 1), "delivery (619501) not applied: " + string.Join(" | ", h.Boxes));
+                DataRow mine = h.Query(619503).Rows.Cast<DataRow>().Last();
+                string serial = Convert.ToString(mine["serial_no"]);
+
+                GridView list = Harness.Get<GridView>(uc, "dgvDeliveryView");
+                Harness.Call(uc, "hsButton26_Click", null, EventArgs.Empty);   // 查询
+                Assert.True(Harness.PumpUntil(() => Enumerable.Range(0, list.RowCount).Any(i => Convert.ToString(list.GetDataRow(i)["serial_no"]) == serial)), "delivery not in its list");
+                list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => Convert.ToString(list.GetDataRow(i)["serial_no"]) == serial);
+                Harness.Call(uc, "hsButton29_Click", null, EventArgs.Empty);   // 撤销
+                Assert.True(Harness.PumpUntil(() => Convert.ToString(h.Query(619503).Rows.Cast<DataRow>().Single(r => Convert.ToString(r["serial_no"]) == serial)["status"]) == "9"),
+                    "delivery not cancelled: " + string.Join(" | ", h.Boxes));
+                log.WriteLine(string.Join("\n", h.Boxes));
+            }
+        }
+    }
+}

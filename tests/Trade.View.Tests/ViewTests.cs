@@ -1,0 +1,91 @@
+using System;
+using System.Windows.Forms;
+using AddIns_Global_View;
+using Alnonex.Framework.AddIns;
+using DevExpress.XtraNavBar;
+using Xunit;
+
+namespace Trade.View.Tests
+{
+    public class ViewTests
+    {
+        [Fact]
+        public void LoginRefusedWithWrongPasswordAcceptedWithRight()
+        {
+            using (ViewFixture f = new ViewFixture())
+            {
+                ReFormLogin wrong = f.LoginDialog("10001", "000000");
+                Assert.NotEqual(DialogResult.OK, wrong.DialogResult);
+                Assert.NotEqual("", ((Control)ViewFixture.Get(wrong, "lbInfo")).Text);
+                Assert.Equal("", ((Control)ViewFixture.Get(wrong, "tbPassword")).Text);
+                Assert.Equal("", GlobalData.account);
+                wrong.Dispose();
+
+                ReFormLogin right = f.LoginDialog("10001", "123456");
+                Assert.Equal(DialogResult.OK, right.DialogResult);
+                Assert.Equal("10001", GlobalData.account);
+                Assert.Same(f.T2, right.t2);
+                right.Dispose();
+
+                // relogin on the connection already made (btnManyLoginAccount_Click when logged in)
+                ReFormLogin again = f.LoginDialog("10001", "123456");
+                Assert.Equal(DialogResult.OK, again.DialogResult);
+                Assert.Equal(1, tradeBizUnity.getLoginAccountDT().Rows.Count);
+                again.Dispose();
+            }
+        }
+
+        [Fact]
+        public void LeftMenuPutsItsScreenInTheTradeArea()
+        {
+            using (ViewFixture f = new ViewFixture())
+            {
+                f.Login("10001", "123456");
+                Panel pnlTrade = (Panel)ViewFixture.Get(f.UcTrade, "pnlTrade");
+                string[][] items =
+                {
+                    new[] { "btnLeftHold", "UCHold" },
+                    new[] { "btnLeftCancle", "UCRevoke" },
+                    new[] { "btnLeftOrder", "UCOrder" },
+                    new[] { "btnLeftDeal", "UCTransaction" },
+                    new[] { "btnLeftBuy", "UCBuyView" },
+                };
+                foreach (string[] item in items)
+                {
+                    NavBarItem link = (NavBarItem)ViewFixture.Get(f.View, item[0]);
+                    ViewFixture.Call(f.View, item[0] + "_LinkClicked", link, new NavBarLinkEventArgs(null));
+                    ViewFixture.Pump(100);
+                    Assert.Equal(item[0], GlobalData.curItemID.ToString());
+                    Assert.Equal(1, pnlTrade.Controls.Count);
+                    Assert.Equal(item[1], pnlTrade.Controls[0].GetType().Name);
+                }
+            }
+        }
+
+        [Fact]
+        public void LockAndUnlockWithThePassword()
+        {
+            using (ViewFixture f = new ViewFixture())
+            {
+                f.Login("10001", "123456");
+                Control lockPanel = (Control)ViewFixture.Get(f.View, "hsPanel12");
+                Control tradePanel = (Control)ViewFixture.Get(f.View, "hsPanel5");
+                ViewFixture.Call(f.View, "btnLock_Click", null, EventArgs.Empty);
+                Assert.True((bool)ViewFixture.Get(f.View, "isLock"));
+                Assert.False(tradePanel.Visible && !lockPanel.Visible);
+
+                Control password = (Control)ViewFixture.Get(f.View, "tbPassword");
+                Control info = (Control)ViewFixture.Get(f.View, "hsLabel40");
+                password.Text = "999999";
+                ViewFixture.Call(f.View, "btnLogin_Click", null, EventArgs.Empty);
+                Assert.True((bool)ViewFixture.Get(f.View, "isLock"));
+                Assert.Contains("密码错误", info.Text);
+
+                password.Text = "123456";
+                ViewFixture.CallWithoutQuote(f.View, "btnLogin_Click", null, EventArgs.Empty);
+                Assert.False((bool)ViewFixture.Get(f.View, "isLock"));
+                Assert.Equal(0, GlobalData.loginClickCount);
+            }
+        }
+    }
+}
