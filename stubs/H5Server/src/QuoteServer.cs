@@ -39,6 +39,8 @@ namespace H5Server
 
         public void Start(int port)
         {
+            // The market opens before the first client comes: every product has a first trade and trend point.
+            market.Step();
             listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
