@@ -250,6 +250,7 @@ private void btnLeftInvestorSell_LinkClicked(object sender, NavBarLinkEventArgs 
             ucTrade1.AddControl("btnLeftBankToExHK");
             ucTrade1.UcBankToExHK1.PaymentInOperateHK -= new PaymentInOperateDelegate(PaymentInOperateBTOE);
             ucTrade1.UcBankToExHK1.PaymentInOperateHK += new PaymentInOperateDelegate(PaymentInOperateBTOE);
+            ucTrade1.UcBankToExHK1.PaymentInOperateHK1 = new PaymentInOperateDelegateHK(PaymentInOperate);
             ucTrade1.UcBankToExHK1.PaymentInCancle -= new PaymentInCancleDelegate(PaymentInCancle);
             ucTrade1.UcBankToExHK1.PaymentInCancle += new PaymentInCancleDelegate(PaymentInCancle);
             ucTrade1.UcBankToExHK1.PaymentQueryHK -= new PaymentQueryHKDelegate(PaymentQueryHK);

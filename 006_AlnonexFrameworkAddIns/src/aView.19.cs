@@ -408,7 +408,7 @@ namespace Alnonex.Framework.AddIns
             decimal decPrice = Convert.ToDecimal(price);
             // Which ticket receives the price depends on the active left page. Pages not listed
             // here ignore price clicks.
-            if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.buyView)
+            if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBuy)
             {
 
                 // Setting Value on the numeric control throws if decPrice is outside its
@@ -429,7 +429,7 @@ namespace Alnonex.Framework.AddIns
                 (sender as hsLabel).Focus();
                 ucTrade1.PanelBuy.NupBuyPrice.Focus();
             }
-            else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.sellView)
+            else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftSell)
             {
                 ucTrade1.PanelSell.NudSellPrice.Value = decPrice;
                 (sender as hsLabel).Focus();
@@ -473,7 +473,7 @@ namespace Alnonex.Framework.AddIns
             else if (amount != "")
             {
                 decimal decAmount = Convert.ToDecimal(amount);
-                if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.buyView)
+                if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBuy)
                 {
                     ucTrade1.PanelBuy.setBuyAmount(sender, decAmount);
                 }
@@ -485,7 +485,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     ucTrade1.PanelBuy.setBuyAmount(sender, decAmount);
                 }
-                else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.sellView)
+                else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftSell)
                 {
                     // The plain sell page routes the amount through UcSellView1.PanelSell, unlike
                     // the price click, which writes to ucTrade1.PanelSell.

@@ -788,7 +788,7 @@ namespace Alnonex.Framework.AddIns
                 }
                 else if (functionID == 619031)//申购可查询
                 {
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)//申购
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGouFund)//申购
                     {
                         if (shenGouQueryPanelGrid)
                         {

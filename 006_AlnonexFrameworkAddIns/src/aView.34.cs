@@ -584,7 +584,7 @@ namespace Alnonex.Framework.AddIns
             {
                 esbmsg = T2.GetT2Esbmsg(0, 619021);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.藏品申购)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
             {
                 // The subscription code, amount and price are saved before sending, apparently for
                 // use by later reply handling.
@@ -607,7 +607,7 @@ namespace Alnonex.Framework.AddIns
             esbmsg.SystemNo = 2;
             try
             {
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                 {
                     amount = ucTrade1.PanelBuy.NupBuyAmount.Value;
                     price = ucTrade1.PanelBuy.NupBuyPrice.Value;
@@ -624,7 +624,7 @@ namespace Alnonex.Framework.AddIns
                     amount = ucTrade1.PanelBuy.NupBuyAmount.Value;
                     price = ucTrade1.PanelBuy.NupBuyPrice.Value;
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.藏品申购)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                 {
                     amount = ucTrade1.PanelBuy.NupBuyAmount.Value;
                     price = ucTrade1.PanelBuy.NupBuyPrice.Value;

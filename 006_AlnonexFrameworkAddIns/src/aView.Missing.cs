@@ -30,6 +30,8 @@ namespace Alnonex.Framework.AddIns
             setTextCor(null);
 
             ucTrade1.UcBankToExHK1.clearInHKPanel();
+            ucTrade1.UcBankToExHK1.CmbInMoneyTypeHK.DataSource = GlobalData.moneyTypeDT(GlobalData.defortMoneyType);//币种
+            bankInfoQuery(); //银行信息（填银行名称）
             ucTrade1.UcBankToExHK1.DtpInStartDateHK.Value = DateTime.Now.AddDays(-7);
 
             string groupID = "619703";//出入金当日状态

@@ -581,7 +581,7 @@ namespace T2Server
             o["business_avg"] = "0";
             o["entrust_status"] = "2";
             o["status_name"] = "已报";
-            o["withdraw_flag"] = "0";
+            o["withdraw_flag"] = "1";   // 1: may be withdrawn (the client refuses a cancel on 0)
             o["entrust_no_bb"] = req.Get("entrust_no_bb");
             o["operate"] = buy ? "买入" : "卖出";
             Row order = this[tableName].Add(o);
@@ -651,6 +651,7 @@ namespace T2Server
             bool done = order.Dec("business_amount") >= order.Dec("entrust_amount");
             order["entrust_status"] = done ? "8" : "7";
             order["status_name"] = done ? "已成" : "部成";
+            order["withdraw_flag"] = done ? "0" : "1";
             Row d = new Row();
             d["fund_account"] = order.Get("fund_account");
             d["init_date"] = Today;
@@ -699,7 +700,7 @@ namespace T2Server
             }
             o["entrust_status"] = o.Dec("business_amount") > 0 ? "5" : "6";
             o["status_name"] = o.Dec("business_amount") > 0 ? "部撤" : "已撤";
-            o["withdraw_flag"] = "1";
+            o["withdraw_flag"] = "0";
             return Ok("entrust_no", o.Get("entrust_no"));
         }
 

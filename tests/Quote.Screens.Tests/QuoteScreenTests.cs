@@ -172,6 +172,30 @@ namespace Quote.Screens.Tests
         }
 
         [Fact]
+        public void ViewClearsBookAndChartPriceFillsBuyPanel()
+        {
+            System.Reflection.BindingFlags f = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (Form host = new Form())
+            {
+                aView view = new aView();
+                host.Controls.Add(view);
+                IntPtr handle = view.Handle;
+                UCTrade trade = (UCTrade)typeof(aView).GetField("ucTrade1", f).GetValue(view);
+                UCQuoteEx quoteEx = (UCQuoteEx)typeof(aView).GetField("ucQuoteEx1", f).GetValue(view);
+                // the designer's placeholders are gone from the start
+                Assert.Equal("--", trade.PanelQuotation.Controls.Find("lbsell1P", true)[0].Text);
+
+                // a price clicked in the book beside the chart goes to the buy panel's price
+                GlobalData.curItemID = GlobalData.LeftBtnNameEnum.btnLeftBuy;
+                trade.PanelBuy.getStockText = () => ""; // wired by the login (initTradeDelegate); no code typed yet
+                typeof(UCQuoteEx).GetMethod("stockInfoPanel_PriceActiveEvent", f)
+                    .Invoke(quoteEx, new object[] { null, new Alnonex.Framework.Quote.StockInfo.PriceEventArgs(Code, 20.27m) });
+                Assert.Equal(20.27m, trade.PanelBuy.NupBuyPrice.Value);
+                host.Close();
+            }
+        }
+
+        [Fact]
         public void PushedTickReachesTickWindow()
         {
             // the tick window's size, as aView sets it from the quote area (rows per column = (height - 58) / 23)

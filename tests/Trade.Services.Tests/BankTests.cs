@@ -3,6 +3,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using Alnonex.Framework.HSControls;
+using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using Xunit.Abstractions;
 
@@ -53,6 +54,66 @@ namespace Trade.Services.Tests
                 log.WriteLine(string.Join("\n", h.Boxes));
                 Assert.True(moved, "funds did not drop by 500");
                 Assert.Equal(bank + 500m, Bank(h));
+            }
+        }
+
+        [Fact]
+        public void HKTransfer_IsApplied_AndCancelled()
+        {
+            using (Harness h = new Harness())
+            {
+                // the HK$ transfer group (YZZZXGGroup in tradeFunctionSet.xml) sets the view's payMentFlag to 2
+                h.View.GetType().GetField("payMentFlag", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(h.View, 2);
+                h.Menu("btnLeftBankToExHK");
+                object uc = h.Screen("UcBankToExHK1");
+                hsLabelComboBox banks = Harness.Get<hsLabelComboBox>(uc, "cmbInBankNameHK");
+                Assert.True(Harness.PumpUntil(() => banks.GetValueToString("bank_no") != ""), "bank list (619700) not filled");
+                Assert.Equal("0", Harness.Get<hsLabelComboBox>(uc, "cmbInMoneyTypeHK").GetValueToString("money_type"));
+                Harness.Get<Control>(uc, "tbInApplyAmountHK").Text = "300";
+                Harness.Call(uc, "btnInOprHK_Click", null, EventArgs.Empty);
+                Func<DataRow> mine = () => h.Query(619703).Rows.Cast<DataRow>().FirstOrDefault(r => Convert.ToString(r["occur_balance"]) == "300");
+                Assert.True(Harness.PumpUntil(() => mine() != null), "HK transfer (619702) not applied: " + string.Join(" | ", h.Boxes));
+                string serial = Convert.ToString(mine()["serial_no"]);
+
+                // today's HK transfers (619703) on the same screen; cancel the new one (619704)
+                GridView grid = Harness.Get<GridView>(uc, "DgvPaymentQueryHK1View");
+                Func<int, bool> isMine = i => Convert.ToString(grid.GetDataRow(i)["serial_no"]) == serial;
+                Harness.Call(uc, "btnInQueryHK_Click", null, EventArgs.Empty);
+                Assert.True(Harness.PumpUntil(() => Enumerable.Range(0, grid.RowCount).Any(isMine)), "HK transfer not in the list (619703)");
+                int at = Enumerable.Range(0, grid.RowCount).First(isMine);
+                grid.FocusedRowHandle = at;
+                grid.SelectRow(at);
+                Harness.Call(uc, "btnInCancleHK_Click", null, EventArgs.Empty);
+                Assert.True(Harness.PumpUntil(() => Convert.ToString(mine()["status"]) == "9"), "HK transfer not cancelled (619704): " + string.Join(" | ", h.Boxes));
+                log.WriteLine(string.Join("\n", h.Boxes));
+            }
+        }
+
+        [Fact]
+        public void CoinDeposit_ShowsTheAddress_AndRefreshesTheWallet()
+        {
+            using (Harness h = new Harness())
+            {
+                // 充币: the coin list (319214); a click on a coin's button asks for its address (319211)
+                h.Menu("btnLeftXNBCZ");
+                object uc = h.Screen("UcChongBi");
+                GridView grid = Harness.Get<GridView>(uc, "dgvChongBiView");
+                Assert.True(Harness.PumpUntil(() => grid.RowCount > 0), "coin list (319214) not shown");
+                int usdt = Enumerable.Range(0, grid.RowCount).First(i => Convert.ToString(grid.GetDataRow(i)["trade_coin_code"]) == "USDT");
+                Func<string> address = () => Convert.ToString(h.Query(319211, "trade_account", "10001", "trade_coin_code", "USDT").Rows.Cast<DataRow>()
+                    .First(r => Convert.ToString(r["trade_coin_code"]) == "USDT")["in_address"]);
+                string before = address(), shown = null;
+                // the address dialog (ChongBiForm): read it, then 刷新钱包 (319215); the harness closes it
+                h.OnDialog = f =>
+                {
+                    shown = f.Controls.OfType<TextBox>().Single().Text;
+                    Harness.Call(f, "btnReflash_Click", null, EventArgs.Empty);
+                };
+                Harness.Call(uc, "getAddress", usdt);
+                Assert.True(Harness.PumpUntil(() => shown != null && address() != before), "address dialog or wallet refresh missing: " + string.Join(" | ", h.Boxes));
+                Assert.Equal(before, shown);
+                Assert.True(Harness.PumpUntil(() => !Application.OpenForms.OfType<Form>().Any(f => f.Modal)), "a dialog is left open");
+                log.WriteLine(string.Join("\n", h.Boxes));
             }
         }
     }
