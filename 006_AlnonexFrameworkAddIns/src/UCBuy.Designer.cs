@@ -131,7 +131,7 @@ namespace Alnonex.Framework.AddIns
             this.hsLabel10.Text = AddIns_Global_View.GlobalData.amountUnit;
             this.hsLabel9.Text = AddIns_Global_View.GlobalData.amountUnit;
 
-            if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.shenGouPrivatePlaceMent)
+            if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftShengGou)
             {
                 this.hsLabel7.Text = AddIns_Global_View.GlobalData.shenGouAmountText;
                 this.hsLabel6.Text = AddIns_Global_View.GlobalData.maxShenGouText;
@@ -192,7 +192,7 @@ namespace Alnonex.Framework.AddIns
                 }
             }
 
-            if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.lianJiCaoZuo)
+            if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                 updateSellLockData();
         }
 
@@ -491,7 +491,7 @@ namespace Alnonex.Framework.AddIns
             }
             else if (nupBuyPrice.Value == 0)
             {
-                if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.shenGouPrivatePlaceMent)
+                if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                 {
                     AddIns_Global_View.GlobalData.showTip(AddIns_Global_View.GlobalData.shenGouPriceText + "不能为0，请重新输入！");
                 }
@@ -504,7 +504,7 @@ namespace Alnonex.Framework.AddIns
             }
             else if (nupBuyAmount.Value == 0)
             {
-                if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.shenGouPrivatePlaceMent)
+                if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                 {
                     AddIns_Global_View.GlobalData.showTip(AddIns_Global_View.GlobalData.shenGouAmountText + "不能为0，请重新输入！");
                 }
@@ -517,7 +517,7 @@ namespace Alnonex.Framework.AddIns
             }
             else if (this.tbMaxbuy.Text == "" || this.tbMaxbuy.Text == "0")
             {
-                if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.shenGouPrivatePlaceMent)
+                if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                 {
                     AddIns_Global_View.GlobalData.showTip(AddIns_Global_View.GlobalData.maxShenGouText + "数量为0，不能申购！");
                 }
@@ -537,7 +537,7 @@ namespace Alnonex.Framework.AddIns
                 }
                 if (nupBuyAmount.Value > txtAmountMaxbuy)
                 {
-                    if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.shenGouPrivatePlaceMent)
+                    if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                     {
                         AddIns_Global_View.GlobalData.showTip(AddIns_Global_View.GlobalData.shenGouAmountText + "不能大于" + AddIns_Global_View.GlobalData.maxShenGouText + "，请重新输入！");
                     }
@@ -551,7 +551,7 @@ namespace Alnonex.Framework.AddIns
                 if (AddIns_Global_View.GlobalData.isCheckBuySellPrice)
                 {
                     //获取当前价格和对面一档价格做比较
-                    if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.jiaoYi || AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.lianJiCaoZuo)
+                    if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBuy || AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                     {
                         decimal tjPrice = nupBuyPrice.Value;
                         AddIns_Global_View.QuoteData unit = AddIns_Global_View.GlobalData.getQuoteInfo(hsTextBox1.Text);
@@ -572,7 +572,7 @@ namespace Alnonex.Framework.AddIns
                 }
                 try
                 {
-                    if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.quShiDan)
+                    if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
                     {
                         if (AddIns_Global_View.GlobalData.cresOrJres == "jres")
                         {
@@ -606,7 +606,7 @@ namespace Alnonex.Framework.AddIns
                         }
                     }
                     string stockName = this.lbStockName.Text;
-                    if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.shenGouPrivatePlaceMent)
+                    if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                     {
                         stockName = this.cmbShenGouText.GetValueToString("otc_name");
                     }
@@ -621,7 +621,7 @@ namespace Alnonex.Framework.AddIns
                             }
                         }
                     }
-                    if (AddIns_Global_View.GlobalData.isMatchInfo && AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.jiaoYi)
+                    if (AddIns_Global_View.GlobalData.isMatchInfo && AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBuy)
                     {
                         if (SendTradeInfo != null)
                         {
@@ -644,7 +644,7 @@ namespace Alnonex.Framework.AddIns
 
                         msg += "\n\n确定要发出挂牌吗?";
                         bool isYes = false;
-                        bool isJiaoYiAndLianJi = AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.jiaoYi || AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.lianJiCaoZuo;
+                        bool isJiaoYiAndLianJi = AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBuy || AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell;
                         if (AddIns_Global_View.tradeSystemPara.isCancleTip || !isJiaoYiAndLianJi)
                         {
                             isYes = DialogResult.Yes == Alnonex.Framework.HSControls.MessageUtility.ShowTipsYesNo(msg);
@@ -662,7 +662,7 @@ namespace Alnonex.Framework.AddIns
                                 return;
                             }
 
-                            if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.shenGouPrivatePlaceMent)
+                            if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                             {
                                 AddIns_Global_View.GlobalData.shenGouProductName = stockName;
                             }

@@ -180,7 +180,7 @@ namespace Alnonex.Framework.AddIns
                 btnLockStockSell.BackgroundImage = global::Alnonex.Framework.AddIns.Properties.Resources.suoding1;
             }
             // On MBGP the buy panel is told to refresh its lock state.
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.MBGP)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                 updateBuyLockData();
         }
 
@@ -247,7 +247,7 @@ namespace Alnonex.Framework.AddIns
                     {
                         Size scSize = new Size(140, 197);
                         Point pos;
-                        if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.MBGP)
+                        if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                         {
                             // The keyboard is placed to the right of the text box, offset by the
                             // keyboard width (140) plus 5, and converted to screen coordinates
@@ -443,8 +443,8 @@ namespace Alnonex.Framework.AddIns
                     if (AddIns_Global_View.GlobalData.isCheckBuySellPrice)
                     {
                         //检查股票的卖出价格合理性，如果卖出价小于买一价，禁止挂单
-                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.mainComponent
-                            || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.MBGP)
+                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell
+                            || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                         {
                             decimal sellPrice = this.nudSellPrice.Value;
                             AddIns_Global_View.QuoteData quoteData = GlobalData.getQuoteInfo(this.hsTextBox2.Text);
@@ -468,7 +468,7 @@ namespace Alnonex.Framework.AddIns
                     try
                     {
                         //如果界面是预约挂牌
-                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.YYGP)
+                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
                         {
                             // Only in "jres" mode is a reserved listing saved locally and the
                             // method left early. Any other mode falls through to the normal checks
@@ -511,7 +511,7 @@ namespace Alnonex.Framework.AddIns
                             }
                         }
                         //如果进行匹配单处理，发送交易信息
-                        if (GlobalData.isMatchInfo && GlobalData.curItemID == GlobalData.LeftBtnNameEnum.mainComponent)
+                        if (GlobalData.isMatchInfo && GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
                         {
                             if (this.SendTradeInfo != null)
                             {
@@ -545,7 +545,7 @@ namespace Alnonex.Framework.AddIns
                             }
                             strTipInfo += "\n确定要发出挂牌吗？";
                             bool bResult = false;
-                            bool bIsShanghaiORSZ = (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.mainComponent) || ( GlobalData.curItemID == GlobalData.LeftBtnNameEnum.MBGP);
+                            bool bIsShanghaiORSZ = (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell) || ( GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell);
                             // The confirmation dialog appears only when isCancleTip is set, or
                             // when the current item is neither mainComponent nor MBGP.
                             if (AddIns_Global_View.tradeSystemPara.isCancleTip || !bIsShanghaiORSZ)

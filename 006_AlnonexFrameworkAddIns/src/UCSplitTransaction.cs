@@ -90,13 +90,13 @@ namespace Alnonex.Framework.AddIns
                     return;
                 decimal dealPrice = Convert.ToDecimal(strVal);
                 //买入
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Buy || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.FastBuy || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.ConditionBuy)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.FastBuy || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.ConditionBuy)
                 {
                     dgvFenBi.Focus();
                     setBuyPrice(dealPrice);
                 }
                 //卖出
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.Sell || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.FastSell)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.FastSell)
                 {
                     dgvFenBi.Focus();
                     setSellPrice(dealPrice);

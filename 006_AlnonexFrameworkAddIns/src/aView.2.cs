@@ -330,6 +330,7 @@ namespace Alnonex.Framework.AddIns
                 this.T2 = GlobalData.T2;
             }
 
+            initTradeDelegate();//交易面板按钮（多账户登录等）登录前也要能响应
             // aViewInitCount is global and counts every load of this part. Only the first load
             // wires the menu, quote and SDK events and starts timers. Later loads only set up the
             // trade panel and the subscription timer.

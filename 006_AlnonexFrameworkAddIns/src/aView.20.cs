@@ -710,11 +710,11 @@ namespace Alnonex.Framework.AddIns
                     // The previous close is refreshed for this code before the split-transaction
                     // column is updated.
                     GlobalData.preCLose = GlobalData.getPreCloseData(quoteData.StockID);
-                    if (GlobalData.curItemID== GlobalData.LeftBtnNameEnum.BuyOpr)
+                    if (GlobalData.curItemID== GlobalData.LeftBtnNameEnum.btnLeftBuy)
                     {
                         ucTrade1.BuyView.PanelBuySplitTransaction.setSplitTransactionColumn(quoteData);
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.SellOpr)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
                     {
                         ucTrade1.BuyView.PanelBuySplitTransaction.setSplitTransactionColumn( quoteData);
                     }

@@ -580,7 +580,7 @@ namespace Alnonex.Framework.AddIns
             string otcProp = "0B0";
             // The current left-menu item chooses the function number: 619021, 619020, 619050, or
             // 619003 as the default.
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.预约配售)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
             {
                 esbmsg = T2.GetT2Esbmsg(0, 619021);
             }
@@ -612,7 +612,7 @@ namespace Alnonex.Framework.AddIns
                     amount = ucTrade1.PanelBuy.NupBuyAmount.Value;
                     price = ucTrade1.PanelBuy.NupBuyPrice.Value;
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.预约配售)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
                 {
                     // Placement reads its values from the pre-buy panel. All the other items read
                     // from the normal buy panel.

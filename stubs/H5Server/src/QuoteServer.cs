@@ -271,7 +271,7 @@ namespace H5Server
             r.GetItem(Tag.BusinessAmount).SetInt64(p.Amount);
             r.GetItem(Tag.Turnover).SetInt64(p.Turnover);
             Tick last = p.Ticks.Count > 0 ? p.Ticks[p.Ticks.Count - 1] : null;
-            r.GetItem(Tag.CurrentAmount).SetInt32(last == null ? 0 : (uint)(last.Amount / p.SharesPerHand));
+            r.GetItem(Tag.CurrentAmount).SetInt32(last == null ? 0 : (uint)last.Amount);
             r.GetItem(Tag.BusinessAmountIn).SetInt64(p.BuyAmount);
             r.GetItem(Tag.BusinessAmountOut).SetInt64(p.SellAmount);
             r.GetItem(Tag.WavgPx).SetInt32(p.Amount == 0 ? (uint)p.Last : (uint)((decimal)p.Turnover * market.PriceScale / p.Amount));
