@@ -101,7 +101,7 @@ namespace Alnonex.Framework.Office.Excel.NPOI.DataGridViewExport
                 }
             }
             //构建sheet
-            int SheetCount = Convert.ToInt32(Math.Ceiling(Convert.ToDouble(dgv.Rows.Count) / MaxRow)); //每个sheet最大行数60,000 
+            int SheetCount = Math.Max(1, Convert.ToInt32(Math.Ceiling(Convert.ToDouble(dgv.Rows.Count) / MaxRow))); //每个sheet最大行数60,000，无数据行时也有一个sheet 
             for (int sheet = 0; sheet < SheetCount; sheet++)
             {
                 ISheet isheet = workbook.CreateSheet("sheet" + (sheet + 1));

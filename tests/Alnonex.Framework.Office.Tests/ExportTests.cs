@@ -87,6 +87,21 @@ namespace Alnonex.Framework.Office.Tests
         }
 
         [Fact]
+        public void NpoiXlsxExport_EmptyGridStillHasASheetWithHeadings()
+        {
+            string file = Path.Combine(this.dir, "empty.xlsx");
+            using (DataGridView dgv = MakeGrid())
+            {
+                dgv.Rows.Clear();
+                new NPOIXLSXExcelExportProvider(dgv, file, Headers(), Footers()).Export();
+            }
+            using (FileStream fs = File.OpenRead(file))
+            {
+                Assert.Equal("代码", new XSSFWorkbook(fs).GetSheetAt(0).GetRow(1).GetCell(0).StringCellValue);
+            }
+        }
+
+        [Fact]
         public void ITextSharpPdfExport_WritesReadablePdf()
         {
             string file = Path.Combine(this.dir, "grid.pdf");
