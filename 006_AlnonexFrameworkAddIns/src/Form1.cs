@@ -213,6 +213,7 @@ namespace Alnonex.Framework.AddIns
             this.hsPanel2.Controls.Add(this.hsLabel2);
             this.hsPanel2.Controls.Add(this.hsLabel1);
             this.hsPanel2.CustomTheme = false;
+            this.hsPanel2.ForeColor = Color.Black;
             this.hsPanel2.Dock = DockStyle.Fill;
             this.hsPanel2.Location = new Point(0, 178);
             this.hsPanel2.Name = "hsPanel2";
@@ -272,6 +273,7 @@ namespace Alnonex.Framework.AddIns
             this.hsLabel5.Size = new Size(79, 23);
             this.hsLabel5.TabIndex = 19;
             this.hsLabel5.Text = "关于本系统";
+            this.hsLabel5.ForeColor = Color.Black;
             this.hsLabel5.TextAlign = ContentAlignment.MiddleLeft;
             // 
             // hsLabel6
