@@ -209,5 +209,50 @@ namespace Trade.View.Tests
                 finally { File.Delete(page); }
             }
         }
+
+        [Fact]
+        public void QuitDialogSendsTheQuitApplication()
+        {
+            using (ViewFixture f = new ViewFixture())
+            {
+                f.Login("10001", "123456");
+                ViewFixture.Call(f.View, "btnLeftQuitInfo_Click", null, EventArgs.Empty);
+                DevExpress.XtraGrid.Views.Grid.GridView grid = f.UcTrade.ucQuitFunc1.DgvQuitInfoView;
+                DateTime end = DateTime.Now.AddSeconds(5);
+                while (grid.RowCount == 0 && DateTime.Now < end) ViewFixture.Pump(50);
+                Assert.Equal("600002", Convert.ToString(grid.GetDataRow(0)["otc_code"]));
+                int before = f.Server.Engine["quit_applies"].Rows.Count;
+                // the answer's message box ("退市申请成功！编号为...") is closed here and its text kept
+                List<string> boxes = new List<string>();
+                Timer closer = new Timer { Interval = 100 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name.Contains("MessageBox")).ToList())
+                    {
+                        boxes.Add(box.Text);
+                        box.Close();
+                    }
+                };
+                closer.Start();
+                try
+                {
+                    WithDialog<QuitForm>(() => ViewFixture.Call(f.View, "quitInfo", 0), q =>
+                    {
+                        Assert.Equal("现金退出", q.quit_type.Text);
+                        q.numericUpDown1.Value = 200;
+                        ViewFixture.Call(q, "btnCommit_Click", null, EventArgs.Empty);
+                        Assert.Equal(DialogResult.OK, q.DialogResult);
+                    });
+                    end = DateTime.Now.AddSeconds(5);
+                    while (boxes.Count == 0 && DateTime.Now < end) ViewFixture.Pump(50);
+                }
+                finally { closer.Stop(); closer.Dispose(); }
+                Assert.Equal(new[] { "退市申请成功" }, boxes);
+                T2Server.Row row = f.Server.Engine["quit_applies"].Rows.Last();
+                Assert.Equal("10001", row.Get("fund_account"));
+                Assert.Equal("600002", row.Get("otc_code"));
+                Assert.Equal("200", row.Get("entrust_amount"));
+            }
+        }
     }
 }
