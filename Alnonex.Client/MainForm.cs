@@ -109,7 +109,7 @@ namespace Alnonex.Client
 
         private AddInContent ActiveContent
         {
-            get { return ActivePanel == null ? null : ActivePanel.ActiveContent as AddInContent; }
+            get { return ActivePanel == null ? null : (ActivePanel.ActiveContent ?? ActivePanel.ActiveDocument) as AddInContent; }
         }
 
         private IEnumerable<AddInPanel> Panels

@@ -23,6 +23,8 @@ namespace Alnonex.Client
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // 菜单、工具条的单击中未捕获的异常 (如 Help\*.chm 不存在) 只提示，程序继续运行。
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, Alnonex.Framework.Entity.ProductInfo.PRODUCT_NAME);
 
             tradeBizUnity.initSystemConfig();
             StartQuote();

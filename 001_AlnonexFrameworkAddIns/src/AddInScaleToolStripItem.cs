@@ -378,7 +378,7 @@ namespace Alnonex.Framework.AddIns
 					{
 						return;
 					}
-					if (dockPanel.ActiveContent == null)
+					if ((dockPanel.ActiveContent ?? dockPanel.ActiveDocument) == null)
 					{
 						MsgBoxUtility.ShowTips("当前插件未获得焦点，激活插件后重试！", null, false);
 						return;
@@ -386,20 +386,20 @@ namespace Alnonex.Framework.AddIns
 					else
 					{
 						//缩放插件基类
-						(dockPanel.ActiveContent as AddInContent).AddPart.ScaleAddInBase(size);
+						((dockPanel.ActiveContent ?? dockPanel.ActiveDocument) as AddInContent).AddPart.ScaleAddInBase(size);
 
 						//不是激活的插件标签页也要缩放
 						if (dockPanel.Contents.Count > 0)
 						{
 							// The tab captions keep their own family and style but take their size
 							// from the baseline font.
-							dockPanel.Skin.DockPaneStripSkin.TextFont = new Font(dockPanel.Skin.DockPaneStripSkin.TextFont.FontFamily, formFont.Size * size.Width, dockPanel.Skin.DockPaneStripSkin.TextFont.Style);
+							if (dockPanel.Skin != null) dockPanel.Skin.DockPaneStripSkin.TextFont = new Font(dockPanel.Skin.DockPaneStripSkin.TextFont.FontFamily, formFont.Size * size.Width, dockPanel.Skin.DockPaneStripSkin.TextFont.Style);
 							foreach (IDockContent c in dockPanel.Contents)
 							{
 								AddInContent content = c as AddInContent;
 								// The active content was already scaled above, so it is skipped
 								// here to avoid scaling it twice.
-								if (content != (dockPanel.ActiveContent as AddInContent))
+								if (content != ((dockPanel.ActiveContent ?? dockPanel.ActiveDocument) as AddInContent))
 								{
 									content.AddPart.ScaleAddInBase(size);
 								}
@@ -419,7 +419,7 @@ namespace Alnonex.Framework.AddIns
 						//缩放非活动工作区，内部容器
 						if (addInPanel.Contents.Count > 0)
 						{
-							addInPanel.Skin.DockPaneStripSkin.TextFont = new Font(addInPanel.Skin.DockPaneStripSkin.TextFont.FontFamily, formFont.Size * size.Width, addInPanel.Skin.DockPaneStripSkin.TextFont.Style);
+							if (addInPanel.Skin != null) addInPanel.Skin.DockPaneStripSkin.TextFont = new Font(addInPanel.Skin.DockPaneStripSkin.TextFont.FontFamily, formFont.Size * size.Width, addInPanel.Skin.DockPaneStripSkin.TextFont.Style);
 							foreach (IDockContent c in addInPanel.Contents)
 							{
 								AddInContent content = c as AddInContent;

@@ -37,6 +37,8 @@ namespace Alnonex.Framework.AddIns
         /// </summary>
         private void InitializeComponent()
         {
+            // Mono lays a ToolStripTextBox out at its preferred width, 0 for an empty box; keep the default width.
+            this.Control.MinimumSize = new System.Drawing.Size(this.Width, 0);
         }
 
         public KeyBoardWizardItem()

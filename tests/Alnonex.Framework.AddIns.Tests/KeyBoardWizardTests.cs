@@ -17,6 +17,13 @@ namespace Alnonex.Framework.AddIns.Tests
         }
 
         [Fact]
+        public void TheWizardBoxTakesRoomOnTheToolStrip()
+        {
+            MainWindow.Form.PerformLayout();
+            Assert.True(MainWindow.Item<KeyBoardWizardItem>().Width > 0);
+        }
+
+        [Fact]
         public void TypingInTheWizardBoxListsTheMatchingCodesAndEnterOpensTheCode()
         {
             var form = MainWindow.Form;

@@ -46,6 +46,23 @@ namespace Alnonex.Framework.AddIns.Tests
             Field<ToolStripMenuItem>(MainWindow.Item<AddInScaleToolStripButtonItem>(), "tsmi100").PerformClick();
         }
 
+        [Fact]
+        public void TheScaleMenuResizesTheActivePartOfTheDocument()
+        {
+            var form = MainWindow.Form;
+            form.LoadDocument(new AddInArgsInfo("测试缩放插件", null, null, null, null, "缩放测试"));
+            Application.DoEvents();
+            // Without an active part the menu item shows a message box instead of scaling.
+            Assert.NotNull(form.ActiveAddPartName);
+            Control part = FindPart(form);
+            int before = part.Controls[0].Width;
+
+            Field<ToolStripMenuItem>(MainWindow.Item<AddInScaleToolStripItem>(), "tsmi150").PerformClick();
+            Application.DoEvents();
+            Assert.True(part.Controls[0].Width > before);
+            Field<ToolStripMenuItem>(MainWindow.Item<AddInScaleToolStripItem>(), "tsmi100").PerformClick();
+        }
+
         private static Control FindPart(Control root)
         {
             foreach (Control c in root.Controls)
@@ -76,6 +93,10 @@ namespace Alnonex.Framework.AddIns.Tests
                 doc.Load(style);
                 Assert.Equal("浅蓝", doc.DocumentElement.GetAttribute("Selected"));
                 Assert.True(Field<ToolStripMenuItem>(MainWindow.Item<SkinToolStripItem>(), "tsmiBlue").Checked);
+                // At the next start the theme is read from Style.xml again and the new menu checks it.
+                BaseTheme.Theme = new ControlTheme();
+                BaseTheme.Theme.Initialize();
+                Assert.True(Field<ToolStripMenuItem>(new SkinToolStripItem(), "tsmiBlue").Checked);
             }
             finally
             {
