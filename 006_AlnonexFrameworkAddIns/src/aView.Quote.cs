@@ -57,6 +57,7 @@ namespace Alnonex.Framework.AddIns
 
         private void QuoteArea_KeyDown(object sender, KeyEventArgs e)
         {
+            if (e.KeyData == Keys.F10) { hsPictureBoxInfo_Click(null, null); return; } // F10 资讯，同 view_KeyDown 的 F10
             if (e.KeyData != Keys.F1) return;
             setQuoteAreaBounds();
             hsPictureBoxFenBi_Click(null, null);

@@ -38,6 +38,8 @@ namespace Alnonex.Framework.AddIns
         private readonly RichTextBox rtbContent;
         private readonly List<Button> sectionButtons = new List<Button>();
         private int sectionIndex;
+        /// <summary>当前代码的资讯内容文件（.TXT，GlobalData.contentFilePath）的本地副本；取不到时为 null</summary>
+        private string contentFile;
 
         public informationForm()
         {
@@ -73,6 +75,7 @@ namespace Alnonex.Framework.AddIns
             string code = lableList.Count > 0 ? lableList[0] : nowStockCode;
             string name = lableList.Count > 1 ? lableList[1] : "";
             lbTitle.Text = "  " + code + "  " + name;
+            contentFile = getContentFile(code);
 
             pnlSections.SuspendLayout();
             pnlSections.Controls.Clear();
@@ -83,7 +86,7 @@ namespace Alnonex.Framework.AddIns
                 if (string.IsNullOrWhiteSpace(lableList[i])) continue;
                 Button btn = new Button
                 {
-                    Text = lableList[i],
+                    Text = lableList[i].Trim('\0'),
                     AutoSize = true,
                     FlatStyle = FlatStyle.Flat,
                     ForeColor = this.ForeColor,
@@ -116,9 +119,35 @@ namespace Alnonex.Framework.AddIns
                 sectionButtons[i].BackColor = i == index ? Color.FromArgb(17, 17, 17) : Color.FromArgb(30, 31, 32);
             }
             string content;
-            rtbContent.Text = dicInfoContent != null && dicInfoContent.TryGetValue(sectionButtons[index].Text, out content) ? content : "";
+            rtbContent.Text = dicInfoContent != null && dicInfoContent.TryGetValue(sectionButtons[index].Text, out content) ? sectionText(content) : "";
             rtbContent.SelectionStart = 0;
             rtbContent.ScrollToCaret();
+        }
+
+        /// <summary>
+        /// 栏目内容：getInfoFileContentF20 给的是 "起始字节,字节数"，即内容文件中的一段（GBK）；
+        /// 其他值（旧格式的内容本身）原样显示。
+        /// </summary>
+        private string sectionText(string value)
+        {
+            string[] pos = value.Split(',');
+            int start, count;
+            if (contentFile != null && pos.Length == 2 && int.TryParse(pos[0], out start) && int.TryParse(pos[1], out count))
+                return GlobalData.ReadFileOther(contentFile, start, count).TrimEnd('\0');
+            return value.TrimEnd('\0');
+        }
+
+        /// <summary>从行情服务器取代码的资讯内容文件（本地已有时带上 CRC，未变则用本地的）</summary>
+        private static string getContentFile(string code)
+        {
+            if (GlobalData.contentFilePath == "" || GlobalData.session == null) return null;
+            string name = GlobalData.contentFilePath.Replace("%s", code);
+            string[] parts = name.Split('/');
+            string local = tradeBizUnity.rootDirectory + "\\" + GlobalData.infoSavePath + "\\" + parts[parts.Length - 1];
+            uint crc = File.Exists(local) ? (uint)tradeBizUnity.getFileCRC(name) : 0;
+            string file = GlobalData.getInfoFileByte(RequestNo.H5SDK_ENUM_FT_COMMON_FILE, name, RequestNo.H5SDK_ENUM_FT_COMMON_LENGTH, crc);
+            if (file == "" && File.Exists(local)) return local;
+            return string.IsNullOrEmpty(file) || file == "none" ? null : file;
         }
 
         public void changeLocation(object sender, EventArgs e)
@@ -159,7 +188,7 @@ namespace Alnonex.Framework.AddIns
             nowStockCode = list[0];
             lableList = list;
             string file = infoFilePath(nowStockCode);
-            dicInfoContent = file == null ? null : GlobalData.getInfoFileContent(file);
+            dicInfoContent = file == null ? null : GlobalData.getInfoFileContentF20(file);
             showInfo();
         }
 

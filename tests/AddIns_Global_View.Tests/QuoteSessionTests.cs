@@ -50,7 +50,7 @@ namespace AddIns_Global_View.Tests
         }
     }
 
-    public class QuoteSessionTests : IClassFixture<QuoteFixture>
+    public partial class QuoteSessionTests : IClassFixture<QuoteFixture>
     {
         private readonly QuoteFixture fixture;
 
