@@ -82,6 +82,9 @@ namespace Alnonex.Framework.AddIn.WinForms
                     if (loaded != null)
                     {
                         if (!string.IsNullOrEmpty(nav.Text)) loaded.Text = nav.Text;
+                        // 指定了 AddInPartName 的项（如“交易”）按 Tag 中的参数打开文档
+                        if (!string.IsNullOrEmpty(nav.AddInPartName))
+                            loaded.Tag = new AddInArgsInfo(nav.AddInPartName, nav.CommandID, nav.TabIndex, nav.FunctionID, null, nav.Text);
                         list.Add(loaded);
                     }
                     continue;
