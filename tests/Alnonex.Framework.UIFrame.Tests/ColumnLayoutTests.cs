@@ -52,5 +52,25 @@ namespace Alnonex.Framework.UIFrame.Tests
             part.Close();
             Directory.Delete(ColumnLayoutUtility.LayoutDirectory, true);
         }
+
+        /// <summary>Grid settings: OK applies the row height to the grid and a later dialog reads it back.</summary>
+        [Fact]
+        public void GridSettingsAreAppliedAndReadBack()
+        {
+            ColumnLayoutUtility.LayoutDirectory = Path.Combine(Path.GetTempPath(), "layout-" + Guid.NewGuid().ToString("N"));
+            hsGridSettingsButton target = new hsGridSettingsButton { TargetGrid = Target().TargetGrid, FunctionID = "619008" };
+            using (GridSettingsForm form = new GridSettingsForm(target))
+            {
+                form.Show();
+                form.Controls.OfType<NumericUpDown>().First().Value = 30;
+                form.Controls.OfType<Button>().Single(b => b.Text == "确定").PerformClick();
+            }
+            Assert.Equal(30, target.TargetGrid.RowTemplate.Height);
+            using (GridSettingsForm again = new GridSettingsForm(new hsGridSettingsButton { TargetGrid = Target().TargetGrid, FunctionID = "619008" }))
+            {
+                Assert.Equal(30, again.Controls.OfType<NumericUpDown>().First().Value);
+            }
+            Directory.Delete(ColumnLayoutUtility.LayoutDirectory, true);
+        }
     }
 }
