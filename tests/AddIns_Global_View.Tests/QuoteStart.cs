@@ -1,6 +1,9 @@
-// What the start program does to set up 004's GlobalData for quotes (the lines to put in Program.Main,
-// after tradeBizUnity.initSystemConfig()): the quote server list, the market table, the H5 session with
-// SdkCallback's handlers, the product list, IH5Adapter, and the update session.
+// What the start program (Alnonex.Client/Program.cs, StartQuote and CheckUpdate) does to set up 004's
+// GlobalData for quotes: the quote server list, the market table, the H5 session with SdkCallback's
+// handlers, the product list, IH5Adapter, and the update session. Not called from the Client: StartQuote
+// is private, reads config.xml beside Application.StartupPath (the test runner's folder here) instead of
+// taking the test server's free port, and also subscribes the watch list; CheckUpdate goes on to install
+// a due update. A reference to the Client exe would also bring in its UI frame, quote and control stubs.
 using System;
 using System.Data;
 using System.Threading;

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using AddIns_Global_View;
 using Alnonex.Framework.Communication;
@@ -16,15 +15,8 @@ namespace Trade.Services.Tests
 
         static string Verify(Harness h, string password)
         {
-            IT2ESBMessage msg = h.T2.GetT2Esbmsg(0, 331100);
-            msg.SystemNo = 2;
-            try
-            {
-                DataTable dt = h.T2.GetDataTable(msg, new List<string> { "account_content", "password", "input_content", "op_entrust_way" },
-                    new List<object> { "10001", password, "1", "7" }, 5000);
-                return dt == null || dt.Rows.Count == 0 ? "none" : Convert.ToString(dt.Rows[0]["error_no"]);
-            }
-            finally { h.T2.ReleaseT2Esbmsg(msg); }
+            DataTable dt = h.Send(331100, "account_content", "10001", "password", password, "input_content", "1", "op_entrust_way", "7");
+            return dt == null || dt.Rows.Count == 0 ? "none" : Convert.ToString(dt.Rows[0]["error_no"]);
         }
 
         [Fact]
