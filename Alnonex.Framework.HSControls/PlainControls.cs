@@ -156,10 +156,18 @@ namespace Alnonex.Framework.HSControls
             set { disabledBackColor = value; UpdateDisabledColor(); }
         }
 
+        /// <summary>不可用时文字为灰色（与 Windows 的文本框一样，不用设计器里的前景色）</summary>
+        public override Color ForeColor
+        {
+            get { return Enabled ? base.ForeColor : SystemColors.GrayText; }
+            set { base.ForeColor = value; }
+        }
+
         protected override void OnEnabledChanged(EventArgs e)
         {
             UpdateDisabledColor();
             base.OnEnabledChanged(e);
+            Invalidate();
         }
 
         private void UpdateDisabledColor()

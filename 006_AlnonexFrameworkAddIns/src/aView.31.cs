@@ -659,11 +659,11 @@ namespace Alnonex.Framework.AddIns
                                                 // The buy-side text box is chosen by the current
                                                 // left menu item. Normal, buy-and-sell, check and pc
                                                 // all share PanelBuy.
-                                                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.li_normal)
+                                                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
                                                     ucTrade1.PanelBuy.TbAvailableFunds.Text = Convert.ToString(dr["enable_balance"]);
-                                                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.li_prebuy)
+                                                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
                                                     ucTrade1.UcPreBuy1.PreBuy.TbAvailableFunds.Text = Convert.ToString(dr["enable_balance"]);
-                                                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.li_buyandsell)
+                                                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                                                     ucTrade1.PanelBuy.TbAvailableFunds.Text = Convert.ToString(dr["enable_balance"]);
                                                 else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.li_check)
                                                     ucTrade1.PanelBuy.TbAvailableFunds.Text = Convert.ToString(dr["enable_balance"]);
@@ -673,11 +673,11 @@ namespace Alnonex.Framework.AddIns
                                             }
                                             else if (GlobalData.buyOrSellFund.Equals("generalSell"))
                                             {
-                                                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.li_normal)
+                                                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
                                                     ucTrade1.PanelSell.TbAvaliableFundS.Text = Convert.ToString(dr["enable_balance"]);
-                                                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.li_presell)
+                                                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
                                                     ucTrade1.UcPreSell1.PreSell.TbAvaliableFundS.Text = Convert.ToString(dr["enable_balance"]);
-                                                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.li_buyandsell)
+                                                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                                                     ucTrade1.UcBuyAndSell1.UcBothSell.TbAvaliableFundS.Text = Convert.ToString(dr["enable_balance"]);
                                             }
 
@@ -695,7 +695,7 @@ namespace Alnonex.Framework.AddIns
                                             else if (GlobalData.buyOrSellFund.Equals("ExToBankPay"))
                                             {
                                                 //转账可取现金资金
-                                                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.li_extobank)
+                                                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftExToBank)
                                                 {
                                                     ucTrade1.UcExToBank1.HsLabel52.Text = hkTotalUse;
                                                 }

@@ -68,6 +68,24 @@ namespace Trade.Orders.Tests
             }
         }
 
+        /// <summary>A code picked on the buy screen asks for the account's funds, and the reply fills its available funds.</summary>
+        [Fact]
+        public void BuyScreenShowsTheAvailableFunds()
+        {
+            using (F f = new F())
+            {
+                F.Call(f.View, "btnBuy_Click", null, EventArgs.Empty);
+                object buy = F.Get(f.UcTrade, "PanelBuy");
+                Control funds = (Control)F.Get(buy, "TbAvailableFunds");
+                funds.Text = "";
+                // what picking a code does after its quote (initSCOtherInfoBuy)
+                GlobalData.buyOrSellFund = "generalBuy";
+                F.Call(f.View, "isRequestAssert");
+                Assert.True(F.PumpUntil(() => funds.Text != ""), "no funds shown");
+                Assert.Equal(100000m, decimal.Parse(funds.Text));
+            }
+        }
+
         [Fact]
         public void BuyAndSellScreenLockReachesTheOtherPanel()
         {
