@@ -114,8 +114,11 @@ namespace Alnonex.Framework.HSControls
     {
     }
 
-    public class hsTabControlEx : TabControl
+    /// <summary>页签控件；设计器在 BeginInit/EndInit 之间添加页签，其间不做布局</summary>
+    public class hsTabControlEx : TabControl, ISupportInitialize
     {
+        public void BeginInit() { SuspendLayout(); }
+        public void EndInit() { ResumeLayout(true); }
     }
 
     /// <summary>提示框；TagEx 为附加数据</summary>

@@ -20,17 +20,14 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 namespace DevExpress.XtraGrid
 {
-    /// <summary>The views that belong to a GridControl.</summary>
-    public class ViewRepositoryCollection : IEnumerable<BaseView>
+    /// <summary>The views that belong to a GridControl. A CollectionBase: the UI frame's scaling reads it by reflection as one.</summary>
+    public class ViewRepositoryCollection : CollectionBase
     {
-        private readonly List<BaseView> _items = new List<BaseView>();
-
-        public int Count { get { return _items.Count; } }
-        public BaseView this[int index] { get { return _items[index]; } }
+        public BaseView this[int index] { get { return (BaseView)List[index]; } }
 
         public void Add(BaseView view)
         {
-            if (view != null && !_items.Contains(view)) _items.Add(view);
+            if (view != null && !List.Contains(view)) List.Add(view);
         }
 
         public void AddRange(BaseView[] views)
@@ -38,9 +35,6 @@ namespace DevExpress.XtraGrid
             if (views == null) return;
             foreach (BaseView v in views) Add(v);
         }
-
-        public IEnumerator<BaseView> GetEnumerator() { return _items.GetEnumerator(); }
-        IEnumerator IEnumerable.GetEnumerator() { return _items.GetEnumerator(); }
     }
 
     public class GridControl : UserControl, ISupportInitialize

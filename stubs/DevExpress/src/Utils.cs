@@ -28,7 +28,8 @@ namespace DevExpress.Utils
 
     /// <summary>
     /// Colours, font and alignment of one element. Setting a value also sets its Use flag, as the designer
-    /// code sets both; the controls read the values through the Has* helpers.
+    /// code sets both; the controls read the values through the Has* helpers. An unset Font reads as the default
+    /// font (never null), as the UI frame's scaling builds the scaled font from it.
     /// </summary>
     public class AppearanceObject
     {
@@ -42,7 +43,7 @@ namespace DevExpress.Utils
         public Color BackColor { get { return _backColor; } set { _backColor = value; _options.UseBackColor = !value.IsEmpty; OnChanged(); } }
         public Color ForeColor { get { return _foreColor; } set { _foreColor = value; _options.UseForeColor = !value.IsEmpty; OnChanged(); } }
         public Color BorderColor { get { return _borderColor; } set { _borderColor = value; _options.UseBorderColor = !value.IsEmpty; OnChanged(); } }
-        public Font Font { get { return _font; } set { _font = value; _options.UseFont = value != null; OnChanged(); } }
+        public Font Font { get { return _font ?? Control.DefaultFont; } set { _font = value; _options.UseFont = value != null; OnChanged(); } }
         public AppearanceOptions Options { get { return _options; } }
         public TextOptions TextOptions { get { return _textOptions; } }
 
