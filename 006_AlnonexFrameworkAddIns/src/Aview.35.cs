@@ -79,7 +79,7 @@ namespace Alnonex.Framework.AddIns
                                         // The branch follows the screen open now, which may differ
                                         // from the one the order was placed on if the user
                                         // switched screens while waiting.
-                                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btn_BuyShares)//普通买入界面
+                                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)//普通买入界面
                                         {
                                             ucTrade1.PanelBuy.BtnBuy.Enabled = true;
                                             //购买成功后，单选自动取消
@@ -96,7 +96,7 @@ namespace Alnonex.Framework.AddIns
 
                                             ucTrade1.PanelBuy.NupBuyPrice.Focus();
                                         }
-                                        else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btn_YuBuy)//预买界面
+                                        else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)//预买界面
                                         {
                                             // After a successful pre-buy, the account is queried
                                             // again for this code at the price still in the box,
@@ -133,7 +133,7 @@ namespace Alnonex.Framework.AddIns
 
                                             ucTrade1.PanelBuy.NupBuyPrice.Focus();
                                         }
-                                        else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.shenGou)
+                                        else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                                         {
                                             // The subscription screen also uses PanelBuy, so its
                                             // steps match quick buy exactly.
@@ -207,12 +207,12 @@ namespace Alnonex.Framework.AddIns
         /// </summary>
         private void setBuyFoucs()
         {
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btn_BuyShares)//普通买入界面
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)//普通买入界面
             {
                 ucTrade1.PanelBuy.NupBuyPrice.Focus();
                 ucTrade1.PanelBuy.BtnBuy.Enabled = true;
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btn_YuBuy)//预买界面
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)//预买界面
             {
                 ucTrade1.UcPreBuy1.PreBuy.NupBuyPrice.Focus();
                 ucTrade1.UcPreBuy1.PreBuy.BtnBuy.Enabled = true;
@@ -222,7 +222,7 @@ namespace Alnonex.Framework.AddIns
                 ucTrade1.PanelBuy.NupBuyPrice.Focus();
                 ucTrade1.PanelBuy.BtnBuy.Enabled = true;
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.shenGou)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
             {
                 ucTrade1.PanelBuy.NupBuyPrice.Focus();
                 ucTrade1.PanelBuy.BtnBuy.Enabled = true;

@@ -234,7 +234,7 @@ namespace Alnonex.Framework.AddIns
                 getSelectIndexNew(ucTrade1.UcSellView1.dgvHoldView);
                 HoldQuery();
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnWJInputBothTransaction)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
             {
                 if (fundQueryFlags)
                 {
@@ -260,7 +260,7 @@ namespace Alnonex.Framework.AddIns
                 getSelectIndexNew(ucTrade1.UcBuyAndSell1.DgvHoldAmountView9);
                 HoldQuery();
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonNewStockOrder)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCancle)
             {
                 // These query screens have their own refresh handlers, which are reused here with
                 // null arguments.
@@ -295,7 +295,7 @@ namespace Alnonex.Framework.AddIns
                 getSelectIndexNew(ucTrade1.UcPurchase1.DgvShenGouView);
                 ShenGouQuery1(GlobalData.TradeDate);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonSQSB)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGou)
             {
 
                 if (fundQueryFlags)
@@ -314,17 +314,17 @@ namespace Alnonex.Framework.AddIns
                 //申购可申报
                 ShenGouQuery1(GlobalData.TradeDate);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonFundPurchase)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGouFund)
             {
                 getSelectIndexNew(ucTrade1.UcPurchaseFund1.DgvShenGouFundView);
                 ShenGouFundQuery();
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonFundPurchaseSBQ)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGouFund)
             {
                 getSelectIndexNew(ucTrade1.UcPurchaseFund1.DgvShenGouFundView);
                 ShenGouFundQuery();
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonFundPurchaseHistoryTrade)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGouFundHistory)
             {
                 getSelectIndexNew(ucTrade1.UcPurchaseFundHistory1.DgvShenGouFundViewHistory);
                 ucTrade1.UcPurchaseFundHistory1.btnSGQuery_Click(null, null);
@@ -339,31 +339,31 @@ namespace Alnonex.Framework.AddIns
                 getSelectIndexNew(ucTrade1.UcTransactionHistory1.DgvViewHistoryDeal);
                 ucTrade1.UcTransactionHistory1.btnHistoryDealQuery_Click(null, null);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonPaymentIn)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankToEx)
             {
                 PaymentQuery();
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonPaymentOut)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftExToBank)
             {
                 PaymentQuery();
                 GlobalData.buyOrSellFund = "ExToBankPay";
                 fundQuery();
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonSecuritiesTransfer)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftTransfer)
             {
                 ucTrade1.UcTransfer1.btnTransQuery_Click(null, null);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonBonus)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftPeiHao)
             {
 
                 ucTrade1.UcDistribution1.btnPeiHaoQuery_Click(null, null);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonStockInfo)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftXNBCZ)
             {
 
                 searchStockInfoQuery("");
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonTradingRecord)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftXNBCX)
             {
                 searchRecordQuery("");
             }
@@ -377,7 +377,7 @@ namespace Alnonex.Framework.AddIns
 
                 ucTrade1.UcLottery1.btnZhongQianQuery_Click(null, null);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonLotteryHistory)    //中签查询
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSZhongQian)    //中签查询
             {
 
                 ucTrade1.UcLottery1.btnZhongQianQuery_Click(null, null);
@@ -488,7 +488,7 @@ namespace Alnonex.Framework.AddIns
 
                 requestProductInfo();
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonAppointmentTietou)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftAppointmentHosting)
             {
                 getSelectIndexNew(ucTrade1.UcAppointment1.DgvAppointmentHostingView);
                 ucTrade1.UcAppointment1.hsButton21_Click_1(null, null);
@@ -534,7 +534,7 @@ namespace Alnonex.Framework.AddIns
                     {
                         ucTrade1.PanelBuy.TextBoxStockCodeBuy.Text = stockCode;
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnWJInputBothTransaction)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                     {
                         ucTrade1.PanelBuy.TextBoxStockCodeBuy.Text = stockCode;
                     }
@@ -553,7 +553,7 @@ namespace Alnonex.Framework.AddIns
                     {
                         ucTrade1.PanelSell.Txt2.Text = stockCode;
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnWJInputBothTransaction)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                     {
                         ucTrade1.UcBuyAndSell1.UcBothSell.Txt2.Text = stockCode;
                     }
@@ -702,7 +702,7 @@ namespace Alnonex.Framework.AddIns
                         fundQuery();
                     }
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnWJInputBothTransaction)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                 {
                     if (ucTrade1.PanelBuy.TbAvailableFunds.Text == "")
                     {
@@ -740,7 +740,7 @@ namespace Alnonex.Framework.AddIns
                         fundQuery();
                     }
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnWJInputBothTransaction)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                 {
                     if (ucTrade1.UcBuyAndSell1.UcBothSell.TbAvaliableFundS.Text == "")
                     {
@@ -789,7 +789,7 @@ namespace Alnonex.Framework.AddIns
                     return ucTrade1.PanelSell.Txt2.Text;
                 }
                 else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou ||
-                    GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonSQSB)
+                    GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGou)
                 {
                     return ucTrade1.PanelBuy.CmbPurchaseCode.Value;
                 }
@@ -801,7 +801,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     return ucTrade1.UcPreSell1.PreSell.Txt2.Text;
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnWJInputBothTransaction)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                 {
                     if (buyOrSellFocus.Equals("sell"))
                     {

@@ -804,7 +804,7 @@ namespace Alnonex.Framework.AddIns
                     {
                         ucTrade1.UcPreSell1.PanelFenBiYuMaiSell.Visible = AddIns_Global_View.tradeSystemPara.isShowTradeDetail;
                     }
-                    else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.场外买入)
+                    else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                     {
                         ucTrade1.UcPurchase1.PanelFenBiBuy.Visible = AddIns_Global_View.tradeSystemPara.isShowTradeDetail;
                     }

@@ -64,36 +64,36 @@ namespace Alnonex.Framework.AddIns
             // Branches are tested in order and the first match wins. A new menu item must go above
             // the hsPanelInvestorBuy and hsPanelInvestorSell checks, or a visible panel text could
             // never be reached for it.
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.CustomerTripped)				//委托测试
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftProductInfo)				//委托测试
             {
                 helpForm.helpStr = "  " + string.Format("{0}信息界面，双击一条记录或者点击记录后面的预约会弹出预约托管请求界面", GlobalData.productName);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.TrustStkListQry) 	//定制信息查询
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftAppointmentHosting) 	//定制信息查询
             {
                 helpForm.helpStr = "  " + string.Format("预约托管信息查询界面，可以选中一条或多条进行撤销预约", GlobalData.productName);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.OrdinaryBuy)		//投资者-普通委托-买
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)		//投资者-普通委托-买
             {
                 helpForm.helpStr = "  " + string.Format("普通委托买界面，用户输入{0}代码以及买入价格，然后根据最小买入单位输入" + GlobalData.buyAmountText + "(" + GlobalData.buyAmountText + "为最小单位的整数倍)，然后点击下单即可!", GlobalData.productName);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.OrdinarySell)       //投资者-普通委托-卖
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)       //投资者-普通委托-卖
             {
                 helpForm.helpStr = "  " + string.Format("普通委托卖界面，用户输入{0}代码以及卖出价格，然后根据现有持仓输入卖出数量(卖出数量应小于用户该{1}的现有持仓)，然后点击下单即可!", GlobalData.productName, GlobalData.productName);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BiDirectional)		//双向委托
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)		//双向委托
             {
                 helpForm.helpStr = "  " + string.Format("双向委托界面，用户可以在该界面进行买卖的委托");
 
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.AdvanceBuy)         //预埋单买
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)         //预埋单买
             {
                 helpForm.helpStr = "  " + string.Format("预埋单买界面，用户输入{0}代码以及买入价格，然后根据最小买入单位输入买入数量(买入数量为最小单位的整数倍)，然后点击下单即可!", GlobalData.productName);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.AdvanceSell)        //预埋单卖
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)        //预埋单卖
             {
                 helpForm.helpStr = "  " + string.Format("预埋单卖界面，用户输入{0}代码以及卖出价格，然后根据现有持仓输入卖出数量(卖出数量应小于用户该{1}的现有持仓)，然后点击下单即可!", GlobalData.productName, GlobalData.productName);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.SubscribeBuy)       //产品申购委托
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)       //产品申购委托
             {
                 helpForm.helpStr = "  " + string.Format("申购委托界面，选择一个{0}代码或者双击右边表格一条记录，输入买入价格买入价格，然后根据最小买入单位输入买入数量(买入数量为最小单位的整数倍)，然后点击下单即可!", GlobalData.productName);
             }
@@ -105,15 +105,15 @@ namespace Alnonex.Framework.AddIns
             {
                 helpForm.helpStr = "  " + string.Format("申购归档查询界面，查询到所有该用户成功申购的历史记录!", GlobalData.productName);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.SubscribeQueryOppDetails)// 配号记录查询
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftPeiHao)// 配号记录查询
             {
                 helpForm.helpStr = "  " + string.Format("配号记录查询界面，查询该用户的配号信息!", GlobalData.productName);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.SubscribeQueryMatDetails)// 中签记录查询
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftZhongQian)// 中签记录查询
             {
                 helpForm.helpStr = "  " + string.Format("中签记录查询界面，查询该用户的中签信息!", GlobalData.productName);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.SubscribeRedeem)    //提货申请
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDelivery)    //提货申请
             {
                 helpForm.helpStr = "  " + string.Format("用于提货申请以及提货申请记录查询和删除!");
             }
@@ -145,28 +145,28 @@ namespace Alnonex.Framework.AddIns
             {
                 helpForm.helpStr = "  " + string.Format("用户在该界面进行入金操作！");
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.ExToBankPay || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.ExToBankPay2)// 出金
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftExToBank || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.ExToBankPay2)// 出金
             {
                 helpForm.helpStr = "  " + string.Format("用户在该界面进行出金操作！");
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BankQueryInOut)//出入金网页界面
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankExWeb)//出入金网页界面
             {
                 helpForm.helpStr = "  " + string.Format("用户在该网页界面进行出入金操作及查询！");
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PaymentQueryInOut || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PaymentQueryInOut2)// 出入金记录查询
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftTransfer || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PaymentQueryInOut2)// 出入金记录查询
             {
                 helpForm.helpStr = "  " + string.Format("用户在该界面进行出入金操作记录查询！");
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PaymentQuery2)// 银行查询(新增 20130611)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankMoney1)// 银行查询(新增 20130611)
             {
                 helpForm.helpStr = "  " + string.Format("用户在该界面进行银行余额查询！");
             }
 
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PasswordManager & GlobalData.isDYYTShenGou == true)//密码管理并且有资金密码管理
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftChangePassword & GlobalData.isDYYTShenGou == true)//密码管理并且有资金密码管理
             {
                 helpForm.helpStr = "  " + string.Format("用户在该网页界面进行资金密码修改！");
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PasswordManager & GlobalData.isDYYTShenGou == false)//密码管理
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftChangePassword & GlobalData.isDYYTShenGou == false)//密码管理
             {
                 helpForm.helpStr = "  " + string.Format("用户在该网页界面进行登录密码以及资金密码修改！");
             }

@@ -239,28 +239,28 @@ namespace Alnonex.Framework.AddIns
         /// </summary>
         private void setPanelVisibleText(string code)
         {
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BTN_QUOTE_LEFT_TRADE_BUY)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
             {
                 if (!GlobalData.isLockStockBuy)
                 {
                     ucTrade1.PanelBuy.TextBoxStockCodeBuy.Text = code;
                 }
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BTN_QUOTE_LEFT_FY_TRADE_BUY)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
             {
                 if (!GlobalData.isLockStockBuy)
                 {
                     ucTrade1.UcPreBuy1.PreBuy.TextBoxStockCodeBuy.Text = code;
                 }
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BTN_QUOTE_LEFT_TRADE_SELL)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
             {
                 if (!GlobalData.isLockStockSell)
                 {
                     ucTrade1.PanelSell.Txt2.Text = code;
                 }
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BTN_QUOTE_LEFT_FY_TRADE_SELL)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
             {
                 if (!GlobalData.isLockStockSell)
                 {
@@ -308,7 +308,7 @@ namespace Alnonex.Framework.AddIns
                 if ((DataTable)ucTrade1.CmbManyLoginAccount.DataSource != null)
                 {
                     //如果在查询配送界面，则重新查询账户
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BTN_TRADE_LEFT_INQUERY_DELIEVE ||
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDelivery ||
                         GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BTN_TRADE_LEFT_INQUERY_DELIEVE_NOTICE)
                     {
                         cpAddressInfoQuery();
@@ -322,7 +322,7 @@ namespace Alnonex.Framework.AddIns
                         bankInfoQuery();
                     }
 
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BTN_LEFT_TRANSFER || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BTN_LEFT_TRANSFER_APPORVE)
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftTransfer || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BTN_LEFT_TRANSFER_APPORVE)
                     {
                         btnLeftTransfer_Click(null, null);
                     }
@@ -331,10 +331,10 @@ namespace Alnonex.Framework.AddIns
                         toolStripLabel4.Text = ucTrade1.CmbManyLoginAccount.GetValueToString("accountAndName");
                     }
                     clearVisiblePanel();
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BTN_QUOTE_LEFT_TRADE_BUY ||
-                        GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BTN_QUOTE_LEFT_TRADE_SELL ||
-                        GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BTN_QUOTE_LEFT_FY_TRADE_BUY ||
-                        GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BTN_QUOTE_LEFT_FY_TRADE_SELL)
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy ||
+                        GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell ||
+                        GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy ||
+                        GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
                     {
                         if (tradeSystemPara.isQuoteTrade)
                         {

@@ -417,7 +417,7 @@ namespace Alnonex.Framework.AddIns
                 (sender as hsLabel).Focus();
                 ucTrade1.PanelBuy.NupBuyPrice.Focus();
             }
-            else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.buyViewPre)
+            else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
             {
                 ucTrade1.UcPreBuy1.PreBuy.NupBuyPrice.Value = decPrice;
                 (sender as hsLabel).Focus();
@@ -435,7 +435,7 @@ namespace Alnonex.Framework.AddIns
                 (sender as hsLabel).Focus();
                 ucTrade1.PanelSell.NudSellPrice.Focus();
             }
-            else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.sellViewPre)
+            else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
             {
                 ucTrade1.UcPreSell1.PreSell.NudSellPrice.Value = decPrice;
                 (sender as hsLabel).Focus();
@@ -477,7 +477,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     ucTrade1.PanelBuy.setBuyAmount(sender, decAmount);
                 }
-                else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.buyViewPre)
+                else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
                 {
                     ucTrade1.UcPreBuy1.PreBuy.setBuyAmount(sender, decAmount);
                 }
@@ -491,7 +491,7 @@ namespace Alnonex.Framework.AddIns
                     // the price click, which writes to ucTrade1.PanelSell.
                     ucTrade1.UcSellView1.PanelSell.setSellAmount(sender, decAmount);
                 }
-                else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.sellViewPre)
+                else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
                 {
                     ucTrade1.UcPreSell1.PreSell.setSellAmount(sender, decAmount);
                 }

@@ -607,7 +607,7 @@ namespace Alnonex.Framework.AddIns
         {
             // The same button acts on the order history view or the transaction history view,
             // depending on the selected left menu item.
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.OrderDetailQuery)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHistoryOrder)
             {
                 ucTrade1.UcOrderHistory1.cancelSummeryHistoryOrder();
             }
@@ -618,7 +618,7 @@ namespace Alnonex.Framework.AddIns
         }
         private void dateCodeOperate_Click(object sender, EventArgs e)
         {
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.OrderDetailQuery)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHistoryOrder)
             {
                 ucTrade1.UcOrderHistory1.cancelSumHistoryOrder();
             }
@@ -814,11 +814,11 @@ namespace Alnonex.Framework.AddIns
                             // queuing and running it.
                             if (this.IsHandleCreated && !this.IsDisposed)
                             {
-                                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.BuyOpr)
+                                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
                                 {
                                     ucTrade1.BuyView.PanelBuySplitTransaction.setSplitTransactionColumn(fenBiDataTable);
                                 }
-                                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.SellOpr)
+                                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
                                 {
                                     ucTrade1.BuyView.PanelBuySplitTransaction.setSplitTransactionColumn(fenBiDataTable);
                                 }

@@ -391,7 +391,7 @@ namespace Alnonex.Framework.AddIns
                                 ucTrade1.UcSellView1.PanelSell.BtnSell.Enabled = true;
                             }
                         }
-                        else if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.委托处理 && !GlobalData.isQuickTradeSell)
+                        else if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell && !GlobalData.isQuickTradeSell)
                         {
                             ucTrade1.UcBuyAndSell1.UcBothSell.TbMaxAmountS.Text = maxSell;
                             if ((ucTrade1.UcBuyAndSell1.UcBothSell.TbMaxAmountS.Text != "") && (ucTrade1.UcBuyAndSell1.UcBothSell.TbMaxAmountS.Text != "0"))
@@ -560,7 +560,7 @@ namespace Alnonex.Framework.AddIns
                             ucTrade1.UcPreBuy1.PreBuy.BtnBuy.Enabled = true;
                         }
                     }
-                    else if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.委托处理)
+                    else if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                     {
                         ucTrade1.PanelBuy.TbMaxbuy.Text = maxBuy;
                         //下单最大值部分
@@ -569,7 +569,7 @@ namespace Alnonex.Framework.AddIns
                             ucTrade1.PanelBuy.BtnBuy.Enabled = true;
                         }
                     }
-                    else if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.确认委托)
+                    else if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                     {
                         ucTrade1.PanelBuy.TbMaxbuy.Text = maxBuy;
                         decimal tempAmount = 0;

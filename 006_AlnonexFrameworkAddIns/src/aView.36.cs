@@ -251,7 +251,7 @@ namespace Alnonex.Framework.AddIns
             IT2ESBMessage esbmsg = null;
             // The pre-sell view uses function 619021. Every other view posts an ordinary listing
             // through 619003.
-            if(AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.PreSellBtn)
+            if(AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
             {
                 esbmsg = this.T2.GetT2Esbmsg(0, 619021);
             }
@@ -403,7 +403,7 @@ namespace Alnonex.Framework.AddIns
                                         // reset. If the current view matches none of the three,
                                         // nothing is reset, though the success message can still
                                         // show.
-                                        if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.SellBtn)
+                                        if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftSell)
                                         {
                                             ucTrade1.PanelSell.BtnSell.Enabled = true;
                                             // The chosen stock and amount are cleared only when
@@ -417,7 +417,7 @@ namespace Alnonex.Framework.AddIns
                                             btnAllFresh_Click(null, null);
                                             ucTrade1.PanelSell.NudSellPrice.Focus();
                                         }
-                                        else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.PreSellBtn)
+                                        else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
                                         {
                                             ucTrade1.UcPreSell1.PreSell.BtnSell.Enabled = true;
                                             if (AddIns_Global_View.tradeSystemPara.isClearInfo)
@@ -428,7 +428,7 @@ namespace Alnonex.Framework.AddIns
                                             btnAllFresh_Click(null, null);
                                             ucTrade1.UcPreSell1.PreSell.NudSellPrice.Focus();
                                         }
-                                        else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.BuyAndSellBtn)
+                                        else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                                         {
                                             ucTrade1.UcBuyAndSell1.UcBothSell.BtnSell.Enabled = true;
                                             if (AddIns_Global_View.tradeSystemPara.isClearInfo)
@@ -470,17 +470,17 @@ namespace Alnonex.Framework.AddIns
         /// </summary>
         private void setSellFoucs()
         {
-            if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.SellBtn)
+            if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftSell)
             {
                 ucTrade1.PanelSell.NudSellPrice.Focus();
                 ucTrade1.PanelSell.BtnSell.Enabled = true;
             }
-            else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.PreSellBtn)
+            else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
             {
                 ucTrade1.UcPreSell1.PreSell.NudSellPrice.Focus();
                 ucTrade1.UcPreSell1.PreSell.BtnSell.Enabled = true;
             }
-            else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.BuyAndSellBtn)
+            else if (AddIns_Global_View.GlobalData.curItemID == AddIns_Global_View.GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
             {
                 ucTrade1.UcBuyAndSell1.UcBothSell.NudSellPrice.Focus();
                 ucTrade1.UcBuyAndSell1.UcBothSell.BtnSell.Enabled = true;

@@ -280,7 +280,7 @@ namespace Alnonex.Framework.AddIns
                 }
             }
 
-            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PITIAOBUY)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
             {
                 ucTrade1.PanelBuy.CmbPurchaseCode.Focus();
             }
@@ -525,7 +525,7 @@ namespace Alnonex.Framework.AddIns
 
                     ucTrade1.UcPreSell1.PreSell.clearSellPanel();
                 }
-                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PITIAOBUY)
+                if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                 {
                     ucTrade1.PanelBuy.clearShenGouPanel();
 
@@ -585,7 +585,7 @@ namespace Alnonex.Framework.AddIns
             {
                 // A missing quote clears the visible panels, except on the PITIAOBUY view, which
                 // keeps what it shows.
-                if (GlobalData.curItemID != GlobalData.LeftBtnNameEnum.PITIAOBUY)
+                if (GlobalData.curItemID != GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                 {
                     clearVisiblePanel();
                 }
@@ -863,7 +863,7 @@ namespace Alnonex.Framework.AddIns
                         }
 
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PITIAOBUY)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                     {
                         if (ucTrade1.PanelBuy.CmbPurchaseCode.Value.Equals(tempData.StockID))
                         {
@@ -900,7 +900,7 @@ namespace Alnonex.Framework.AddIns
                         ucTrade1.UcPreSell1.PreSell.NudSellPrice.Focus();
                         ucTrade1.UcPreSell1.PreSell.NudSellPrice.Select(0, 10);
                     }
-                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.PITIAOBUY&&!GlobalData.eventTrade)
+                    else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou&&!GlobalData.eventTrade)
                     {
                         ucTrade1.PanelBuy.NupBuyPrice.Focus();
                         ucTrade1.PanelBuy.NupBuyPrice.Select(0, 10);

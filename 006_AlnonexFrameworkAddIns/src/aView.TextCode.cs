@@ -28,7 +28,7 @@ namespace Alnonex.Framework.AddIns
                 ucTrade1.PanelSell.Txt2.Text = code;
             }
             else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou ||
-                GlobalData.curItemID == GlobalData.LeftBtnNameEnum.LeftTradeItemButtonSQSB)
+                GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGou)
             {
                 ucTrade1.PanelBuy.CmbPurchaseCode.Value = code;
             }
@@ -40,7 +40,7 @@ namespace Alnonex.Framework.AddIns
             {
                 ucTrade1.UcPreSell1.PreSell.Txt2.Text = code;
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnWJInputBothTransaction)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
             {
                 if (buyOrSellFocus.Equals("sell"))
                 {
