@@ -367,7 +367,7 @@ namespace Alnonex.Framework.AddIns
             {
                 searchRecordQuery("");
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDelivery)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftJiaoGe)
             {
 
                 ucTrade1.UcDeliveryQuery1.btnJiaoGeQuery_Click(null, null);
