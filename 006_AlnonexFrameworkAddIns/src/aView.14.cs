@@ -295,7 +295,7 @@ namespace Alnonex.Framework.AddIns
                 showOutForm("可申购代码记录", this.ucTrade1.UcPurchase1.DgvShenGouView);
                 return;
             }
-            // The qr variant exports the same grid as 认购申购_认购.
+            // The purchaser item exports the same grid as btnLeftShengGou.
             if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftCGSShengGou)
             {
                 showOutForm("可申购代码记录", this.ucTrade1.UcPurchase1.DgvShenGouView);
