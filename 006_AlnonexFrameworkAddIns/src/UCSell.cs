@@ -179,7 +179,7 @@ namespace Alnonex.Framework.AddIns
                 GlobalData.lockStockSell = hsTextBox2.Text;
                 btnLockStockSell.BackgroundImage = global::Alnonex.Framework.AddIns.Properties.Resources.suoding1;
             }
-            // On MBGP the buy panel is told to refresh its lock state.
+            // On btnLeftBuyAndSell the buy panel is told to refresh its lock state.
             if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                 updateBuyLockData();
         }
@@ -251,7 +251,7 @@ namespace Alnonex.Framework.AddIns
                         {
                             // The keyboard is placed to the right of the text box, offset by the
                             // keyboard width (140) plus 5, and converted to screen coordinates
-                            // through the main form location and splitter distance. On MBGP a
+                            // through the main form location and splitter distance. On btnLeftBuyAndSell a
                             // further 462 is added to the X offset.
                             pos = new Point(this.hsTextBox2.Location.X + 140 + 5 + 462 + GlobalData.mainFormLocaX, this.hsTextBox2.Location.Y + AddIns_Global_View.GlobalData.curSplitterDistance + scSize.Height / 2 + GlobalData.mainFormLocaY);
                         }
@@ -438,7 +438,7 @@ namespace Alnonex.Framework.AddIns
                 else
                 {
                     // Under the price check, a sell below the best bid is refused for
-                    // mainComponent and MBGP. If no quote exists or the bid is 0, the check is
+                    // btnLeftSell and btnLeftBuyAndSell. If no quote exists or the bid is 0, the check is
                     // skipped.
                     if (AddIns_Global_View.GlobalData.isCheckBuySellPrice)
                     {
@@ -547,14 +547,14 @@ namespace Alnonex.Framework.AddIns
                             bool bResult = false;
                             bool bIsShanghaiORSZ = (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell) || ( GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell);
                             // The confirmation dialog appears only when isCancleTip is set, or
-                            // when the current item is neither mainComponent nor MBGP.
+                            // when the current item is neither btnLeftSell nor btnLeftBuyAndSell.
                             if (AddIns_Global_View.tradeSystemPara.isCancleTip || !bIsShanghaiORSZ)
                             {
                                 bResult = (MessageUtility.ShowTipsYesNo(strTipInfo) == DialogResult.Yes);
                             }
                             // The order is sent in two cases: the user confirmed the dialog above,
                             // or the dialog was skipped because isCancleTip is off and the item is
-                            // mainComponent or MBGP. In every other case the button is enabled
+                            // btnLeftSell or btnLeftBuyAndSell. In every other case the button is enabled
                             // again.
                             if (((AddIns_Global_View.tradeSystemPara.isCancleTip || !bIsShanghaiORSZ) && bResult)
                                 || (!AddIns_Global_View.tradeSystemPara.isCancleTip && bIsShanghaiORSZ))

@@ -583,7 +583,7 @@ namespace Alnonex.Framework.AddIns
             QuoteData dataSS = sender as QuoteData;
             if (dataSS == null)
             {
-                // A missing quote clears the visible panels, except on the PITIAOBUY view, which
+                // A missing quote clears the visible panels, except on the btnLeftShengGou view, which
                 // keeps what it shows.
                 if (GlobalData.curItemID != GlobalData.LeftBtnNameEnum.btnLeftShengGou)
                 {
