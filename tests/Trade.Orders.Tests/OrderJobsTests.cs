@@ -234,45 +234,39 @@ namespace Trade.Orders.Tests
             return file;
         }
 
-        [Fact]
-        public void PreBuyImportedFromExcelIsSent()
+        /// <summary>
+        /// A pre-order screen opened from the left menu imports a sheet into its grid, ticks all rows and sends them.
+        /// </summary>
+        static void PreOrderImportedFromExcelIsSent(string menu, string screen, string grid, string tickAll, string send, decimal price, decimal amount, string prop)
         {
             using (F f = new F())
             {
-                F.Call(f.View, "btnLeftMaiDanBuy_LinkClicked", null, null);
+                F.Call(f.View, menu, null, null);
                 F.Pump(500);
-                object pre = F.Get(f.UcTrade, "UcPreBuy1");
-                f.FileToOpen = PreOrderSheet("600001", "青花瓷瓶", 12m, 3m, "0B0");
+                object pre = F.Get(f.UcTrade, screen);
+                f.FileToOpen = PreOrderSheet("600001", "青花瓷瓶", price, amount, prop);
                 F.Call(pre, "btnExcelImport_Click", null, EventArgs.Empty);
-                Func<DataTable, bool> imported = dt => dt != null && dt.Rows.Cast<DataRow>().Any(r => Convert.ToString(r["otc_code"]) == "600001" && Convert.ToDecimal(r["entrust_price"]) == 12m);
-                Assert.True(F.PumpUntil(() => imported(Grid(pre, "dgvMaiDanBuy")), 3000), "import did not fill the pre-buy grid; dialogs: " + NoDialogs(f));
-                // tick all (预买全选), then send the ticked rows (确认下单)
-                F.Call(pre, "btnBuyAllCheck_Click", null, EventArgs.Empty);
-                F.Call(pre, "btnMaiDanHuiXieBuy_Click", null, EventArgs.Empty);
-                Assert.True(F.PumpUntil(() => f.Query(619005).Rows.Cast<DataRow>().Any(r => Convert.ToString(r["otc_code"]) == "600001" && Convert.ToDecimal(r["entrust_price"]) == 12m && Convert.ToDecimal(r["entrust_amount"]) == 3m), 5000),
-                    "imported pre-buy not sent; dialogs: " + NoDialogs(f));
+                Func<DataTable, bool> imported = dt => dt != null && dt.Rows.Cast<DataRow>().Any(r => Convert.ToString(r["otc_code"]) == "600001" && Convert.ToDecimal(r["entrust_price"]) == price);
+                Assert.True(F.PumpUntil(() => imported(Grid(pre, grid)), 3000), "import did not fill " + grid + "; dialogs: " + NoDialogs(f));
+                F.Call(pre, tickAll, null, EventArgs.Empty);
+                F.Call(pre, send, null, EventArgs.Empty);
+                Assert.True(F.PumpUntil(() => f.Query(619005).Rows.Cast<DataRow>().Any(r => Convert.ToString(r["otc_code"]) == "600001" && Convert.ToDecimal(r["entrust_price"]) == price && Convert.ToDecimal(r["entrust_amount"]) == amount), 5000),
+                    "imported pre-order not sent from " + screen + "; dialogs: " + NoDialogs(f));
                 System.IO.File.Delete(f.FileToOpen);
             }
         }
 
         [Fact]
+        public void PreBuyImportedFromExcelIsSent()
+        {
+            // tick all (预买全选), then send the ticked rows (确认下单)
+            PreOrderImportedFromExcelIsSent("btnLeftMaiDanBuy_LinkClicked", "UcPreBuy1", "dgvMaiDanBuy", "btnBuyAllCheck_Click", "btnMaiDanHuiXieBuy_Click", 12m, 3m, "0B0");
+        }
+
+        [Fact]
         public void PreSellImportedFromExcelIsSent()
         {
-            using (F f = new F())
-            {
-                F.Call(f.View, "btnLeftMaiDanSell_LinkClicked", null, null);
-                F.Pump(500);
-                object pre = F.Get(f.UcTrade, "UcPreSell1");
-                f.FileToOpen = PreOrderSheet("600001", "青花瓷瓶", 33m, 4m, "0S0");
-                F.Call(pre, "btnExcelImport_Click", null, EventArgs.Empty);
-                Func<DataTable, bool> imported = dt => dt != null && dt.Rows.Cast<DataRow>().Any(r => Convert.ToString(r["otc_code"]) == "600001" && Convert.ToDecimal(r["entrust_price"]) == 33m);
-                Assert.True(F.PumpUntil(() => imported(Grid(pre, "dgvMaiDanSell")), 3000), "import did not fill the pre-sell grid; dialogs: " + NoDialogs(f));
-                F.Call(pre, "btnSellAllCheck_Click", null, EventArgs.Empty);
-                F.Call(pre, "btnMaiDanHuiXieSell_Click", null, EventArgs.Empty);
-                Assert.True(F.PumpUntil(() => f.Query(619005).Rows.Cast<DataRow>().Any(r => Convert.ToString(r["otc_code"]) == "600001" && Convert.ToDecimal(r["entrust_price"]) == 33m && Convert.ToDecimal(r["entrust_amount"]) == 4m), 5000),
-                    "imported pre-sell not sent; dialogs: " + NoDialogs(f));
-                System.IO.File.Delete(f.FileToOpen);
-            }
+            PreOrderImportedFromExcelIsSent("btnLeftMaiDanSell_LinkClicked", "UcPreSell1", "dgvMaiDanSell", "btnSellAllCheck_Click", "btnMaiDanHuiXieSell_Click", 33m, 4m, "0S0");
         }
 
         [Fact]
