@@ -84,8 +84,9 @@ namespace T2Server
                 {
                     NetworkStream stream = client.GetStream();
                     CT2BizMessage request;
+                    Row session = new Row();
                     while (!stopped && (request = CT2BizMessage.Read(stream)) != null)
-                        Answer(request).Write(stream);
+                        Answer(request, session).Write(stream);
                 }
                 catch (IOException) { }
                 catch (ObjectDisposedException) { }
@@ -95,7 +96,11 @@ namespace T2Server
             }
         }
 
-        public CT2BizMessage Answer(CT2BizMessage request)
+        /// <summary>
+        /// Answers one message. <paramref name="session"/> is the connection's: the account signed in on
+        /// it (331100) goes with its later requests as caller_account, as a T2 session knows its user.
+        /// </summary>
+        public CT2BizMessage Answer(CT2BizMessage request, Row session)
         {
             CT2BizMessage reply = new CT2BizMessage();
             reply.Kind = request.Kind;
@@ -109,7 +114,10 @@ namespace T2Server
                     Row req = new Row();
                     for (int i = 0; i < up.GetColCount(); i++)
                         req[up.GetColName(i)] = up.GetStrByIndex(i) ?? "";
+                    req["caller_account"] = session.Get("account");
                     Table result = engine.Handle(request.FunctionId, req);
+                    if (request.FunctionId == 331100 && result.Rows[0].Get("error_no") == "0")
+                        session["account"] = result.Rows[0].Get("client_id");
                     if (result == null)
                     {
                         reply.ErrorNo = -100;

@@ -33,7 +33,7 @@ namespace T2Server
         {
             this.tables = tables;
             // queries: function number -> table (rows of the caller's account, filtered by request fields that are columns)
-            Query(202000, "bank_hours"); Query(310970, "listings"); Query(310972, "deals");
+            Query(202000, "bank_hours"); Query(310972, "deals");
             Query(319213, "coin_records"); Query(319214, "coin_codes"); Query(331150, "accounts");
             Query(331157, "bank_accounts"); Query(332250, "bank_transfers"); Query(333001, "bank_transfers");
             Query(610203, "otcexch_types"); Query(619000, "products"); Query(619005, "orders");
@@ -80,6 +80,7 @@ namespace T2Server
             handlers[619004] = r => CancelOrder(r, "orders");
             handlers[619030] = r => CancelOrder(r, "subscriptions");
             handlers[619051] = r => CancelOrder(r, "subscriptions");
+            handlers[310970] = Listings;
             handlers[310971] = TakeListing;
             handlers[619041] = MatchInfo;
         }
@@ -175,6 +176,8 @@ namespace T2Server
                 {
                     string fa = Account(req).Get("fund_account");
                     rows = rows.Where(r => r.Get("fund_account") == fa);
+                    if (tableName == "funds")
+                        Funds(Account(req));
                 }
                 else if (tableName == "accounts")
                 {
@@ -363,18 +366,26 @@ namespace T2Server
             };
         }
 
+        /// <summary>
+        /// The funds row, with what follows from the rest brought up to date: the withdrawable cash is
+        /// the available cash, the market value is the holdings at their products' last prices, and the
+        /// total assets are the cash balance (available and frozen) and that market value.
+        /// </summary>
         private Row Funds(Row acc)
         {
             Row f = this["funds"].Find("fund_account", acc.Get("fund_account"));
             if (f == null)
                 throw new BizException(-301, "资金账户不存在");
+            f.Set("fetch_balance", f.Dec("enable_balance"));
+            f.Set("market_value", this["holdings"].Rows.Where(h => h.Get("fund_account") == f.Get("fund_account"))
+                .Sum(h => h.Dec("current_amount") * Product(h.Get("otc_code")).Dec("last_price")));
+            f.Set("asset_balance", f.Dec("current_balance") + f.Dec("market_value"));
             return f;
         }
 
         private Table VerifyAccount(Row req)
         {
-            Account(req);
-            return Ok();
+            return Ok("client_id", Account(req).Get("client_id"));
         }
 
         private Table ChangePassword(Row req)
@@ -451,6 +462,9 @@ namespace T2Server
             string dir = req.Get("transfer_direction");
             if (dir == "1")
             {
+                // money in: the payment password the screen sends (fund_password) is the bank's
+                if (req.Get("fund_password") != b.Get("bank_password"))
+                    throw new BizException(-402, "银行密码错误");
                 if (b.Dec("bank_balance") < amount)
                     throw new BizException(-404, "银行余额不足");
                 b.Set("bank_balance", b.Dec("bank_balance") - amount);
@@ -534,9 +548,10 @@ namespace T2Server
 
         /// <summary>
         /// A buy freezes price x amount; a sell freezes the holding. Orders in the orders table are then
-        /// matched against opposite open orders of the same code at a crossing price.
+        /// matched against opposite open orders of the same code at a crossing price (only against
+        /// <paramref name="against"/> when one is given: a listing taken).
         /// </summary>
-        private Table PlaceOrder(Row req, string tableName)
+        private Table PlaceOrder(Row req, string tableName, Row against = null)
         {
             Row acc = Account(req);
             Row product = Product(req.Get("otc_code"));
@@ -552,7 +567,6 @@ namespace T2Server
                 if (f.Dec("enable_balance") < cost)
                     throw new BizException(-503, "可用资金不足");
                 f.Set("enable_balance", f.Dec("enable_balance") - cost);
-                f.Set("fetch_balance", Math.Min(f.Dec("fetch_balance"), f.Dec("enable_balance")));
                 f.Set("frozen_balance", f.Dec("frozen_balance") + cost);
             }
             else
@@ -586,14 +600,14 @@ namespace T2Server
             o["operate"] = buy ? "买入" : "卖出";
             Row order = this[tableName].Add(o);
             if (tableName == "orders")
-                Match(order);
+                Match(order, against);
             return Ok("entrust_no", order.Get("entrust_no"));
         }
 
-        private void Match(Row order)
+        private void Match(Row order, Row against)
         {
             bool buy = IsBuy(order.Get("otc_prop"));
-            foreach (Row other in this["orders"].Rows.ToList())
+            foreach (Row other in against != null ? new List<Row> { against } : this["orders"].Rows.ToList())
             {
                 decimal left = order.Dec("entrust_amount") - order.Dec("business_amount");
                 if (left <= 0)
@@ -669,6 +683,12 @@ namespace T2Server
             d["fare0"] = "0";
             d["real_status"] = "0";
             this["deals"].Add(d);
+            // the deal's settlement (delivery) note, and today's storage fee on what is now held
+            this["delivery_notes"].Add(d);
+            Row fee = this["fee_detail"].Rows.FirstOrDefault(r => r.Get("fund_account") == d.Get("fund_account") && r.Get("init_date") == Today
+                                                                   && r.Get("otc_code") == d.Get("otc_code")) ?? this["fee_detail"].Add(d);
+            fee.Set("current_amount", h.Dec("current_amount"));
+            fee.Set("storage_fare", h.Dec("current_amount") * product.Dec("storage_fare"));
         }
 
         private Table CancelOrder(Row req, string tableName)
@@ -705,41 +725,52 @@ namespace T2Server
         }
 
         /// <summary>
-        /// Takes (part of) a listing: the taker pays the listing price, the listing shrinks.
+        /// Listings (310970) are the open orders of the other accounts: of a code, on a side (entrust_bs
+        /// 1 buy, 2 sell), at a price and with an order number when these are sent. The request names no
+        /// account; the caller is the account signed in on the connection (caller_account, see TradeServer).
+        /// </summary>
+        private Table Listings(Row req)
+        {
+            Row caller = this["accounts"].Find("client_id", req.Get("caller_account"));
+            Table result = new Table("listings", new[] { "error_no", "error_info", "entrust_no", "stock_code", "entrust_bs", "level_price", "amount", "client_name" });
+            foreach (Row o in this["orders"].Rows.Where(o => (o.Get("entrust_status") == "2" || o.Get("entrust_status") == "7") && o.Get("otc_code") == req.Get("stock_code") && (IsBuy(o.Get("otc_prop")) ? "1" : "2") == req.Get("entrust_bs")
+                                                         && (req.Get("level_price") == "" || SameValue(o.Get("entrust_price"), req.Get("level_price")))
+                                                         && (req.Get("entrust_no") == "" || o.Get("entrust_no") == req.Get("entrust_no"))
+                                                         && (caller == null || o.Get("fund_account") != caller.Get("fund_account"))))
+            {
+                Row r = new Row();
+                r["error_no"] = "0";
+                r["entrust_no"] = o.Get("entrust_no");
+                r["stock_code"] = o.Get("otc_code");
+                r["entrust_bs"] = req.Get("entrust_bs");
+                r["level_price"] = o.Get("entrust_price");
+                r.Set("amount", o.Dec("entrust_amount") - o.Dec("business_amount"));
+                r["client_name"] = this["accounts"].Find("fund_account", o.Get("fund_account")).Get("client_name");
+                result.Add(r);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Takes (part of) a listing (310971): an order of the taker on the other side at the listing's
+        /// price, matched with that listing only.
         /// </summary>
         private Table TakeListing(Row req)
         {
             Row acc = Account(req);
-            Row l = this["listings"].Find("entrust_no", req.Get("entrust_no"));
-            if (l == null || l.Dec("amount") <= 0)
+            Row l = this["orders"].Rows.FirstOrDefault(o => o.Get("entrust_no") == req.Get("entrust_no") && (o.Get("entrust_status") == "2" || o.Get("entrust_status") == "7")
+                                                           && o.Get("fund_account") != acc.Get("fund_account"));
+            if (l == null)
                 throw new BizException(-701, "挂牌不存在或已摘完");
-            decimal amount = req.Dec("entrust_amount");
-            if (amount <= 0 || amount > l.Dec("amount"))
+            if (req.Dec("entrust_amount") > l.Dec("entrust_amount") - l.Dec("business_amount"))
                 throw new BizException(-702, "摘牌数量错误");
-            Row f = Funds(acc);
-            decimal value = amount * l.Dec("level_price");
-            bool takerBuys = l.Get("entrust_bs") != "1";
-            Row product = Product(l.Get("stock_code"));
-            Row h = Holding(acc, product, true);
-            if (takerBuys)
-            {
-                if (f.Dec("enable_balance") < value)
-                    throw new BizException(-503, "可用资金不足");
-                AddCash(f, -value);
-                h.Set("current_amount", h.Dec("current_amount") + amount);
-                h.Set("enable_amount", h.Dec("enable_amount") + amount);
-                h.Set("cost_balance", h.Dec("cost_balance") + value);
-            }
-            else
-            {
-                if (h.Dec("enable_amount") < amount)
-                    throw new BizException(-504, "可卖数量不足");
-                h.Set("current_amount", h.Dec("current_amount") - amount);
-                h.Set("enable_amount", h.Dec("enable_amount") - amount);
-                AddCash(f, value);
-            }
-            l.Set("amount", l.Dec("amount") - amount);
-            return Ok("entrust_no", l.Get("entrust_no"));
+            Row o = new Row();
+            o["client_id"] = acc.Get("client_id");
+            o["otc_code"] = l.Get("otc_code");
+            o["entrust_price"] = l.Get("entrust_price");
+            o["entrust_amount"] = req.Get("entrust_amount");
+            o["otc_prop"] = IsBuy(l.Get("otc_prop")) ? "0S0" : "0B0";
+            return PlaceOrder(o, "orders", l);
         }
     }
 }

@@ -54,6 +54,31 @@ namespace Trade.Orders.Tests
         }
 
         [Fact]
+        public void FundsRowAndTransferableCashFollowADealAndACancel()
+        {
+            using (F f = new F())
+            {
+                DataRow before = Fund(f);
+                // a deal turns 2100 of cash into 100 x 600002 at 21; a buy placed and cancelled leaves it so
+                f.Place("10002", "888888", "600002", 100, 21m, "0S0");
+                f.Place("10001", "123456", "600002", 100, 21m, "0B0");
+                f.Ask(619004, "10001", "123456", "10001", "entrust_no", f.Place("10001", "123456", "600002", 10, 20m, "0B0"));
+                decimal fetch = Convert.ToDecimal(before["fetch_balance"]) - 2100m;
+                F.Call(f.View, "btnFund_Click", null, EventArgs.Empty);
+                object hold = F.Get(f.UcTrade, "UcHold1");
+                Assert.True(F.PumpUntil(() => Grid(hold, "DgvAssetsInfo").Rows.Count > 0, 5000), NoDialogs(f));
+                DataRow row = Grid(hold, "DgvAssetsInfo").Rows[0];
+                Assert.Equal(fetch, Convert.ToDecimal(row["fetch_balance"]));
+                Assert.Equal(Convert.ToDecimal(before["market_value"]) + 2100m, Convert.ToDecimal(row["market_value"]));
+                Assert.Equal(Convert.ToDecimal(before["asset_balance"]), Convert.ToDecimal(row["asset_balance"]));
+                // 交易所转银行: 可转金额
+                F.Call(f.View, "btnLeftExToBank_LinkClicked", null, null);
+                Control canMove = (Control)F.Get(F.Get(f.UcTrade, "UcExToBank1"), "HsLabel52");
+                Assert.True(F.PumpUntil(() => canMove.Text != "" && Convert.ToDecimal(canMove.Text) == fetch, 5000), canMove.Text + "; " + NoDialogs(f));
+            }
+        }
+
+        [Fact]
         public void BuyShowsInTodaysOrdersLowersFundsAndRevokeGivesThemBack()
         {
             using (F f = new F())

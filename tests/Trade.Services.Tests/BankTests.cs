@@ -18,7 +18,7 @@ namespace Trade.Services.Tests
         static decimal Bank(Harness h) { return Harness.Dec(h.Query(332262, "bank_no", "01", "bank_password", "111111").Rows[0], "occur_balance"); }
 
         [Fact]
-        public void BankToExchange_MovesMoney()
+        public void BankToExchange_RefusesAWrongBankPassword_AndMovesMoney()
         {
             using (Harness h = new Harness())
             {
@@ -27,7 +27,13 @@ namespace Trade.Services.Tests
                 object uc = h.Screen("UcBankToEx1");
                 hsLabelComboBox banks = Harness.Get<hsLabelComboBox>(uc, "cmbInBankName");
                 Assert.True(Harness.PumpUntil(() => banks.GetValueToString("bank_no") != ""), "bank list (331157) not filled");
+                // the payment password is the bank's (111111): the fund password is refused
                 Harness.Get<Control>(uc, "tbInFundPassword").Text = "654321";
+                Harness.Get<Control>(uc, "tbInApplyAmount").Text = "1000";
+                Harness.Call(uc, "btnInOpr_Click", null, EventArgs.Empty);
+                Assert.True(Harness.PumpUntil(() => h.Boxes.Any(b => b.Contains("入金失败"))), "wrong bank password not refused: " + string.Join(" | ", h.Boxes));
+                Assert.Equal(funds, Funds(h));
+                Harness.Get<Control>(uc, "tbInFundPassword").Text = "111111";
                 Harness.Get<Control>(uc, "tbInApplyAmount").Text = "1000";
                 Harness.Call(uc, "btnInOpr_Click", null, EventArgs.Empty);
                 bool moved = Harness.PumpUntil(() => Funds(h) == funds + 1000m);

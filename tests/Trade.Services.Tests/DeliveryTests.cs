@@ -15,6 +15,25 @@ namespace Trade.Services.Tests
         public DeliveryTests(ITestOutputHelper log) { this.log = log; }
 
         [Fact]
+        public void ADeal_ShowsInTheDeliveryNotes_AndTheStorageFees()
+        {
+            using (Harness h = new Harness())
+            {
+                // 10002 sells, 10001 buys: one deal of 100 x 600002
+                h.Ask(619003, "10002", "888888", "10002", "otc_code", "600002", "entrust_amount", 100, "entrust_price", 21, "otc_prop", "0S0", "otcexch_type", "1");
+                h.Ask(619003, "10001", "123456", "10001", "otc_code", "600002", "entrust_amount", 100, "entrust_price", 21, "otc_prop", "0B0", "otcexch_type", "1");
+                string today = DateTime.Now.ToString("yyyyMMdd");
+                Func<GridView, bool> dealt = v => Enumerable.Range(0, v.RowCount).Any(i => Convert.ToString(v.GetDataRow(i)["otc_code"]) == "600002"
+                                                                                       && Convert.ToString(v.GetDataRow(i)["init_date"]) == today);
+                h.Menu("btnLeftJiaoGe");   // 交割查询 (619900)
+                Assert.True(Harness.PumpUntil(() => dealt(Harness.Get<GridView>(h.Screen("UcDeliveryQuery1"), "DgvJiaoGeView"))), "deal not in the delivery notes");
+                h.Menu("btnLeftSpaySkfare");   // 代收代付费 (619910)
+                Assert.True(Harness.PumpUntil(() => dealt(Harness.Get<GridView>(h.Screen("ucSpayFare1"), "spaySkfareGridView"))), "holding not in the storage fees");
+                log.WriteLine(string.Join("\n", h.Boxes));
+            }
+        }
+
+        [Fact]
         public void Delivery_IsApplied_ShowsInItsList_AndCancels()
         {
             using (Harness h = new Harness())
