@@ -6,7 +6,7 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 [ -f Alnonex.Client/bin/Debug/Alnonex.Client.exe ] || dotnet build Alnonex.slnx -nologo -v q || exit 1
 (cd stubs/T2Server/bin/Debug && exec mono T2Server.exe) & t2=$!
-(cd stubs/H5Server/bin/Debug && exec mono H5Server.exe --port 9101) & h5=$!
+(cd stubs/H5Server/bin/Debug && exec mono H5Server.exe --port 9101 --t2 127.0.0.1:9100) & h5=$!
 trap 'kill $t2 $h5 2>/dev/null' EXIT
 sleep 2
 cd Alnonex.Client/bin/Debug

@@ -1,8 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using AddIns_Global_View;
 using Alnonex.Framework.AddIns;
+using Alnonex.Framework.Quote;
+using Alnonex.Framework.Quote.ChartElement;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using Xunit.Abstractions;
@@ -13,6 +18,53 @@ namespace Trade.Services.Tests
     {
         readonly ITestOutputHelper log;
         public DelistTests(ITestOutputHelper log) { this.log = log; }
+
+        static decimal Held(Harness h, string account, string password)
+        {
+            return h.Ask(619008, account, password, account).Rows.Cast<DataRow>().Where(r => Convert.ToString(r["otc_code"]) == "600002").Sum(r => Harness.Dec(r, "current_amount"));
+        }
+
+        [Fact]
+        public void AListing_IsTakenInPart_AndBothAccountsChange()
+        {
+            using (Harness h = new Harness())
+            {
+                // 10002 lists 100 x 600002 for sale at 21.7: an open order
+                h.Ask(619003, "10002", "888888", "10002", "otc_code", "600002", "entrust_amount", 100, "entrust_price", 21.7m, "otc_prop", "0S0", "otcexch_type", "1");
+                decimal cash = Harness.Dec(h.Query(619014).Rows[0], "current_balance"), sellerCash = Harness.Dec(h.Ask(619014, "10002", "888888", "10002").Rows[0], "current_balance");
+                decimal held = Held(h, "10001", "123456"), sellerHeld = Held(h, "10002", "888888");
+                int listed = 0;
+                // the listing dialog (FrmListingDetail): the row's 摘单 button opens the take form (FrmDelist): 40 of them
+                h.OnDialog = detail =>
+                {
+                    GridView rows = Harness.Get<GridView>(detail, "dgvListingDetailView");
+                    listed = rows.RowCount;
+                    detail.BeginInvoke(new Action(() =>
+                    {
+                        FrmDelist take = Application.OpenForms.OfType<FrmDelist>().Single();
+                        take.DelistAmount.Text = "40";
+                        Harness.Call(take, "btnOK_Click", null, EventArgs.Empty);
+                    }));
+                    Harness.Call(detail, "showDelistForm", 0);
+                };
+                // the quote list shows 600002 (of the type the quote server's code table gives) with 卖价 21.70: double-click it
+                DataTable codes = new DataTable();
+                codes.Columns.Add("StockID");
+                codes.Columns.Add("CodeType");
+                codes.Rows.Add("600002", "XSHG.ESA");
+                typeof(GlobalData).GetField("stockInfoDataT", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, codes);
+                QuotePanel quotes = Harness.Get<QuotePanel>(h.View, "quotePanel1");
+                quotes.RowCollection = new List<Row> { new Row("600002", "紫砂茶壶") { LastPrice = 19.9m, BuyPrice = 19.8m, SellPrice = 21.7m } };
+                Harness.Call(h.View, "quotePanel1_DoubleClick", quotes, new MouseEventArgs(MouseButtons.Left, 2, quotes.ClientSize.Width * 67 / 94, (quotes.Font.Height + 8) * 3 / 2, 0));
+                Assert.True(Harness.PumpUntil(() => Held(h, "10001", "123456") == held + 40), "listing not taken: " + string.Join(" | ", h.Boxes));
+                Assert.Equal(1, listed);
+                Assert.Equal(cash - 868m, Harness.Dec(h.Query(619014).Rows[0], "current_balance"));
+                Assert.Equal(sellerHeld - 40, Held(h, "10002", "888888"));
+                Assert.Equal(sellerCash + 868m, Harness.Dec(h.Ask(619014, "10002", "888888", "10002").Rows[0], "current_balance"));
+                typeof(GlobalData).GetField("stockInfoDataT", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+                log.WriteLine(string.Join("\n", h.Boxes));
+            }
+        }
 
         [Fact]
         public void Delisting_IsApplied_ShowsInRecords_AndCancels()

@@ -134,7 +134,11 @@ namespace DevExpress.XtraGrid.Columns
 
         public int Count { get { return _items.Count; } }
 
-        public GridColumn this[int index] { get { return _items[index]; } }
+        /// <summary>
+        /// A bound view that has no columns yet makes them for its fields when one is read by position (the listing
+        /// dialog binds and sets up its columns before it is first shown).
+        /// </summary>
+        public GridColumn this[int index] { get { if (_items.Count == 0 && _view.HasDataSource) _view.PopulateColumns(); return _items[index]; } }
 
         /// <summary>The column bound to the field, or else the column of that name; null when none.</summary>
         public GridColumn this[string fieldName]

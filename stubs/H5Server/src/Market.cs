@@ -79,6 +79,8 @@ namespace H5Server
         public List<Product> Products = new List<Product>();
         /// <summary>Seconds the market clock advances per step.</summary>
         public int StepSeconds = 15;
+        /// <summary>Fills a product's book from outside (the trade server's open orders); false leaves it simulated.</summary>
+        public Func<Product, bool> OrderBook;
         private Random random;
         private int clockSeconds; // seconds since midnight of the market clock
 
@@ -232,6 +234,7 @@ namespace H5Server
 
         private void UpdateBook(Product p)
         {
+            if (OrderBook != null && OrderBook(p)) return;
             long tickSize = p.IsIndex ? 0 : 10;
             for (int i = 0; i < 5; i++)
             {

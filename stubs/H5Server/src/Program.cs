@@ -1,6 +1,7 @@
 // Stand-in quote server for the H5 market-data SDK stand-in. Usage:
-//   mono H5Server.exe [--port N] [--data market.xml] [--files dir] [--step-ms N]
-// Defaults: port 9101, market.xml and files/ beside the exe, one price step per second.
+//   mono H5Server.exe [--port N] [--data market.xml] [--files dir] [--step-ms N] [--t2 host:port]
+// Defaults: port 9101, market.xml and files/ beside the exe, one price step per second. --t2: the
+// stand-in trade server whose open orders make the book of the products it trades (TradeBook).
 // Listens on 127.0.0.1 only. Prints "listening on 127.0.0.1:PORT" once ready; runs until Ctrl+C
 // or until the process is ended. --port 0 picks a free port.
 using System;
@@ -18,6 +19,7 @@ namespace H5Server
             string data = Path.Combine(baseDir, "market.xml");
             string files = Path.Combine(baseDir, "files");
             int stepMs = 1000;
+            string t2 = null;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 switch (args[i])
@@ -26,10 +28,17 @@ namespace H5Server
                     case "--data": data = args[i + 1]; break;
                     case "--files": files = args[i + 1]; break;
                     case "--step-ms": stepMs = int.Parse(args[i + 1]); break;
+                    case "--t2": t2 = args[i + 1]; break;
                     default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
                 }
             }
-            QuoteServer server = new QuoteServer(Market.Load(data), files, stepMs);
+            Market market = Market.Load(data);
+            if (t2 != null)
+            {
+                TradeBook book = new TradeBook(t2);
+                market.OrderBook = p => book.Fill(p, market.PriceScale);
+            }
+            QuoteServer server = new QuoteServer(market, files, stepMs);
             server.Start(port);
             Console.WriteLine("listening on 127.0.0.1:" + server.Port);
             ManualResetEvent stop = new ManualResetEvent(false);
