@@ -166,7 +166,7 @@ namespace Alnonex.Framework.Communication.Tests
             {
                 TestServer.Call(t2, 333000,
                     TestServer.HeaderNames("bank_no", "money_type", "occur_balance", "transfer_direction", "fund_password"),
-                    TestServer.HeaderValues("01", "0", 5000, "1", "654321"));
+                    TestServer.HeaderValues("01", "0", 5000, "1", "111111"));
                 DataRow funds = TestServer.Call(t2, 619014, new List<string> { "fund_account", "branch_no" }, new List<object> { "10001", "11" }).Rows[0];
                 Assert.Equal(105000m, Dec(funds, "enable_balance"));
                 DataRow bank = TestServer.Call(t2, 332262, TestServer.HeaderNames("bank_no", "bank_password"), TestServer.HeaderValues("01", "111111")).Rows[0];
