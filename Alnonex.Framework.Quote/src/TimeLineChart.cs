@@ -90,7 +90,7 @@ namespace Alnonex.Framework.Quote
         }
 
         /// <summary>
-        /// 1 分钟线换成分时点：收盘价为现价，均价为累计成交额/累计成交量（Kline.AvgPrice 为成交额）。
+        /// 1 分钟线（按时间升序）换成分时点：收盘价为现价，均价为累计成交额/累计成交量（Kline.AvgPrice 为成交额）。
         /// 成交量的单位（股或手）由第一根有量的分钟线定出：取使其均价与收盘价同一量级的 10 的幂。
         /// </summary>
         internal static List<TrendUnit> ToTrend(IList<Kline> minutes)
@@ -99,7 +99,7 @@ namespace Alnonex.Framework.Quote
             decimal totalBalance = 0;
             ulong totalVolume = 0;
             decimal unit = 0;
-            foreach (Kline k in minutes)
+            foreach (Kline k in minutes.OrderBy(m => m.Time))
             {
                 totalBalance += k.AvgPrice;
                 totalVolume += k.TotalVolume;

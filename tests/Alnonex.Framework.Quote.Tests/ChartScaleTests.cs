@@ -61,5 +61,24 @@ namespace Alnonex.Framework.Quote.Tests
                 Assert.Equal(mid, chart.PriceToY(10m), 3);
             }
         }
+
+        [Fact]
+        public void TimeLineChart_DrawsMinutesGivenNewestFirstFromTheOpen()
+        {
+            FakeH5 h5 = new FakeH5();
+            h5.Add("600519", 10.3m, 10m, 0).Minute.AddRange(new[]
+            {
+                new Kline { Time = 202601050931, ClosePrice = 10.3m, TotalVolume = 100, AvgPrice = 103000 },
+                new Kline { Time = 202601050930, ClosePrice = 10.1m, TotalVolume = 300, AvgPrice = 303000 },
+            });
+            using (TimeLineChart chart = new TimeLineChart { StockCode = "600519", H5 = h5 })
+            {
+                chart.LoadQuoteData();
+
+                Assert.Equal(10.1m, chart.TrendUnits[0].AveragePrice);
+                Assert.Equal(10.3m, chart.TrendUnits[1].LastPrice);
+                Assert.Equal(10.15m, chart.TrendUnits[1].AveragePrice);
+            }
+        }
     }
 }
