@@ -1030,13 +1030,12 @@ namespace AddIns_Global_View
                 return "";
 
             int tagCrc = (int)rsp.GetItem(RequestNo.H5SDK_TAG_CRC).GetInt32(0);
-            tradeBizUnity.editFileCRC(reqFileName, tagCrc);
             byte[] tagFileName = rsp.GetItem(RequestNo.H5SDK_TAG_HQ_FILE_NAME).GetRawData(0);
             string serverFileName = System.Text.Encoding.GetEncoding("gbk").GetString(tagFileName);
             string[] fileNames = serverFileName.Split('/');
             string file = fileNames[fileNames.Length - 1];
 
-            string newcontentPath = tradeBizUnity.rootDirectory + "\\" + welcomeFileSavePath + "\\";
+            string newcontentPath = Path.GetDirectoryName(fileName);
             if (!Directory.Exists(newcontentPath))
             {
                 Directory.CreateDirectory(newcontentPath);
@@ -1093,6 +1092,7 @@ namespace AddIns_Global_View
                 }
 
             }
+            tradeBizUnity.editFileCRC(reqFileName, tagCrc);
             return fileName;
         }
 
