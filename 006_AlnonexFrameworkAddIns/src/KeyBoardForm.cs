@@ -236,7 +236,7 @@ namespace Alnonex.Framework.AddIns {
             this.KeyBoardDGV.Margin = new Padding(0);
             this.KeyBoardDGV.Name = "KeyBoardDGV";
             this.KeyBoardDGV.ReadOnly = true;
-            this.KeyBoardDGV.RowTemplate.Height = 16;
+            this.KeyBoardDGV.RowTemplate.Height = 18;
             this.KeyBoardDGV.Size = new Size(140, 164);
             this.KeyBoardDGV.TabIndex = 0;
             this.KeyBoardDGV.DoubleClick += new EventHandler(this.KeyBoardDGV_DoubleClick);

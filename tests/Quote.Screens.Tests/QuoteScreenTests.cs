@@ -226,5 +226,35 @@ namespace Quote.Screens.Tests
                 GlobalData.isShowFenBi = false;
             }
         }
+
+        [Fact]
+        public void KeyBoardWizardListsReadableRowsAndReturnTakesThePickedOne()
+        {
+            System.Reflection.BindingFlags f = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            KeyBoardForm k = new KeyBoardForm("6000");
+            DataGridView grid = (DataGridView)typeof(KeyBoardForm).GetField("KeyBoardDGV", f).GetValue(k);
+            k.Show();
+            Pump(200);
+            Assert.Equal("600000", grid.Rows[0].Cells["StockID"].Value);
+            Assert.Equal("浦发银行", grid.Rows[0].Cells["StockName"].Value);
+            // the row's code and name are drawn (dark text on the light row)
+            System.Drawing.Rectangle row = grid.GetRowDisplayRectangle(0, true);
+            int dark = 0;
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(grid.Width, grid.Height))
+            {
+                grid.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+                for (int x = grid.RowHeadersWidth; x < row.Right; x++)
+                    for (int y = row.Top; y < row.Bottom; y++)
+                        if (b.GetPixel(x, y).GetBrightness() < 0.4f) dark++;
+            }
+            Assert.True(dark > 50, "no text in the row");
+
+            KeyEventHandler key = (KeyEventHandler)Delegate.CreateDelegate(typeof(KeyEventHandler), k, "hsTextBox1_KeyDown");
+            key(null, new KeyEventArgs(Keys.Down));
+            string picked = (string)grid.Rows[1].Cells["StockID"].Value;
+            key(null, new KeyEventArgs(Keys.Enter));
+            Assert.Equal(picked, GlobalData.keyBoardSeleStockID);
+            Assert.True(k.IsDisposed);
+        }
     }
 }
