@@ -11,7 +11,7 @@ namespace Alnonex.Framework.AddIns.Tests
     public class QuoteItemTests
     {
         [Fact]
-        public void TheShAndSzIndexLabelsShowTheQuoteServersDayBar()
+        public void TheShAndSzIndexLabelsShowTheDayBarThenAMovingTurnover()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             QuoteServer server = new QuoteServer(Market.Load(Path.Combine(dir, "market.xml")), Path.Combine(dir, "files"), 100);
@@ -35,6 +35,22 @@ namespace Alnonex.Framework.AddIns.Tests
                 Assert.StartsWith("上证  ", sh.Text);
                 Assert.StartsWith("深证  ", sz.Text);
                 Assert.NotEqual(sh.Text.Split(new[] { "  " }, StringSplitOptions.None)[1], sz.Text.Split(new[] { "  " }, StringSplitOptions.None)[1]);
+
+                // pushed quotes: the index's volume is of an index's size, so the 亿 figure is above 0 and moves
+                using (System.Windows.Forms.Form form = new System.Windows.Forms.Form())
+                {
+                    System.Windows.Forms.ToolStrip strip = new System.Windows.Forms.ToolStrip();
+                    strip.Items.Add(sh);
+                    form.Controls.Add(strip);
+                    form.Show();
+                    Func<decimal> yi = () => sh.Text.EndsWith("亿") ? decimal.Parse(sh.Text.Split(new[] { "  " }, StringSplitOptions.None)[4].TrimEnd('亿')) : 0;
+                    DateTime end = DateTime.Now.AddSeconds(10);
+                    while (yi() == 0 && DateTime.Now < end) System.Windows.Forms.Application.DoEvents();
+                    decimal first = yi();
+                    Assert.True(first > 0, sh.Text);
+                    while (yi() == first && DateTime.Now < end) System.Windows.Forms.Application.DoEvents();
+                    Assert.NotEqual(first, yi());
+                }
             }
             finally
             {

@@ -69,6 +69,8 @@ namespace H5Server
         public long UpLimit { get { return Type == "INDEX" ? 0 : (long)Math.Round(PreClose * 1.1m / 10m) * 10; } }
         public long DownLimit { get { return Type == "INDEX" ? 0 : (long)Math.Round(PreClose * 0.9m / 10m) * 10; } }
         public bool IsIndex { get { return Type == "INDEX"; } }
+        /// <summary>An index counts the trades of its whole market: 10,000 times the shares a listed stock trades.</summary>
+        public ulong VolumeScale { get { return IsIndex ? 10000UL : 1; } }
     }
 
     public class Market
@@ -196,7 +198,7 @@ namespace H5Server
                     long px = p.Last + step;
                     if (!p.IsIndex) px = Math.Min(p.UpLimit, Math.Max(p.DownLimit, px / 10 * 10));
                     if (px <= 0) px = p.Last;
-                    ulong qty = (ulong)(random.Next(1, 50) * p.SharesPerHand);
+                    ulong qty = (ulong)(random.Next(1, 50) * p.SharesPerHand) * p.VolumeScale;
                     bool buy = px >= p.Last;
                     if (p.Amount == 0) p.Open = p.High = p.Low = px;
                     p.Last = px;
@@ -261,7 +263,7 @@ namespace H5Server
                 long open = Math.Max(1, close + close * (random.Next(41) - 20) / 1000);
                 long high = Math.Max(open, close) + Math.Max(open, close) * random.Next(15) / 1000;
                 long low = Math.Min(open, close) - Math.Min(open, close) * random.Next(15) / 1000;
-                ulong amount = (ulong)random.Next(1000, 100000) * p.SharesPerHand;
+                ulong amount = (ulong)random.Next(1000, 100000) * p.SharesPerHand * p.VolumeScale;
                 list.Add(new Candle
                 {
                     Date = uint.Parse(dates[i].ToString("yyyyMMdd", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture),
