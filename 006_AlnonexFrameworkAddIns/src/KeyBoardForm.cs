@@ -27,6 +27,8 @@ namespace Alnonex.Framework.AddIns {
         private DataTable stockInfo = null;
         public KeyBoardForm(String value) {
             InitializeComponent();
+            // The grid shows only the code and name columns OnLoad adds, not columns made from the lookup table.
+            KeyBoardDGV.AutoGenerateColumns = false;
             hsTextBox1.Focus();
             // For a non-empty value this raises TextChanged, so the first lookup runs before
             // OnLoad adds the grid columns. value must not be null, since its length is read next.
@@ -236,6 +238,7 @@ namespace Alnonex.Framework.AddIns {
             this.KeyBoardDGV.Margin = new Padding(0);
             this.KeyBoardDGV.Name = "KeyBoardDGV";
             this.KeyBoardDGV.ReadOnly = true;
+            this.KeyBoardDGV.RowHeadersVisible = false;
             this.KeyBoardDGV.RowTemplate.Height = 18;
             this.KeyBoardDGV.Size = new Size(140, 164);
             this.KeyBoardDGV.TabIndex = 0;

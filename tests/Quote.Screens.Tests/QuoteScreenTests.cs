@@ -237,17 +237,20 @@ namespace Quote.Screens.Tests
             Pump(200);
             Assert.Equal("600000", grid.Rows[0].Cells["StockID"].Value);
             Assert.Equal("浦发银行", grid.Rows[0].Cells["StockName"].Value);
-            // the row's code and name are drawn (dark text on the light row)
-            System.Drawing.Rectangle row = grid.GetRowDisplayRectangle(0, true);
-            int dark = 0;
+            // the row's code and name are shown and drawn (dark text on the light row)
             using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(grid.Width, grid.Height))
             {
                 grid.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
-                for (int x = grid.RowHeadersWidth; x < row.Right; x++)
-                    for (int y = row.Top; y < row.Bottom; y++)
-                        if (b.GetPixel(x, y).GetBrightness() < 0.4f) dark++;
+                foreach (string column in new[] { "StockID", "StockName" })
+                {
+                    System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, 0, false);
+                    int dark = 0;
+                    for (int x = cell.Left; x < cell.Right; x++)
+                        for (int y = cell.Top; y < cell.Bottom; y++)
+                            if (b.GetPixel(x, y).GetBrightness() < 0.4f) dark++;
+                    Assert.True(dark > 20, "no text in " + column);
+                }
             }
-            Assert.True(dark > 50, "no text in the row");
 
             KeyEventHandler key = (KeyEventHandler)Delegate.CreateDelegate(typeof(KeyEventHandler), k, "hsTextBox1_KeyDown");
             key(null, new KeyEventArgs(Keys.Down));
