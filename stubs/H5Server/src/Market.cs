@@ -69,8 +69,10 @@ namespace H5Server
         public long UpLimit { get { return Type == "INDEX" ? 0 : (long)Math.Round(PreClose * 1.1m / 10m) * 10; } }
         public long DownLimit { get { return Type == "INDEX" ? 0 : (long)Math.Round(PreClose * 0.9m / 10m) * 10; } }
         public bool IsIndex { get { return Type == "INDEX"; } }
-        /// <summary>An index counts the trades of its whole market: 10,000 times the shares a listed stock trades.</summary>
+        /// <summary>An index counts the trades of its whole market: 10,000 times the shares a listed stock trades,
+        /// at a hundredth of its points a share.</summary>
         public ulong VolumeScale { get { return IsIndex ? 10000UL : 1; } }
+        public long PointsPerYuan { get { return IsIndex ? 100 : 1; } }
     }
 
     public class Market
@@ -205,7 +207,7 @@ namespace H5Server
                     p.High = Math.Max(p.High, px);
                     p.Low = Math.Min(p.Low, px);
                     p.Amount += qty;
-                    p.Turnover += (ulong)(px * (long)qty / PriceScale);
+                    p.Turnover += (ulong)(px * (long)qty / PriceScale / p.PointsPerYuan);
                     if (buy) p.BuyAmount += qty; else p.SellAmount += qty;
                     p.Timestamp = now;
                     p.Ticks.Add(new Tick { Time = now, Price = px, Amount = qty, Direction = buy ? 1u : 0u });
@@ -268,7 +270,7 @@ namespace H5Server
                 {
                     Date = uint.Parse(dates[i].ToString("yyyyMMdd", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture),
                     Open = open, High = high, Low = Math.Max(1, low), Close = close,
-                    Amount = amount, Turnover = (ulong)((open + close) / 2 * (long)amount / PriceScale),
+                    Amount = amount, Turnover = (ulong)((open + close) / 2 * (long)amount / PriceScale / p.PointsPerYuan),
                 });
                 close = open;
             }
