@@ -106,6 +106,8 @@ namespace Alnonex.Client
                 AutoUpdate autoUpdate = new AutoUpdate();
                 if (!autoUpdate.JudgeVersion())
                 {
+                    // 新版本的文件清单 (AutoUpdate.GetFilelist 读 UpdateTemp/AutoUpdate.xml)
+                    GlobalData.DownloadFile(RequestNo.H5SDK_ENUM_FT_COMMON_FILE, GlobalData.UpdatePath + "/" + UpdateData.UPDATE_ATTOPUDATE);
                     autoUpdate.GetContent();
                     autoUpdate.StartUpdate();
                 }

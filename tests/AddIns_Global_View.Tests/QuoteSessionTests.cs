@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Threading;
 using Alnonex.Framework.Communication;
 using H5Server;
@@ -158,6 +159,38 @@ namespace AddIns_Global_View.Tests
             {
                 Environment.CurrentDirectory = oldDir;
                 Directory.Delete(dir, true);
+            }
+        }
+
+        // 在线升级: the update server's file list names a changed file; the form lists it and 开始更新 fetches it
+        [Fact]
+        public void UpdateFormListsAndDownloadsTheChangedFile()
+        {
+            string dir = TestEnv.NewTempDir();
+            string oldDir = Environment.CurrentDirectory;
+            string served = Path.Combine(fixture.FilesDir, "Update", "tradeBtn.xml");
+            File.WriteAllText(served, "<new/>");
+            try
+            {
+                Environment.CurrentDirectory = dir;
+                File.WriteAllText("tradeBtn.xml", "<old/>");
+                Assert.True(GlobalData.DownloadFile(RequestNo.H5SDK_ENUM_FT_COMMON_FILE, GlobalData.UpdatePath + "/" + UpdateData.UPDATE_ATTOPUDATE));
+                new AutoUpdate().GetFilelist();
+                Assert.Equal(new[] { ".\\tradeBtn.xml" }, UpdateData.Upfilelist);
+                using (UpdateForm form = new UpdateForm())
+                {
+                    Assert.Equal("tradeBtn.xml\n", ((System.Windows.Forms.Control)typeof(UpdateForm).GetField("richTextBox1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text);
+                    typeof(UpdateForm).GetMethod("btnUpdate_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                    DateTime end = DateTime.Now.AddSeconds(10);
+                    while (form.Haddownsize < UpdateData.AllSize && DateTime.Now < end) Thread.Sleep(50);
+                    Assert.Equal("<new/>", File.ReadAllText(Path.Combine("UpdateTemp", "tradeBtn.xml")));
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDir;
+                Directory.Delete(dir, true);
+                File.Delete(served);
             }
         }
     }

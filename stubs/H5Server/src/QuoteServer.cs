@@ -566,12 +566,15 @@ namespace H5Server
                 if (!File.Exists(path) && Directory.Exists(dir))
                     path = Directory.GetFiles(dir).FirstOrDefault(f => string.Equals(f, path, StringComparison.OrdinalIgnoreCase)) ?? path;
             }
-            if (path == null || !path.StartsWith(filesDir, StringComparison.Ordinal) || !File.Exists(path))
+            // An update folder's AutoUpdate.xml, when none is stored there, is made from the folder's files.
+            bool updateList = path != null && !File.Exists(path) && Path.GetFileName(path).Equals("AutoUpdate.xml", StringComparison.OrdinalIgnoreCase)
+                && Directory.Exists(Path.GetDirectoryName(path));
+            if (path == null || !path.StartsWith(filesDir, StringComparison.Ordinal) || !(File.Exists(path) || updateList))
             {
                 Error(ans, 3001, "no such file " + name);
                 return;
             }
-            byte[] all = File.ReadAllBytes(path);
+            byte[] all = updateList ? UpdateList(Path.GetDirectoryName(path)) : File.ReadAllBytes(path);
             uint crc = Crc32(all);
             string served = path.Substring(filesDir.Length).Replace('\\', '/').TrimStart('/');
             byte[] servedBytes = Encoding.ASCII.GetBytes(served);
@@ -592,6 +595,26 @@ namespace H5Server
             ans.GetItem(Tag.OriginalData).SetRawData(chunk, chunk.Length);
             ans.GetItem(Tag.FileOffset).SetInt64(offset + (ulong)len);
             ans.GetItem(Tag.FileLength).SetInt32((uint)((ulong)all.Length - offset - (ulong)len));
+        }
+
+        /// <summary>
+        /// The update list an update server publishes (AutoUpdate.xml, as AutoUpdate.CreateXml writes it): per file
+        /// its name, size, folder (".\" or ".\sub") and MD5, which AutoUpdate.GetFilelist compares with the installed files.
+        /// The version file is left out: the client's version check has fetched it already.
+        /// </summary>
+        private static byte[] UpdateList(string dir)
+        {
+            StringBuilder xml = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\" standalone=\"yes\"?>\r\n<Update>\r\n  <UpdateList>\r\n");
+            foreach (string f in Directory.GetFiles(dir, "*", SearchOption.AllDirectories).OrderBy(f => f, StringComparer.Ordinal))
+            {
+                if (Path.GetFileName(f).Equals("Versioninfo.xml", StringComparison.OrdinalIgnoreCase)) continue;
+                byte[] data = File.ReadAllBytes(f);
+                string sub = Path.GetDirectoryName(f).Substring(dir.Length).Replace('/', '\\');
+                string md5 = string.Concat(System.Security.Cryptography.MD5.Create().ComputeHash(data).Select(b => b.ToString("x2")));
+                xml.AppendFormat("    <ITEM Name=\"{0}\" Size=\"{1}\" Src=\".{2}\" Md5=\"{3}\" />\r\n",
+                    System.Security.SecurityElement.Escape(Path.GetFileName(f)), data.Length, sub == "" ? "\\" : System.Security.SecurityElement.Escape(sub), md5);
+            }
+            return Encoding.UTF8.GetBytes(xml.Append("  </UpdateList>\r\n</Update>\r\n").ToString());
         }
 
         private static uint Crc32(byte[] data)
