@@ -226,5 +226,38 @@ namespace Quote.Screens.Tests
                 GlobalData.isShowFenBi = false;
             }
         }
+
+        [Fact]
+        public void KeyBoardWizardListsReadableRowsAndReturnTakesThePickedOne()
+        {
+            System.Reflection.BindingFlags f = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            KeyBoardForm k = new KeyBoardForm("6000");
+            DataGridView grid = (DataGridView)typeof(KeyBoardForm).GetField("KeyBoardDGV", f).GetValue(k);
+            k.Show();
+            Pump(200);
+            Assert.Equal("600000", grid.Rows[0].Cells["StockID"].Value);
+            Assert.Equal("浦发银行", grid.Rows[0].Cells["StockName"].Value);
+            // the row's code and name are shown and drawn (dark text on the light row)
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(grid.Width, grid.Height))
+            {
+                grid.DrawToBitmap(b, new System.Drawing.Rectangle(0, 0, grid.Width, grid.Height));
+                foreach (string column in new[] { "StockID", "StockName" })
+                {
+                    System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns[column].Index, 0, false);
+                    int dark = 0;
+                    for (int x = cell.Left; x < cell.Right; x++)
+                        for (int y = cell.Top; y < cell.Bottom; y++)
+                            if (b.GetPixel(x, y).GetBrightness() < 0.4f) dark++;
+                    Assert.True(dark > 20, "no text in " + column);
+                }
+            }
+
+            KeyEventHandler key = (KeyEventHandler)Delegate.CreateDelegate(typeof(KeyEventHandler), k, "hsTextBox1_KeyDown");
+            key(null, new KeyEventArgs(Keys.Down));
+            string picked = (string)grid.Rows[1].Cells["StockID"].Value;
+            key(null, new KeyEventArgs(Keys.Enter));
+            Assert.Equal(picked, GlobalData.keyBoardSeleStockID);
+            Assert.True(k.IsDisposed);
+        }
     }
 }

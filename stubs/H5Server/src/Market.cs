@@ -69,6 +69,10 @@ namespace H5Server
         public long UpLimit { get { return Type == "INDEX" ? 0 : (long)Math.Round(PreClose * 1.1m / 10m) * 10; } }
         public long DownLimit { get { return Type == "INDEX" ? 0 : (long)Math.Round(PreClose * 0.9m / 10m) * 10; } }
         public bool IsIndex { get { return Type == "INDEX"; } }
+        /// <summary>An index counts the trades of its whole market: 10,000 times the shares a listed stock trades,
+        /// at a hundredth of its points a share.</summary>
+        public ulong VolumeScale { get { return IsIndex ? 10000UL : 1; } }
+        public long PointsPerYuan { get { return IsIndex ? 100 : 1; } }
     }
 
     public class Market
@@ -198,14 +202,14 @@ namespace H5Server
                     long px = p.Last + step;
                     if (!p.IsIndex) px = Math.Min(p.UpLimit, Math.Max(p.DownLimit, px / 10 * 10));
                     if (px <= 0) px = p.Last;
-                    ulong qty = (ulong)(random.Next(1, 50) * p.SharesPerHand);
+                    ulong qty = (ulong)(random.Next(1, 50) * p.SharesPerHand) * p.VolumeScale;
                     bool buy = px >= p.Last;
                     if (p.Amount == 0) p.Open = p.High = p.Low = px;
                     p.Last = px;
                     p.High = Math.Max(p.High, px);
                     p.Low = Math.Min(p.Low, px);
                     p.Amount += qty;
-                    p.Turnover += (ulong)(px * (long)qty / PriceScale);
+                    p.Turnover += (ulong)(px * (long)qty / PriceScale / p.PointsPerYuan);
                     if (buy) p.BuyAmount += qty; else p.SellAmount += qty;
                     p.Timestamp = now;
                     p.Ticks.Add(new Tick { Time = now, Price = px, Amount = qty, Direction = buy ? 1u : 0u });
@@ -264,12 +268,12 @@ namespace H5Server
                 long open = Math.Max(1, close + close * (random.Next(41) - 20) / 1000);
                 long high = Math.Max(open, close) + Math.Max(open, close) * random.Next(15) / 1000;
                 long low = Math.Min(open, close) - Math.Min(open, close) * random.Next(15) / 1000;
-                ulong amount = (ulong)random.Next(1000, 100000) * p.SharesPerHand;
+                ulong amount = (ulong)random.Next(1000, 100000) * p.SharesPerHand * p.VolumeScale;
                 list.Add(new Candle
                 {
                     Date = uint.Parse(dates[i].ToString("yyyyMMdd", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture),
                     Open = open, High = high, Low = Math.Max(1, low), Close = close,
-                    Amount = amount, Turnover = (ulong)((open + close) / 2 * (long)amount / PriceScale),
+                    Amount = amount, Turnover = (ulong)((open + close) / 2 * (long)amount / PriceScale / p.PointsPerYuan),
                 });
                 close = open;
             }
