@@ -133,7 +133,7 @@ namespace Alnonex.Framework.AddIns
 
                                             ucTrade1.PanelBuy.NupBuyPrice.Focus();
                                         }
-                                        else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
+                                        else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGou)
                                         {
                                             // The subscription screen also uses PanelBuy, so its
                                             // steps match quick buy exactly.
@@ -222,7 +222,7 @@ namespace Alnonex.Framework.AddIns
                 ucTrade1.PanelBuy.NupBuyPrice.Focus();
                 ucTrade1.PanelBuy.BtnBuy.Enabled = true;
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGou)
             {
                 ucTrade1.PanelBuy.NupBuyPrice.Focus();
                 ucTrade1.PanelBuy.BtnBuy.Enabled = true;

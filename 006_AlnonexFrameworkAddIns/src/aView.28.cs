@@ -786,9 +786,9 @@ namespace Alnonex.Framework.AddIns
                         }
                     }
                 }
-                else if (functionID == 619031)//申购可查询
+                else if (functionID == 619031 || functionID == 619052)//申购可查询
                 {
-                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGouFund)//申购
+                    if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGouFund || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGouFund)//申购
                     {
                         if (shenGouQueryPanelGrid)
                         {
@@ -1506,7 +1506,7 @@ namespace Alnonex.Framework.AddIns
                         }
                     }
                 }
-                else if (functionID == 619902)//中签查询
+                else if (functionID == 619902 || functionID == 619054)//中签查询
                 {
                     if (zhongQianPanelGrid)
                     {

@@ -569,7 +569,7 @@ namespace Alnonex.Framework.AddIns
                             ucTrade1.PanelBuy.BtnBuy.Enabled = true;
                         }
                     }
-                    else if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
+                    else if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou || AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGou)
                     {
                         ucTrade1.PanelBuy.TbMaxbuy.Text = maxBuy;
                         decimal tempAmount = 0;

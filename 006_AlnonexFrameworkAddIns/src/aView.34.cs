@@ -584,7 +584,7 @@ namespace Alnonex.Framework.AddIns
             {
                 esbmsg = T2.GetT2Esbmsg(0, 619021);
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGou)
             {
                 // The subscription code, amount and price are saved before sending, apparently for
                 // use by later reply handling.
@@ -624,7 +624,7 @@ namespace Alnonex.Framework.AddIns
                     amount = ucTrade1.PanelBuy.NupBuyAmount.Value;
                     price = ucTrade1.PanelBuy.NupBuyPrice.Value;
                 }
-                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
+                else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGou)
                 {
                     amount = ucTrade1.PanelBuy.NupBuyAmount.Value;
                     price = ucTrade1.PanelBuy.NupBuyPrice.Value;

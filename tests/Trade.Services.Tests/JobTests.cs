@@ -70,5 +70,41 @@ namespace Trade.Services.Tests
                 log.WriteLine(string.Join("\n", h.Boxes));
             }
         }
+
+        [Fact]
+        public void PurchaserSubscription_IsPlaced_Listed_AndItsLotteryShown()
+        {
+            using (Harness h = new Harness())
+            {
+                // 采购商申购 goes the 新品申购 way: max buy (619001), 下单 (619020), 申购查询 (619052), 中签查询 (619054)
+                h.Menu("btnLeftBuy");
+                h.Menu("btnLeftCGSShengGou");
+                object buy = Harness.Get(Harness.Get(h.View, "ucTrade1"), "PanelBuy");
+                Control max = Harness.Get<Control>(buy, "TbMaxbuy");
+                Harness.CallWithoutQuote(h.View, "setTextCode", "700001");
+                SetNup(Harness.Get(buy, "NupBuyPrice"), 5m);
+                Assert.True(Harness.PumpUntil(() => max.Text != "" && max.Text != "0"), "最大可预购 not filled");
+                SetNup(Harness.Get(buy, "NupBuyAmount"), 7m);
+                Harness.Call(buy, "btnbuyOp_Click", null, EventArgs.Empty);
+                Func<DataRow> mine = () => h.Query(619052).Rows.Cast<DataRow>()
+                    .FirstOrDefault(r => Convert.ToString(r["otc_code"]) == "700001" && Convert.ToString(r["entrust_amount"]) == "7");
+                Assert.True(Harness.PumpUntil(() => mine() != null), "not placed: " + string.Join(" | ", h.Boxes));
+                string entrustNo = Convert.ToString(mine()["entrust_no"]);
+
+                h.Menu("btnLeftCGSShengGouFund");
+                GridView grid = Harness.Get<GridView>(h.Screen("UcPurchaseFund1"), "DgvShenGouFundView");
+                Assert.True(Harness.PumpUntil(() => Enumerable.Range(0, grid.RowCount)
+                    .Any(i => Convert.ToString(grid.GetDataRow(i)["entrust_no"]).TrimStart('0') == entrustNo)), "not listed (619052)");
+
+                // the screen opens on the last 7 days; the seeded row is older, so the range is widened and queried again
+                h.Menu("btnLeftCGSZhongQian");
+                object uc = h.Screen("UcLottery1");
+                GridView lucky = Harness.Get<GridView>(uc, "DgvZhongQianView");
+                Harness.Get<Alnonex.Framework.HSControls.hsLabelDateTimePicker>(uc, "DtpZhongQianStartDate").Value = new DateTime(2000, 1, 1);
+                Harness.Call(uc, "btnZhongQianQuery_Click", null, EventArgs.Empty);
+                Assert.True(Harness.PumpUntil(() => Enumerable.Range(0, lucky.RowCount)
+                    .Any(i => Convert.ToString(lucky.GetDataRow(i)["lucky_no"]) == "100037")), "seeded lottery row not shown (619054)");
+            }
+        }
     }
 }
