@@ -114,9 +114,9 @@ namespace Alnonex.Framework.AddIns
 
                                             ucTrade1.UcPreBuy1.PreBuy.NupBuyPrice.Focus();
                                         }
-                                        else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.quick_buy)
+                                        else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
                                         {
-                                            // The quick-buy screen uses the shared PanelBuy
+                                            // The buy-and-sell screen (一键买卖) uses the shared PanelBuy
                                             // controls, and the account query takes its price from
                                             // there.
                                             buyAccountQuery(code, "0B0", ucTrade1.PanelBuy.NupBuyPrice.Value);
@@ -217,7 +217,7 @@ namespace Alnonex.Framework.AddIns
                 ucTrade1.UcPreBuy1.PreBuy.NupBuyPrice.Focus();
                 ucTrade1.UcPreBuy1.PreBuy.BtnBuy.Enabled = true;
             }
-            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.quick_buy)
+            else if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
             {
                 ucTrade1.PanelBuy.NupBuyPrice.Focus();
                 ucTrade1.PanelBuy.BtnBuy.Enabled = true;

@@ -17,22 +17,27 @@ namespace Trade.Services.Tests
         static void SetNup(object nup, decimal v) { nup.GetType().GetProperty("Value").SetValue(nup, v, null); }
 
         [Fact]
-        public void BuyAndSell_BuyIsPlaced()
+        public void BuyAndSell_TwoBuysInARow()
         {
             using (Harness h = new Harness())
             {
                 Func<decimal> funds = () => Harness.Dec(h.Query(619014).Rows[0], "enable_balance");
                 decimal before = funds();
                 h.Menu("btnLeftBuy");
-                // 双向委托: the buy half of the side-by-side screen, as UCBuy raises it once confirmed (619003)
+                // 双向委托 / 一键买卖: the buy half of the side-by-side screen; 下单 (619003) is enabled again after each buy
                 h.Menu("btnLeftBuyAndSell");
                 object buy = Harness.Get(Harness.Get(h.View, "ucTrade1"), "PanelBuy");
+                Control max = Harness.Get<Control>(buy, "TbMaxbuy"), button = Harness.Get<Control>(buy, "BtnBuy");
                 Harness.Get<Control>(buy, "TextBoxStockCodeBuy").Text = "600002";
                 SetNup(Harness.Get(buy, "NupBuyPrice"), 10m);
-                SetNup(Harness.Get(buy, "NupBuyAmount"), 2m);
-                Harness.Call(h.View, "doBuy", "600002", "", (string)Harness.Call(h.View, "getOtcexchType", "600002"));
-                Assert.True(Harness.PumpUntil(() => funds() == before - 20m), "buy not placed: " + string.Join(" | ", h.Boxes));
-                Assert.Contains(h.Query(619005).Rows.Cast<DataRow>(), r => Convert.ToString(r["otc_code"]) == "600002" && Convert.ToString(r["entrust_amount"]) == "2");
+                Assert.True(Harness.PumpUntil(() => max.Text != "" && max.Text != "0"), "max buy not filled");
+                for (int n = 1; n <= 2; n++)
+                {
+                    SetNup(Harness.Get(buy, "NupBuyAmount"), 2m);
+                    Harness.Call(buy, "btnbuyOp_Click", null, EventArgs.Empty);
+                    Assert.True(Harness.PumpUntil(() => funds() == before - 20m * n && button.Enabled), "buy " + n + " not placed or 下单 left disabled: " + string.Join(" | ", h.Boxes));
+                }
+                Assert.Equal(2, h.Query(619005).Rows.Cast<DataRow>().Count(r => Convert.ToString(r["otc_code"]) == "600002" && Convert.ToString(r["entrust_amount"]) == "2"));
             }
         }
 
