@@ -208,14 +208,14 @@ namespace Alnonex.Framework.HSControls
             return row == null ? string.Empty : ToText(GetColumnValue(row.Data, columnName));
         }
 
-        /// <summary>清空数据和输入</summary>
+        /// <summary>清空绑定的数据和输入；直接加入的下拉项（如设计器里的"0|人民币"）保留，不再选中</summary>
         public void Clear()
         {
             updating = true;
             try
             {
+                if (dataSource != null) Items.Clear();
                 dataSource = null;
-                Items.Clear();
                 SelectedIndex = -1;
                 Text = string.Empty;
             }

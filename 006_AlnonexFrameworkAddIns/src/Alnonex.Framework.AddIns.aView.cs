@@ -295,6 +295,8 @@ private void btnLeftInvestorSell_LinkClicked(object sender, NavBarLinkEventArgs 
             btnLeftBankMoney.Appearance.ForeColor = Color.White;//改字体颜色
 
             ucTrade1.AddControl("btnLeftBankMoney");
+            ucTrade1.UcBankMoney1.getBankBalance -= new GetBankBalanceDelegate(getBankBalance);
+            ucTrade1.UcBankMoney1.getBankBalance += new GetBankBalanceDelegate(getBankBalance);
             hsButton25_Click(null, null);
         }
 

@@ -259,6 +259,10 @@ namespace Alnonex.Framework.AddIns
             this.btnLeftDelivery.Caption = "提货申请";
             this.btnLeftDelivery.Name = "btnLeftDelivery";
             this.btnLeftDelivery.LinkClicked += new NavBarLinkEventHandler(this.btnLeftDelivery_LinkClicked);
+            this.btnLeftDeliveryDYYT.Appearance.Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.btnLeftDeliveryDYYT.Appearance.Options.UseFont = true;
+            this.btnLeftDeliveryDYYT.Name = "btnLeftDeliveryDYYT";
+            this.btnLeftDeliveryDYYT.LinkClicked += new NavBarLinkEventHandler(this.btnLeftDeliveryDYYT_LinkClicked);
             this.btnLeftProductInfo.Appearance.Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.btnLeftProductInfo.Appearance.Options.UseFont = true;
             this.btnLeftProductInfo.Caption = "藏品信息";

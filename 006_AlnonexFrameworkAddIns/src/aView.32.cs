@@ -92,7 +92,7 @@ namespace Alnonex.Framework.AddIns
                             ucTrade1.UcExToBank1.CmbOutBankName.DefaultSelect = GlobalData.BankIndex;
                             ucTrade1.UcExToBank1.CmbOutBankName.DataSource = tradeBizUnity.bankInfoDT;
                         }
-                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankMoney1)
+                        if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankMoney1 || GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankMoney)
                             ucTrade1.UcBankMoney1.CombBox3.DataSource = tradeBizUnity.bankInfoDT;
                     }
 
@@ -437,10 +437,11 @@ namespace Alnonex.Framework.AddIns
                                 ucTrade1.UcDelivery1.LblTextBox2.Value = maxSell;
                             }
                         }
-                        if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCancle)
+                        if (AddIns_Global_View.GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDeliveryDYYT)
                         {
-                            // On the cancel screen the sellable amount goes to AmountSend
-                            // subscribers. If there are none, it is dropped.
+                            // On the multi-product delivery screen the sellable amount goes to
+                            // AmountSend subscribers (its add dialog, DeliveryForm). If there are
+                            // none, it is dropped.
                             if (AmountSend != null)
                                 AmountSend(maxSell, null);
                         }

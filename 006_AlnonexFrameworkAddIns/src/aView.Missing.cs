@@ -44,7 +44,7 @@ namespace Alnonex.Framework.AddIns
             ucTrade1.UcBankToExHK1.btnInQueryHK_Click(null, null);
         }
 
-        /// <summary>港币出金：同港币入金，表格为 dgvPaymentQueryHK2</summary>
+        /// <summary>港币出金：同港币入金（也查银行信息），表格为 dgvPaymentQueryHK2</summary>
         private void btnLeftExToBankHK_Click(object sender, EventArgs e)
         {
             setBackCor(btnLeftExToBankHK);
@@ -53,6 +53,7 @@ namespace Alnonex.Framework.AddIns
             setTextCor(null);
 
             ucTrade1.UcExToBankHK1.clearOutHKPanel();
+            bankInfoQuery(); //银行信息（填银行名称，银行账号随之）
             ucTrade1.UcExToBankHK1.DtpOutStartDateHK.Value = DateTime.Now.AddDays(-7);
 
             string groupID = "619703";//出入金当日状态

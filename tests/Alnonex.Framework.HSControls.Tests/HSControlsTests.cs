@@ -99,8 +99,9 @@ namespace Alnonex.Framework.HSControls.Tests
             Assert.Equal("0", seen.OldValue);
             Assert.Equal("1", seen.NewValue);
 
+            // UCBankMoney.clearBankMoneyPanel: the currencies stay to be chosen again
             currency.Clear();
-            Assert.Empty(currency.Items);
+            Assert.Equal(3, currency.Items.Count);
             Assert.Equal("", currency.GetValueToString(0));
         }
 

@@ -90,6 +90,43 @@ namespace Trade.Services.Tests
         }
 
         [Fact]
+        public void HKWithdrawal_IsApplied()
+        {
+            using (Harness h = new Harness())
+            {
+                // 银证转账(香港) 出金: opening it asks the bank info (619700) that fills the bank and, by it, the account combo
+                h.View.GetType().GetField("payMentFlag", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(h.View, 2);
+                h.Menu("btnLeftExToBankHK");
+                object uc = h.Screen("UcExToBankHK1");
+                hsLabelComboBox account = Harness.Get<hsLabelComboBox>(uc, "cmbOutBnakAccountHK");
+                Assert.True(Harness.PumpUntil(() => account.GetValueToString("bank_account") != ""), "bank and account not filled: " + string.Join(" | ", h.Boxes));
+                Harness.Get<Control>(uc, "tbOutAmountHK").Text = "200";
+                Harness.Call(uc, "btnOutOprHK_Click", null, EventArgs.Empty);
+                Assert.True(Harness.PumpUntil(() => h.Query(619703).Rows.Cast<DataRow>().Any(r => Convert.ToString(r["occur_balance"]) == "200" && Convert.ToString(r["trans_type"]) == "02")),
+                    "HK withdrawal (619702) not applied: " + string.Join(" | ", h.Boxes));
+            }
+        }
+
+        [Fact]
+        public void HKBankBalance_IsShown()
+        {
+            using (Harness h = new Harness())
+            {
+                // 银证转账(香港) 银行余额: the bank-info reply binds the bank combo for this item too; the currencies stay after the panel is cleared
+                h.View.GetType().GetField("payMentFlag", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(h.View, 2);
+                h.Menu("btnLeftBankMoney");
+                object uc = h.Screen("UcBankMoney1");
+                Assert.True(Harness.PumpUntil(() => Harness.Get<hsLabelComboBox>(uc, "CombBox3").GetValueToString("bank_no") == "01"), "bank not filled (619700)");
+                Harness.Get<hsLabelComboBox>(uc, "hsLabelComboBox1").Value = "0";
+                Harness.Get<Control>(uc, "txtPwd").Text = "111111";
+                Harness.Call(uc, "hsButton27_Click", null, EventArgs.Empty);
+                Control balance = Harness.Get<Control>(uc, "TxtBox4");
+                Assert.True(Harness.PumpUntil(() => balance.Text != "" && Harness.Dec(h.Query(332262, "bank_no", "01", "bank_password", "111111").Rows[0], "occur_balance") == decimal.Parse(balance.Text)),
+                    "balance (332262) not shown: " + string.Join(" | ", h.Boxes));
+            }
+        }
+
+        [Fact]
         public void CoinDeposit_ShowsTheAddress_AndRefreshesTheWallet()
         {
             using (Harness h = new Harness())

@@ -44,5 +44,31 @@ namespace Trade.Services.Tests
                 log.WriteLine(string.Join("\n", h.Boxes));
             }
         }
+
+        [Fact]
+        public void MultiProductDelivery_IsApplied()
+        {
+            using (Harness h = new Harness())
+            {
+                // THJGDYGroup 提货申请 (UCDeliveryDY): 添加 opens DeliveryForm, which takes a product once it knows the available amount
+                int before = h.Query(619503).Rows.Count;
+                Harness.Call(Harness.Get(h.View, "btnLeftDeliveryDYYT"), "RaiseLinkClicked", (object)null);   // a click on the menu link
+                object uc = h.Screen("UcDeliveryDY1");
+                h.OnDialog = f =>
+                {
+                    Harness.Get<Control>(f, "textBox1").Text = "600001";
+                    Harness.PumpUntil(() => Harness.Get<decimal>(f, "maxAmount") == 200m && Harness.Get<decimal>(f, "unitAmount") > 0);
+                    Harness.Get<NumericUpDown>(f, "numericUpDown1").Value = 10;
+                    Harness.Call(f, "btnCommit_Click", null, EventArgs.Empty);
+                };
+                Harness.Call(uc, "btnDeliveryAdd_Click", null, EventArgs.Empty);
+                Assert.Equal(1, ((DataTable)Harness.Get<DevExpress.XtraGrid.GridControl>(uc, "dgvDeliveryCode").DataSource).Rows.Count);
+                Harness.Get<hsLabelTextBox>(uc, "hsLabelTextBox8").Value = "13800000001";
+                Harness.Get<hsLabelTextBox>(uc, "hsLabelTextBox7").Value = "张三";
+                Harness.Get<Control>(uc, "hsRichTextBox2").Text = "北京路1号";
+                Harness.Call(uc, "btnDeCom_Click", null, EventArgs.Empty);
+                Assert.True(Harness.PumpUntil(() => h.Query(619503).Rows.Count == before + 1), "delivery (619501) not applied: " + string.Join(" | ", h.Boxes));
+            }
+        }
     }
 }
