@@ -296,6 +296,7 @@ namespace Alnonex.Framework.AddIns
             this.Name = "aView";
             this.Size = new System.Drawing.Size(1473, 633);
             this.SizeChanged += new System.EventHandler(this.aView_SizeChanged);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.view_KeyDown);
             this.hsPanel3.ResumeLayout(false);
             this.hsPanel2.ResumeLayout(false);
             this.hsPanel1.ResumeLayout(false);

@@ -202,6 +202,17 @@ namespace Alnonex.Framework.AddIns
         }
         #endregion
 
+        #region 按键
+        /// <summary>
+        /// 视图自己的按键（KeyDown 即 view_KeyDown：系统设置的快捷键 F2/F3/F4/F7…、F10、F11 等）：
+        /// 焦点在视图里的任何控件（下单面板、表格、报价盘）时，按键先经视图，如同窗体的 KeyPreview。
+        /// </summary>
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            return ProcessKeyEventArgs(ref m) || base.ProcessKeyPreview(ref m);
+        }
+        #endregion
+
         #region 尺寸变化
         /// <summary>
         /// 尺寸变化（OnSizeChanged 在 UI 线程调用）：先做基类处理（引发 SizeChanged），

@@ -37,7 +37,7 @@ namespace Alnonex.Framework.AddIns
             Subscribe.CallBackEventStockInfo -= new Action<QuoteData>(StockInfo_SendSuccess);
             Subscribe.CallBackEventStockInfo += new Action<QuoteData>(StockInfo_SendSuccess);
 
-            // F1（分笔）在报价盘与走势图上按下时打开分笔窗口，同 view_KeyDown 的 F1
+            // F1（分笔）由视图的按键（view_KeyDown）打开，分笔窗口再按行情区摆放
             quotePanel1.KeyDown -= new KeyEventHandler(QuoteArea_KeyDown);
             quotePanel1.KeyDown += new KeyEventHandler(QuoteArea_KeyDown);
             ucQuoteEx1.timeLineChart.KeyDown -= new KeyEventHandler(QuoteArea_KeyDown);
@@ -57,10 +57,9 @@ namespace Alnonex.Framework.AddIns
 
         private void QuoteArea_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyData == Keys.F10) { hsPictureBoxInfo_Click(null, null); return; } // F10 资讯，同 view_KeyDown 的 F10
             if (e.KeyData != Keys.F1) return;
             setQuoteAreaBounds();
-            hsPictureBoxFenBi_Click(null, null);
+            GlobalData.FenBiChangeSize();
         }
 
         private void QuoteArea_Moved(object sender, EventArgs e)

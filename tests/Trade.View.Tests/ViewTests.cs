@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using AddIns_Global_View;
 using Alnonex.Framework.AddIns;
@@ -58,6 +59,29 @@ namespace Trade.View.Tests
                     Assert.Equal(item[0], GlobalData.curItemID.ToString());
                     Assert.Equal(1, pnlTrade.Controls.Count);
                     Assert.Equal(item[1], pnlTrade.Controls[0].GetType().Name);
+                }
+            }
+        }
+
+        [Fact]
+        public void HotkeysWorkFromTheCodeBoxAndTheRevokeGrid()
+        {
+            using (ViewFixture f = new ViewFixture())
+            {
+                f.Login("10001", "123456");
+                // the keys of 系统设置's 快捷键 (view_KeyDown), pressed in a control of the view
+                Keys sell = tradeBizUnity.Pdic[tradeBizUnity.columnName3], hold = tradeBizUnity.Pdic[tradeBizUnity.columnName7];
+                Func<Control> codeBox = () => f.UcTrade.PanelBuy.TextBoxStockCodeBuy;
+                Func<Control> revokeGrid = () => ViewFixture.Tree(f.UcTrade.UcRevoke1.DgvRevokeDeal).Last();
+                foreach (Tuple<string, Func<Control>> at in new[] { Tuple.Create("btnLeftBuy", codeBox), Tuple.Create("btnLeftCancle", revokeGrid) })
+                {
+                    foreach (Tuple<Keys, string> key in new[] { Tuple.Create(sell, "btnLeftSell"), Tuple.Create(hold, "btnLeftHold") })
+                    {
+                        ViewFixture.CallWithoutQuote(f.View, at.Item1 + "_LinkClicked", ViewFixture.Get(f.View, at.Item1), new NavBarLinkEventArgs(null));
+                        Message m = Message.Create(at.Item2().Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)(int)key.Item1, IntPtr.Zero);
+                        ViewFixture.CallWithoutQuote(at.Item2(), "ProcessKeyMessage", m);
+                        Assert.Equal(key.Item2, GlobalData.curItemID.ToString());
+                    }
                 }
             }
         }
