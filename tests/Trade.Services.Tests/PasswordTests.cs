@@ -41,5 +41,28 @@ namespace Trade.Services.Tests
                 Assert.Equal("", Harness.Get<hsLabelTextBox>(uc, "tbNewPassword").Value);
             }
         }
+
+        [Fact]
+        public void AfterLogOut_F11_LogsInAgain()
+        {
+            using (Harness h = new Harness())
+            {
+                Harness.Call(h, "OpenTrade", h.T2, true);   // what the login dialog's OK does in the view
+                // 注销 of the last account closes the trade panel
+                Harness.CallWithoutQuote(h.View, "btnDeleteAccount_Click", null, EventArgs.Empty);
+                Assert.Equal("", GlobalData.account);
+                // F11 (quick buy, view_KeyDown) with no account opens the login dialog on the same connection
+                h.OnDialog = f =>
+                {
+                    Harness.Get<System.Windows.Forms.Control>(f, "tbAccount").Text = "10002";
+                    Harness.Get<System.Windows.Forms.Control>(f, "tbPassword").Text = "888888";
+                    Harness.Call(f, "hsButton1_Click", null, EventArgs.Empty);
+                };
+                System.Windows.Forms.Control quotes = Harness.Get<System.Windows.Forms.Control>(h.View, "quotePanel1");
+                System.Windows.Forms.Message m = System.Windows.Forms.Message.Create(quotes.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)(int)System.Windows.Forms.Keys.F11, IntPtr.Zero);
+                Harness.CallWithoutQuote(quotes, "ProcessKeyMessage", m);
+                Assert.True(Harness.PumpUntil(() => GlobalData.account == "10002"), "not logged in again: " + string.Join(" | ", h.Boxes));
+            }
+        }
     }
 }
