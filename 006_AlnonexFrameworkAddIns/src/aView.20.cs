@@ -906,10 +906,10 @@ namespace Alnonex.Framework.AddIns
         private void setHKMoneyBtn()
         { 
             //出入金-入金完成成功后，设置可用
-            if (ucTrade1.UcBankToExHK1.PanelBankToExHK.Visible)
+            if (ucTrade1.UcBankToExHK1 != null && ucTrade1.UcBankToExHK1.PanelBankToExHK.Visible)
             {
                 // Only one of the two panels is handled: the deposit button takes precedence when
-                // its panel is visible.
+                // its panel is visible. The deposit screen exists only once 入金 has been opened.
                 ucTrade1.UcBankToExHK1.BtnInOprHK.Enabled = true;
             }
             //出入金-出金可以进行转账完成

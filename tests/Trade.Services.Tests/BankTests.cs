@@ -104,6 +104,7 @@ namespace Trade.Services.Tests
                 Harness.Call(uc, "btnOutOprHK_Click", null, EventArgs.Empty);
                 Assert.True(Harness.PumpUntil(() => h.Query(619703).Rows.Cast<DataRow>().Any(r => Convert.ToString(r["occur_balance"]) == "200" && Convert.ToString(r["trans_type"]) == "02")),
                     "HK withdrawal (619702) not applied: " + string.Join(" | ", h.Boxes));
+                Assert.True(Harness.PumpUntil(() => h.Boxes.Any(b => b.Contains("出入金成功"))), "no success notice: " + string.Join(" | ", h.Boxes));
             }
         }
 
