@@ -44,7 +44,7 @@ namespace Alnonex.Framework.AddIns
             ucTrade1.UcBankToExHK1.btnInQueryHK_Click(null, null);
         }
 
-        /// <summary>港币出金：同港币入金，表格为 dgvPaymentQueryHK2</summary>
+        /// <summary>港币出金：同港币入金（也查银行信息），表格为 dgvPaymentQueryHK2</summary>
         private void btnLeftExToBankHK_Click(object sender, EventArgs e)
         {
             setBackCor(btnLeftExToBankHK);
@@ -53,6 +53,7 @@ namespace Alnonex.Framework.AddIns
             setTextCor(null);
 
             ucTrade1.UcExToBankHK1.clearOutHKPanel();
+            bankInfoQuery(); //银行信息（填银行名称，银行账号随之）
             ucTrade1.UcExToBankHK1.DtpOutStartDateHK.Value = DateTime.Now.AddDays(-7);
 
             string groupID = "619703";//出入金当日状态
@@ -198,6 +199,17 @@ namespace Alnonex.Framework.AddIns
             {
                 setTextCode((string)obj);
             }
+        }
+        #endregion
+
+        #region 按键
+        /// <summary>
+        /// 视图自己的按键（KeyDown 即 view_KeyDown：系统设置的快捷键 F2/F3/F4/F7…、F10、F11 等）：
+        /// 焦点在视图里的任何控件（下单面板、表格、报价盘）时，按键先经视图，如同窗体的 KeyPreview。
+        /// </summary>
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            return ProcessKeyEventArgs(ref m) || base.ProcessKeyPreview(ref m);
         }
         #endregion
 
