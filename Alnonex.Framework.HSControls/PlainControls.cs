@@ -200,6 +200,12 @@ namespace Alnonex.Framework.HSControls
         private Color disabledBackColor = Color.Empty;
         private Color enabledBackColor = Color.Empty;
 
+        /// <summary>不限上限：设计器不设 Maximum（数量、价格可以超过 NumericUpDown 默认的 100）</summary>
+        public hsNumericUpDown()
+        {
+            Maximum = decimal.MaxValue;
+        }
+
         [DefaultValue(true)] public bool CustomTheme { get; set; } = true;
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public HSControl_THEME HSTheme { get { return hsTheme; } set { hsTheme = value; ThemeHelper.Apply(this, value); } }
