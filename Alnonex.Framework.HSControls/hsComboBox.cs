@@ -208,14 +208,17 @@ namespace Alnonex.Framework.HSControls
             return row == null ? string.Empty : ToText(GetColumnValue(row.Data, columnName));
         }
 
-        /// <summary>清空数据和输入</summary>
+        /// <summary>清空输入和绑定的数据；设计器加入的项（没有 DataSource）留下</summary>
         public void Clear()
         {
             updating = true;
             try
             {
-                dataSource = null;
-                Items.Clear();
+                if (dataSource != null)
+                {
+                    dataSource = null;
+                    Items.Clear();
+                }
                 SelectedIndex = -1;
                 Text = string.Empty;
             }
