@@ -605,13 +605,23 @@ namespace Alnonex.Framework.HSControls
                 host.Margin = Padding.Empty;
                 host.Padding = Padding.Empty;
                 host.AutoSize = false;
+                // Mono centres the list on its old size otherwise, pushing the rows below the popup's edge
+                host.ControlAlign = ContentAlignment.TopLeft;
                 popup = new ToolStripDropDown();
                 popup.Padding = Padding.Empty;
                 popup.Items.Add(host);
+                // Mono gives the keys of an open drop-down to the drop-down itself, not to the focused list
+                popup.PreviewKeyDown += (s, a) =>
+                {
+                    if (a.KeyCode == Keys.Down || a.KeyCode == Keys.Up) MovePopupSelection(a.KeyCode == Keys.Down ? 1 : -1);
+                    else if (a.KeyCode == Keys.Enter) CommitPopupSelection();
+                };
             }
+            // the combo's font, not the drop-down's larger menu font, and rows as high as the list draws them
+            popupList.Font = Font;
             FillPopup();
             int rows = Math.Min(Math.Max(Items.Count, 1), Math.Max(MaxDropDownItems, 1));
-            int rowHeight = Math.Max(Font.Height + 4, 16);
+            int rowHeight = popupList.Items.Count > 0 ? popupList.GetItemRect(0).Height : Math.Max(Font.Height + 4, 16);
             Size size = new Size(Math.Max(Width, TotalColumnWidth() + 4), rows * rowHeight + 6);
             popupList.Size = size;
             popup.Items[0].Size = size;
@@ -665,6 +675,16 @@ namespace Alnonex.Framework.HSControls
             finally
             {
                 popupList.EndUpdate();
+            }
+        }
+
+        private void MovePopupSelection(int step)
+        {
+            int i = popupList.SelectedIndices.Count > 0 ? popupList.SelectedIndices[0] + step : 0;
+            if (i >= 0 && i < popupList.Items.Count)
+            {
+                popupList.Items[i].Selected = true;
+                popupList.EnsureVisible(i);
             }
         }
 
