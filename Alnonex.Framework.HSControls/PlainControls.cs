@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -54,6 +55,61 @@ namespace Alnonex.Framework.HSControls
 
     public class hsTableLayoutPanel : TableLayoutPanel
     {
+        private bool placing;
+
+        /// <summary>
+        /// 设计器给几个控件同一格（或跨出列数）时，Windows 把它们排到后面的空格里，Mono 却叠在一起；
+        /// 显示时先照 Windows 排：位置不冲突的留在原格，冲突的依次放进从左上起第一个放得下的空格
+        /// </summary>
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            if (!placing && Visible && ColumnCount > 0)
+            {
+                placing = true;
+                try { PlaceConflicting(); }
+                finally { placing = false; }
+            }
+            base.OnLayout(levent);
+        }
+
+        private void PlaceConflicting()
+        {
+            HashSet<Point> used = new HashSet<Point>();
+            List<Control> moved = new List<Control>();
+            foreach (Control c in Controls)
+            {
+                TableLayoutPanelCellPosition p = GetCellPosition(c);
+                if (!c.Visible) continue;
+                if (p.Column >= 0 && p.Row >= 0 && Fits(used, c, p.Column, p.Row)) Take(used, c, p.Column, p.Row);
+                else moved.Add(c);
+            }
+            foreach (Control c in moved)
+            {
+                for (int cell = 0; ; cell++)
+                {
+                    if (!Fits(used, c, cell % ColumnCount, cell / ColumnCount)) continue;
+                    Take(used, c, cell % ColumnCount, cell / ColumnCount);
+                    SetCellPosition(c, new TableLayoutPanelCellPosition(cell % ColumnCount, cell / ColumnCount));
+                    break;
+                }
+            }
+        }
+
+        private bool Fits(HashSet<Point> used, Control c, int column, int row)
+        {
+            if (column + GetColumnSpan(c) > ColumnCount) return false;
+            for (int x = 0; x < GetColumnSpan(c); x++)
+                for (int y = 0; y < GetRowSpan(c); y++)
+                    if (used.Contains(new Point(column + x, row + y))) return false;
+            return true;
+        }
+
+        private void Take(HashSet<Point> used, Control c, int column, int row)
+        {
+            for (int x = 0; x < GetColumnSpan(c); x++)
+                for (int y = 0; y < GetRowSpan(c); y++)
+                    used.Add(new Point(column + x, row + y));
+        }
     }
 
     public class hsGroupBox : GroupBox, IHSControlSkinBase

@@ -219,13 +219,14 @@ namespace Alnonex.Framework.AddIns
             }
         }
 
-        /// <summary>锁定面板：登录框居中，软键盘跟在登录框右侧</summary>
+        /// <summary>锁定面板：登录框居中，软键盘（整个键盘大小，设计器里的面板只有 76×149）跟在密码框的“软键盘”按钮右侧</summary>
         private void aView_SizeChanged(object sender, EventArgs e)
         {
+            hsPanel33.Size = hsTableLayoutPanel7.PreferredSize;
             int x = Math.Max(0, (hsPanel12.Width - hsPanel58.Width) / 2);
             int y = Math.Max(0, (hsPanel12.Height - hsPanel58.Height) / 2);
             hsPanel58.Location = new Point(x, y);
-            hsPanel33.Location = new Point(hsPanel58.Right + 4, y);
+            hsPanel33.Location = new Point(x + hsPanel61.Left + btnSoftKeyBoard.Right + 4, y);
         }
         #endregion
     }
