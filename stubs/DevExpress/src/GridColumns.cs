@@ -108,8 +108,8 @@ namespace DevExpress.XtraGrid.Columns
         /// <summary>The index in the view's Columns.</summary>
         public int AbsoluteIndex { get { return View != null ? View.Columns.IndexOf(this) : -1; } }
 
-        /// <summary>The column's place among the bound data columns: -1 for a column bound to no field (a button column).</summary>
-        public int ColumnHandle { get { return string.IsNullOrEmpty(FieldName) ? -1 : AbsoluteIndex; } }
+        /// <summary>The column's place among the bound data columns: -1 for a column bound to no field of the data source (a button column).</summary>
+        public int ColumnHandle { get { return string.IsNullOrEmpty(FieldName) || View == null || !View.IsDataField(FieldName) ? -1 : AbsoluteIndex; } }
 
         private void Changed()
         {

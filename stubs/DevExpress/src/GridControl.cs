@@ -52,6 +52,8 @@ namespace DevExpress.XtraGrid
         private int _initCount;
         private bool _layoutDirty = true, _layoutPosted, _syncing;
         private string _columnsKey;
+        private object _valueAtDown;
+        private Point _cellAtDown = new Point(-1, -1);
 
         public GridControl()
         {
@@ -75,7 +77,7 @@ namespace DevExpress.XtraGrid
             _canvas.CurrentCellChanged += Canvas_SelectionChanged;
             _canvas.SelectionChanged += Canvas_SelectionChanged;
             _canvas.Scroll += delegate { _footer.Invalidate(); };
-            _canvas.MouseDown += delegate(object s, MouseEventArgs e) { MouseEventArgs m = Translate(e); OnMouseDown(m); if (View != null) View.RaiseMouseDown(m); };
+            _canvas.MouseDown += delegate(object s, MouseEventArgs e) { MouseEventArgs m = Translate(e); CellAtDown(e); OnMouseDown(m); if (View != null) View.RaiseMouseDown(m); };
             _canvas.MouseUp += delegate(object s, MouseEventArgs e) { MouseEventArgs m = Translate(e); OnMouseUp(m); };
             _canvas.MouseClick += delegate(object s, MouseEventArgs e) { OnMouseClick(Translate(e)); };
             _canvas.MouseMove += delegate(object s, MouseEventArgs e) { OnMouseMove(Translate(e)); };
@@ -489,7 +491,10 @@ namespace DevExpress.XtraGrid
             {
                 if (IsEditable(view, col))
                 {
-                    bool now = !RepositoryItemCheckEdit.IsChecked(view.GetRowCellValue(e.RowIndex, col));
+                    // The in-place editor toggles the value it was opened with at mouse-down, not one a MouseDown handler wrote since.
+                    bool atDown = _cellAtDown == new Point(e.ColumnIndex, e.RowIndex);
+                    _cellAtDown = new Point(-1, -1);
+                    bool now = !RepositoryItemCheckEdit.IsChecked(atDown ? _valueAtDown : view.GetRowCellValue(e.RowIndex, col));
                     view.SetRowCellValue(e.RowIndex, col, now);
                     check.RaiseCheckedChanged(view, EventArgs.Empty);
                 }
@@ -497,12 +502,22 @@ namespace DevExpress.XtraGrid
                 return;
             }
             RepositoryItemButtonEdit edit = col.ColumnEdit as RepositoryItemButtonEdit;
-            if (edit != null)
+            // A button editor is opened (and raises its events) only in an editable cell.
+            if (edit != null && IsEditable(view, col))
             {
                 EditorButton b = edit.Buttons.FirstVisible;
                 edit.RaiseClick(view, EventArgs.Empty);
                 if (b != null && b.Enabled) edit.RaiseButtonClick(view, new ButtonPressedEventArgs(b));
             }
+        }
+
+        private void CellAtDown(MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = _canvas.HitTest(e.X, e.Y);
+            GridColumn col = ColumnAt(hit.ColumnIndex);
+            bool inCell = View != null && col != null && hit.RowIndex >= 0 && hit.RowIndex < View.RowCount;
+            _cellAtDown = inCell ? new Point(hit.ColumnIndex, hit.RowIndex) : new Point(-1, -1);
+            _valueAtDown = inCell ? View.GetRowCellValue(hit.RowIndex, col) : null;
         }
 
         private void Canvas_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)

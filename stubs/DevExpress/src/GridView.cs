@@ -122,6 +122,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal bool HasDataSource { get { return _list != null; } }
 
+        internal bool IsDataField(string name) { return GetItemProperties().Find(name, false) != null; }
+
         private PropertyDescriptorCollection GetItemProperties()
         {
             ITypedList typed = _list as ITypedList;
