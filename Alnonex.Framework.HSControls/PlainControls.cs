@@ -85,7 +85,7 @@ namespace Alnonex.Framework.HSControls
             }
             foreach (Control c in moved)
             {
-                for (int cell = 0; ; cell++)
+                for (int cell = 0; GetColumnSpan(c) <= ColumnCount; cell++)
                 {
                     if (!Fits(used, c, cell % ColumnCount, cell / ColumnCount)) continue;
                     Take(used, c, cell % ColumnCount, cell / ColumnCount);
