@@ -37,6 +37,27 @@ namespace Trade.Services.Tests
             }
         }
 
+        /// <summary>银行余额: the currency list keeps its designer items when the screen opens, so 人民币 can be picked.</summary>
+        [Fact]
+        public void BankBalance_PicksRMB_AndShowsTheBalance()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Menu("btnLeftBankToEx");   // fills the bank list (331157) the balance screen binds
+                Assert.True(Harness.PumpUntil(() => AddIns_Global_View.tradeBizUnity.bankInfoDT != null), "bank list (331157) not filled");
+                h.Menu("btnLeftBankMoney1");
+                object uc = h.Screen("UcBankMoney1");
+                hsLabelComboBox currency = Harness.Get<hsLabelComboBox>(uc, "hsLabelComboBox1");
+                currency.Value = "0";
+                Assert.Equal("人民币", currency.GetValueToString(1));
+                Harness.Get<Control>(uc, "txtPwd").Text = "111111";
+                Harness.Call(uc, "hsButton27_Click", null, EventArgs.Empty);
+                Control balance = Harness.Get<Control>(uc, "hsTextBox4");
+                Assert.True(Harness.PumpUntil(() => balance.Text != ""), "no balance: " + string.Join(" | ", h.Boxes));
+                Assert.Equal(Bank(h), decimal.Parse(balance.Text));
+            }
+        }
+
         [Fact]
         public void ExchangeToBank_MovesMoneyBack()
         {

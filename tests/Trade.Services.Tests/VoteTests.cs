@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using Xunit;
 using Xunit.Abstractions;
@@ -42,6 +43,48 @@ namespace Trade.Services.Tests
                 Assert.True(Harness.PumpUntil(() => Convert.ToString(h.Query(619516).Rows.Cast<DataRow>().Single(r => Convert.ToString(r["apply_no"]) == applyNo)["status"]) == "3"), "vote not withdrawn");
                 log.WriteLine(string.Join("\n", h.Boxes));
             }
+        }
+
+        /// <summary>
+        /// One click on a vote button (the view is not editable, so DevExpress opens no button editor and
+        /// only the view's MouseDown votes) casts one vote, and one click on 撤销 withdraws once.
+        /// </summary>
+        [Fact]
+        public void OneClickOnAgree_CastsOneVote_AndOneWithdrawal()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Menu("btnLeftTouPiaoBiaoJue");
+                object vote = h.Screen("UcVote1");
+                Assert.True(Harness.PumpUntil(() => Harness.Get<GridView>(vote, "dgvTouPiaoBiaoJueView").RowCount > 0), "vote list (619515) not shown");
+                Click(Harness.Get<Control>(vote, "dgvTouPiaoBiaoJue"), c => c.ColumnEdit == Harness.Get<object>(vote, "repositoryItemButtonEdit7"));
+                Func<DataRow[]> votes = () => h.Query(619516).Rows.Cast<DataRow>().Where(r => Convert.ToString(r["otc_code"]) == "600002" && Convert.ToString(r["status"]) != "3").ToArray();
+                Assert.True(Harness.PumpUntil(() => votes().Length > 0), "no vote: " + string.Join(" | ", h.Boxes));
+                Harness.Pump(500);
+                Assert.Single(votes());
+
+                h.Menu("btnLeftTouPiaoBiaoQuery");
+                object query = h.Screen("UcVoteQuery1");
+                Assert.True(Harness.PumpUntil(() => Harness.Get<GridView>(query, "dgvTouPiaoBiaoQueryView").RowCount > 0), "vote query (619516) not shown");
+                h.Boxes.Clear();
+                Click(Harness.Get<Control>(query, "dgvTouPiaoBiaoQuery"), c => c.ColumnEdit != null);
+                Assert.True(Harness.PumpUntil(() => votes().Length == 0), "not withdrawn");
+                Harness.Pump(500);
+                Assert.Single(h.Boxes);
+            }
+        }
+
+        /// <summary>A left click in the middle of the first row's cell of the column picked: the mouse-down, then the content click.</summary>
+        static void Click(Control grid, Func<DevExpress.XtraGrid.Columns.GridColumn, bool> column)
+        {
+            Harness.Call(grid, "EnsureLayout");
+            DataGridView canvas = Harness.Get<DataGridView>(grid, "_canvas");
+            int ci = canvas.Columns.Cast<DataGridViewColumn>().First(c => c.Tag != null && column((DevExpress.XtraGrid.Columns.GridColumn)c.Tag)).Index;
+            System.Drawing.Rectangle r = canvas.GetCellDisplayRectangle(ci, 0, false);
+            MouseEventArgs m = new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0);
+            Harness.Call(canvas, "OnMouseDown", m);
+            Harness.Call(canvas, "OnCellContentClick", new DataGridViewCellEventArgs(ci, 0));   // what the button cell raises on mouse-up
+            Harness.Pump(200);
         }
     }
 }
