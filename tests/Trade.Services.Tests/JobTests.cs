@@ -16,6 +16,20 @@ namespace Trade.Services.Tests
 
         static void SetNup(object nup, decimal v) { nup.GetType().GetProperty("Value").SetValue(nup, v, null); }
 
+        /// <summary>申购归档 shows its columns under Chinese captions, as 申购查询 does (ColumnLayout.xml 619031).</summary>
+        [Fact]
+        public void SubscriptionArchive_ShowsChineseCaptions()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Menu("btnLeftShengGouFundHistory");
+                Harness.Pump(500);
+                GridView grid = Harness.Get<GridView>(h.Screen("UcPurchaseFundHistory1"), "DgvShenGouFundViewHistory");
+                Assert.NotEmpty(grid.Columns);
+                Assert.All(grid.Columns.Cast<DevExpress.XtraGrid.Columns.GridColumn>(), c => Assert.True(c.Caption.Any(ch => ch >= 0x4e00), c.Caption));
+            }
+        }
+
         [Fact]
         public void BuyAndSell_BuyIsPlaced()
         {
