@@ -86,6 +86,22 @@ namespace Trade.Orders.Tests
             }
         }
 
+        /// <summary>全部 on the buy screen puts the whole max buy, far over 100, into the amount.</summary>
+        [Fact]
+        public void BuyAllTakesAMaxBuyOverAHundred()
+        {
+            using (F f = new F())
+            {
+                F.Call(f.View, "btnBuy_Click", null, EventArgs.Empty);
+                object buy = F.Get(f.UcTrade, "PanelBuy");
+                GlobalData.buyPrice = tradeBizUnity.getBuyUnit("600001");   // the trade unit, as picking the code sets it
+                ((Control)F.Get(buy, "tbMaxbuy")).Text = "9718";
+                F.Call(buy, "hsButton2_Click", null, EventArgs.Empty);
+                GlobalData.buyPrice = 0;
+                Assert.Equal(9718m, Nup(F.Get(buy, "NupBuyAmount")));
+            }
+        }
+
         [Fact]
         public void RevokeAllSellsGivesSharesBack()
         {
