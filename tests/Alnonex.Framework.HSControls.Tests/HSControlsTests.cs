@@ -100,7 +100,7 @@ namespace Alnonex.Framework.HSControls.Tests
             Assert.Equal("1", seen.NewValue);
 
             currency.Clear();
-            Assert.Empty(currency.Items);
+            Assert.Equal(3, currency.Items.Count);   // the designer's items stay
             Assert.Equal("", currency.GetValueToString(0));
         }
 
