@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using AddIns_Global_View;
 using Alnonex.Framework.AddIns;
@@ -59,6 +60,25 @@ namespace Trade.View.Tests
                     Assert.Equal(1, pnlTrade.Controls.Count);
                     Assert.Equal(item[1], pnlTrade.Controls[0].GetType().Name);
                 }
+            }
+        }
+
+        /// <summary>The soft keyboard of the lock panel is as large as its 13 x 5 keys of 30 px, and its keys unlock.</summary>
+        [Fact]
+        public void SoftKeyboardShowsWholeAndItsKeysUnlock()
+        {
+            using (ViewFixture f = new ViewFixture())
+            {
+                f.Login("10001", "123456");
+                ViewFixture.Call(f.View, "btnLock_Click", null, EventArgs.Empty);
+                ViewFixture.Call(f.View, "btnSoftKeyBoard_Click", null, EventArgs.Empty);
+                Control keyboard = (Control)ViewFixture.Get(f.View, "hsPanel33");
+                Assert.True(keyboard.Width >= 13 * 30 && keyboard.Height >= 5 * 30, keyboard.Size.ToString());
+                Control keys = (Control)ViewFixture.Get(f.View, "hsTableLayoutPanel7");
+                foreach (char c in "123456")
+                    ViewFixture.Call(f.View, "softKeyBoardInput", keys.Controls.Cast<Control>().First(k => k.Text == c.ToString()));
+                ViewFixture.CallWithoutQuote(f.View, "btnLogin_Click", null, EventArgs.Empty);
+                Assert.False((bool)ViewFixture.Get(f.View, "isLock"));
             }
         }
 
