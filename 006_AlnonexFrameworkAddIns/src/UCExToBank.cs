@@ -385,7 +385,8 @@ namespace Alnonex.Framework.AddIns
             tbOutFundPassword.Location = new Point(78, 62);
             hsLabel41.Location = new Point(15, 87);
             tbOutAmount.Location = new Point(79, 89);
-            btnOutOpr.Location = new Point(195, 157);
+            // just below the 可转金额 labels (at 154 in the designer): they are scaled with the font, these pixels are not
+            btnOutOpr.Location = new Point(195, hsLabel50.Bottom + 3);
         }
 
         private void tbOutAmount_Validating(object sender, System.ComponentModel.CancelEventArgs e)

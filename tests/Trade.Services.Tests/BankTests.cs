@@ -66,6 +66,8 @@ namespace Trade.Services.Tests
                 decimal funds = Funds(h), bank = Bank(h);
                 h.Menu("btnLeftExToBank");
                 object uc = h.Screen("UcExToBank1");
+                // 提交申请 can be clicked: it does not lie under the 可转金额 label, which is scaled with the font
+                Assert.False(Harness.Get<Control>(uc, "btnOutOpr").Bounds.IntersectsWith(Harness.Get<Control>(uc, "hsLabel52").Bounds));
                 hsLabelComboBox banks = Harness.Get<hsLabelComboBox>(uc, "cmbOutBnakName");
                 Assert.True(Harness.PumpUntil(() => banks.GetValueToString("bank_no") != ""), "bank list (331157) not filled");
                 Harness.Get<Control>(uc, "tbOutFundPassword").Text = "654321";
