@@ -49,6 +49,9 @@ namespace Trade.Services.Tests
                 object uc = h.Screen("UcAppointment1");
                 GridView list = Harness.Get<GridView>(uc, "dgvAppointmentHostingView");
                 Assert.True(Harness.PumpUntil(() => Enumerable.Range(0, list.RowCount).Any(i => Convert.ToString(list.GetDataRow(i)["apply_no"]) == applyNo)), "appointment not in its query");
+                // one click on the first row's 选择 box ticks it once (the view's MouseDown and the check editor both toggle)
+                VoteTests.Click(Harness.Get<Control>(uc, "dgvAppointmentHosting"), c => c.FieldName == "check");
+                Assert.True((bool)list.GetDataRow(0)["check"]);
                 list.FocusedRowHandle = Enumerable.Range(0, list.RowCount).First(i => Convert.ToString(list.GetDataRow(i)["apply_no"]) == applyNo);
                 Harness.Call(uc, "dgvAppointmentHosting_DoubleClick", null, EventArgs.Empty);
                 Assert.True(Harness.PumpUntil(() => Convert.ToString(Find(h, applyNo)["status"]) == "9"), "appointment not cancelled: " + string.Join(" | ", h.Boxes));

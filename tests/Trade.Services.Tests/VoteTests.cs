@@ -75,7 +75,7 @@ namespace Trade.Services.Tests
         }
 
         /// <summary>A left click in the middle of the first row's cell of the column picked: the mouse-down, then the content click.</summary>
-        static void Click(Control grid, Func<DevExpress.XtraGrid.Columns.GridColumn, bool> column)
+        internal static void Click(Control grid, Func<DevExpress.XtraGrid.Columns.GridColumn, bool> column)
         {
             Harness.Call(grid, "EnsureLayout");
             DataGridView canvas = Harness.Get<DataGridView>(grid, "_canvas");
