@@ -42,6 +42,7 @@ namespace Alnonex.Client
             {
                 new KeyValuePair<Type, object>(typeof(ICommunication), communication),
                 new KeyValuePair<Type, object>(typeof(ControlTheme), theme),
+                new KeyValuePair<Type, object>(typeof(IH5Adapter), GlobalData.H5),
             });
             Application.Run(form);
             factory.Dispose();

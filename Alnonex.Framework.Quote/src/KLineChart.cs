@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Alnonex.Framework.AddIn;
 using Alnonex.Framework.Communication;
 
 namespace Alnonex.Framework.Quote
@@ -10,6 +11,7 @@ namespace Alnonex.Framework.Quote
     /// <summary>
     /// K线图：日K蜡烛与成交量柱，刻度取可见K线的最高/最低价。左右键移动、上下键缩放可见根数。
     /// </summary>
+    [AddInPart("K线图", "行情", "Alnonex", "1.0", "日K线与成交量")]
     public class KLineChart : ChartControlBase
     {
         /// <summary>一次向 H5 请求的K线根数</summary>

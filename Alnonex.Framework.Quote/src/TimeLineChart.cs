@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
+using Alnonex.Framework.AddIn;
 using Alnonex.Framework.Communication;
 using Alnonex.Framework.Quote.Datas;
 
@@ -11,6 +12,7 @@ namespace Alnonex.Framework.Quote
     /// <summary>
     /// 分时图：当日分钟价格线、均价线、昨收线与成交量柱，并标出当日的委托与成交。
     /// </summary>
+    [AddInPart("分时图", "行情", "Alnonex", "1.0", "当日分时走势与成交量")]
     public class TimeLineChart : ChartControlBase
     {
         /// <summary>一个交易日的分钟数（9:30-11:30，13:00-15:00，含开盘点）</summary>
