@@ -143,7 +143,7 @@ namespace Alnonex.Framework.AddIns
 
         void LoadWorkSpace()
         {
-            // Rebuilt on every click so the list matches the tabs open right now.
+            // Rebuilt each time the list drops down (DropDownOpening, before it opens) so the list matches the tabs open right now.
             this.tsddbWorkSpace.DropDownItems.Clear();
             //菜单
             hsToolStripMenuItem miItem = null;
@@ -357,7 +357,7 @@ namespace Alnonex.Framework.AddIns
             this.tsddbWorkSpace.CommandType = Alnonex.Framework.HSControls.HSButton_CommandType.WorkSpace;
             resources.ApplyResources(this.tsddbWorkSpace, "tsddbWorkSpace");
             this.tsddbWorkSpace.Name = "tsddbWorkSpace";
-            this.tsddbWorkSpace.Click += new System.EventHandler(this.tsddbWorkSpace_Click);
+            this.tsddbWorkSpace.DropDownOpening += new System.EventHandler(this.tsddbWorkSpace_Click);
             // 
             // tsbNewWorkSpace
             // 
