@@ -174,7 +174,9 @@ namespace Alnonex.Client
                 string id = "_doc_" + (++docId);
                 panel.Tag = id;
                 workItem.Items.Add(panel, id);
-                AddInController.AddInState["_doc_id"] = docId;
+                // _doc_id 是工具条 "新建工作区" 按钮的下一个 "工作区N" 序号，它按此限制个数，所以只数这样建的文档。
+                if (name == "工作区" + AddInController.AddInState["_doc_id"])
+                    AddInController.AddInState["_doc_id"] = Convert.ToInt32(AddInController.AddInState["_doc_id"]) + 1;
                 SetAddInPanelSkin(panel);
             }
             workspace.Show(panel);
@@ -268,6 +270,9 @@ namespace Alnonex.Client
             if (args == null) return null;
             string name = string.IsNullOrEmpty(args.AddInPartCaption) ? args.AddInPartName : args.AddInPartCaption;
             if (LoadDocument(name) != null) return name;
+            // 插件已在别的文档中 (如交易视图 "aa" 在 HomePage)：显示那个文档，不另建一个。
+            AddInPanel holder = Panels.FirstOrDefault(p => p.Contents.OfType<AddInContent>().Any(c => { AddInArgsInfo a = ((Control)c.AddPart).Tag as AddInArgsInfo; return a != null && a.AddInPartName == args.AddInPartName; }));
+            if (holder != null) return LoadDocument(holder.Name);
             NewBlackDocument(name);
             AddNewPart(args);
             return name;
@@ -294,6 +299,12 @@ namespace Alnonex.Client
                 if (dot < 0 || eq < dot || !int.TryParse(pair.Substring(0, dot), out index) || index >= parts.Count) continue;
                 Utilities.SetPropertyValue(pair.Substring(dot + 1, eq - dot - 1), pair.Substring(eq + 1), parts[index]);
             }
+            // 行情插件 (001 NewQuoteViewInterface 的 StockCode + LoadQuoteData) 按新代码取数据并订阅推送。
+            foreach (Control part in parts)
+            {
+                System.Reflection.MethodInfo load = part.GetType().GetMethod("LoadQuoteData", Type.EmptyTypes);
+                if (load != null) load.Invoke(part, null);
+            }
         }
 
         private static string DocumentFolder(string folder)
@@ -306,10 +317,13 @@ namespace Alnonex.Client
             return Path.Combine(DocumentFolder(folder), name + ".xml");
         }
 
+        /// <summary>
+        /// 关闭当前文档。HomePage 不关闭：其中的交易视图每个进程只能完整建立一次 (006 aView)。
+        /// </summary>
         public void CloseDocument()
         {
             AddInPanel panel = ActivePanel;
-            if (panel == null) return;
+            if (panel == null || panel.Name == HomePage) return;
             foreach (AddInContent content in panel.Contents.OfType<AddInContent>().ToList())
             {
                 content.Close();
@@ -349,8 +363,11 @@ namespace Alnonex.Client
         /// </summary>
         public void AddNewPartByGroup(string group)
         {
+            // "常用" 不是插件的分组，而是用户选的常用插件 (AddInUtility.AddInPartList)。
             IList<AddInObjectInfo<AddInPartAttribute>> parts = group == null
                 ? Utilities.IO.GetLoadedAddInObjectInfoList<AddInPartAttribute>()
+                : group == "常用"
+                ? AddInUtility.AddInPartList.Select(p => new AddInObjectInfo<AddInPartAttribute>(p.FileName, p.Type, p.Attribute)).ToList()
                 : Utilities.IO.GetLoadedAddInObjectInfoListByGroup(group);
             using (Form dialog = new Form { Text = "添加插件", Size = new Size(320, 360), StartPosition = FormStartPosition.CenterParent })
             {
