@@ -1,0 +1,119 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Alnonex.Client;
+using Alnonex.Framework.AddIn;
+using Alnonex.Framework.AddIn.WinForms;
+using Alnonex.Framework.Communication;
+using Alnonex.Framework.HSControls;
+using Alnonex.Framework.Quote;
+using Alnonex.H5.SDKAdapter;
+using H5Server;
+using Xunit;
+
+namespace Alnonex.Framework.AddIns.Tests
+{
+    [Collection("MainWindow")]
+    public class MainWindowJobsTests
+    {
+        private static T Field<T>(object obj, string name)
+        {
+            return (T)obj.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
+        }
+
+        [Fact]
+        public void HomePageStaysOpenAndAMenuPartAlreadyThereShowsItsDocument()
+        {
+            var form = MainWindow.Form;
+            form.NewBlackDocument(MainForm.HomePage);
+            form.AddNewPart(new AddInArgsInfo("缩放比例", null, null, null, null, "缩放"));
+            MainWindow.Item<HomePageToolStripItem>().PerformClick();
+            MainWindow.Item<CloseDocumentToolStripItem>().PerformClick();
+            Assert.Equal(MainForm.HomePage, form.ActiveDocumentName);
+            form.NewBlackDocument("别的文档");
+            form.LoadDocument(new AddInArgsInfo("缩放比例", null, null, null, null, "交易"));
+            Assert.Equal(MainForm.HomePage, form.ActiveDocumentName);
+        }
+
+        [Fact]
+        public void TheFavouritesListAndTheWorkspaceButtonsWork()
+        {
+            var form = MainWindow.Form;
+            AddInUtility.AddInPartList = new[] { AddInUtility.Create(Utilities.IO.GetLoadedAddInObjectInfoList<AddInPartAttribute>().First(i => i.Attribute.Name == "跑马灯")) }.ToList();
+            object[] listed = null;
+            EventHandler idle = null;
+            idle = (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "添加插件");
+                if (dialog == null) return;
+                Application.Idle -= idle;
+                listed = dialog.Controls.OfType<ListBox>().Single().Items.Cast<object>().ToArray();
+                dialog.Close();
+            };
+            Application.Idle += idle;
+            var split = MainWindow.Item<AddInToolStripButtonItem>();
+            split.DropDownItems.Cast<ToolStripItem>().First(i => i.Name == "tsmiAlways").PerformClick();
+            Assert.Equal(new object[] { "跑马灯" }, listed);
+            AddInUtility.AddInPartList = null;
+
+            AddInController.AddInState["_doc_id"] = null;
+            for (int i = 0; i < 6; i++) form.NewBlackDocument("其他文档" + i);
+            Assert.Null(AddInController.AddInState["_doc_id"]);
+            split.PerformButtonClick();
+            split.PerformButtonClick();
+            Assert.Equal("工作区1", form.ActiveDocumentName);
+
+            form.AddNewPart(new AddInArgsInfo("工作区管理"));
+            var list = Field<hsToolStripDropDownButton>(Controls(form).OfType<ToolView>().Single(), "tsddbWorkSpace");
+            list.ShowDropDown();
+            Application.DoEvents();
+            ToolStripItem home = list.DropDownItems.Cast<ToolStripItem>().First(i => i.Text == "其他文档0");
+            list.HideDropDown();
+            home.PerformClick();
+            Assert.Equal("其他文档0", form.ActiveDocumentName);
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Controls(Control root)
+        {
+            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+        }
+
+        [Fact]
+        public void TheIndexItemsOpenTheTimeLineDocumentOfTheirIndex()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            QuoteServer server = new QuoteServer(Market.Load(Path.Combine(dir, "market.xml")), Path.Combine(dir, "files"), 100);
+            server.Start(0);
+            H5Session session = new H5Session();
+            try
+            {
+                ManualResetEventSlim started = new ManualResetEventSlim();
+                session.OnStartEvent += x => started.Set();
+                session.AsyncConnect("127.0.0.1", (ushort)server.Port);
+                Assert.True(started.Wait(5000));
+                Assert.False(session.LoginByUser("demo_user", "1", null).HasError);
+                foreach (Type type in new[] { typeof(TimeLineChart), typeof(KLineChart), typeof(StockInfoPanel) })
+                    if (!Utilities.IO.AddInObjectInfoList.Exists(i => i.Type == type))
+                        Utilities.IO.AddInObjectInfoList.Add(new AddInObjectInfo<Attribute>("Alnonex.Framework.Quote.dll", type, type.GetCustomAttribute<AddInPartAttribute>()));
+                var form = MainWindow.Form;
+                AddInController.AddInWorkItem.Services.Add<IH5Adapter>(new H5Adapter(session));
+
+                MainWindow.Item<SZQuoteToolStripItem>().PerformClick();
+                Assert.Equal("分时", form.ActiveDocumentName);
+                TimeLineChart chart = Controls(form).OfType<TimeLineChart>().Single();
+                Assert.Equal(9650.15m, chart.PrevClosePrice);
+                MainWindow.Item<SHQuoteToolStripItem>().PerformClick();
+                Assert.Equal(3085.20m, chart.PrevClosePrice);
+                Assert.NotEmpty(chart.TrendUnits);
+            }
+            finally
+            {
+                session.Close();
+                server.Stop();
+            }
+        }
+    }
+}
