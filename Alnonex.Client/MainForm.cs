@@ -434,7 +434,7 @@ namespace Alnonex.Client
             part.Tag = args;
             workItem.Items.Add(part, Guid.NewGuid().ToString());
             if (string.IsNullOrEmpty(part.AccessibleName))
-                part.AccessibleName = args.AddInPartCaption ?? info.Attribute.Name;
+                part.AccessibleName = string.IsNullOrEmpty(args.AddInPartCaption) ? info.Attribute.Name : args.AddInPartCaption;
             AddInContent content = new AddInContent(part);
             ActivePanel.AddContent(content, state);
             IAddInPart addInPart = part as IAddInPart;
