@@ -11,7 +11,7 @@ namespace Alnonex.Framework.AddIns.Tests
 {
     /// <summary>
     /// One real main window for all tests (the first controller's work item is the global
-    /// AddInWorkItem). The 001 types are indexed as the AddIns scan would index them.
+    /// AddInWorkItem). The 001 and quote types are indexed as the AddIns scan would index them.
     /// </summary>
     [CollectionDefinition("MainWindow")]
     public class MainWindowCollection : ICollectionFixture<MainWindowCollection>, IDisposable
@@ -33,7 +33,8 @@ namespace Alnonex.Framework.AddIns.Tests
             {
                 if (form == null)
                 {
-                    foreach (Type type in typeof(AboutToolStripMenuItem).Assembly.GetTypes().Concat(typeof(MainWindow).Assembly.GetTypes()))
+                    foreach (Type type in typeof(AboutToolStripMenuItem).Assembly.GetTypes().Concat(typeof(MainWindow).Assembly.GetTypes())
+                        .Concat(typeof(Alnonex.Framework.Quote.TimeLineChart).Assembly.GetTypes()))
                         foreach (Attribute a in type.GetCustomAttributes(false).OfType<Attribute>()
                             .Where(a => a is AddInPartAttribute || a is AddInToolStripItemAttribute))
                             if (!Utilities.IO.AddInObjectInfoList.Exists(i => i.Type == type && i.Attribute.GetType() == a.GetType()))

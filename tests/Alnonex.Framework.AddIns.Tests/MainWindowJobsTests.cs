@@ -95,11 +95,9 @@ namespace Alnonex.Framework.AddIns.Tests
                 session.AsyncConnect("127.0.0.1", (ushort)server.Port);
                 Assert.True(started.Wait(5000));
                 Assert.False(session.LoginByUser("demo_user", "1", null).HasError);
-                foreach (Type type in new[] { typeof(TimeLineChart), typeof(KLineChart), typeof(StockInfoPanel) })
-                    if (!Utilities.IO.AddInObjectInfoList.Exists(i => i.Type == type))
-                        Utilities.IO.AddInObjectInfoList.Add(new AddInObjectInfo<Attribute>("Alnonex.Framework.Quote.dll", type, type.GetCustomAttribute<AddInPartAttribute>()));
                 var form = MainWindow.Form;
                 AddInController.AddInWorkItem.Services.Add<IH5Adapter>(new H5Adapter(session));
+                if (form.LoadDocument("分时") != null) form.CloseDocument(); // opened by another test without H5
 
                 MainWindow.Item<SZQuoteToolStripItem>().PerformClick();
                 Assert.Equal("分时", form.ActiveDocumentName);
