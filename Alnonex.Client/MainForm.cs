@@ -77,6 +77,20 @@ namespace Alnonex.Client
             addInController.LoadToolStrip(() => VersionUtility.Deserialize<ToolStripObject>("MenuStripObject"), toolStrip, ShowError);
         }
 
+        /// <summary>
+        /// 以新建的项替换菜单栏或工具条上键为 key 的 [AddInToolStripItem] 项，新项重新读取 [Dependency] 属性
+        /// (如身份改变后的“用户”项，它只在创建时读取身份)。
+        /// </summary>
+        public void ReloadToolStripItem(string key)
+        {
+            ToolStripItem old = workItem.Items.Get(key) as ToolStripItem;
+            if (old == null || old.Owner == null) return;
+            ToolStrip owner = old.Owner;
+            owner.Items.Insert(owner.Items.IndexOf(old), addInController.LoadToolStripItem(key, false, false));
+            owner.Items.Remove(old);
+            old.Dispose();
+        }
+
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);

@@ -43,6 +43,8 @@ namespace Alnonex.Client
                 new KeyValuePair<Type, object>(typeof(ICommunication), communication),
                 new KeyValuePair<Type, object>(typeof(ControlTheme), theme),
             });
+            // 交易登录设置身份后，重建菜单栏的“用户”项以显示它。
+            factory.IdentityChanged += (s, e) => form.ReloadToolStripItem("UserInfo");
             Application.Run(form);
             factory.Dispose();
         }

@@ -95,8 +95,12 @@ namespace Alnonex.Framework.Communication
             {
                 identity = value;
                 LogUtility.UserInfo = value;
+                if (IdentityChanged != null) IdentityChanged(this, EventArgs.Empty);
             }
         }
+
+        /// <summary>Identity 设置后 (交易登录时) 发生。</summary>
+        public event EventHandler IdentityChanged;
 
         /// <summary>
         /// 行情适配器，由宿主设置。

@@ -13,7 +13,7 @@ namespace Alnonex.Framework.AddIns
     /// <summary>
     /// 交易登录对话框：输入资金账号与交易密码，经 T2 校验账号密码（331100），再取客户信息（331150），
     /// 成功后填写 GlobalData 的当前账户（account、password、fundAccount、otcAccount、holderName、branchNo），
-    /// 把账户加入 tradeBizUnity.loginAccount，返回 DialogResult.OK；所用的 T2 连接由 t2 交给调用方。
+    /// 把账户加入 tradeBizUnity.loginAccount、设为通讯服务的身份 (DBFactory.Identity)，返回 DialogResult.OK；所用的 T2 连接由 t2 交给调用方。
     /// 首次登录时从通讯服务取 T2 连接（未连上则先连接）；已登录时用现有连接再登录一个账户。
     /// </summary>
     public class ReFormLogin : Form
@@ -192,6 +192,11 @@ namespace Alnonex.Framework.AddIns
                 {
                     GlobalData.T2 = t2;
                 }
+                // 登录的账户成为通讯服务的当前身份，菜单栏的“用户”项显示它
+                ICommunication comm = communication ?? (Alnonex.Framework.AddIn.WinForms.AddInController.AddInWorkItem == null ? null
+                    : Alnonex.Framework.AddIn.WinForms.AddInController.AddInWorkItem.Services.Get<ICommunication>());
+                DBFactory factory = comm == null ? null : comm.DBFactory as DBFactory;
+                if (factory != null) factory.Identity = new Identity(0, acc.account, acc.holderName);
                 return null;
             }
             catch (Exception ex)
