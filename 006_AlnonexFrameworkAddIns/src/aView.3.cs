@@ -340,8 +340,8 @@ namespace Alnonex.Framework.AddIns
         #region 异步线程请求当前显示的行情的报价
         private void sendAsynQuoteRequest()
         {
-            // Foreground thread that never exits; every 100 ms it flushes pending quote requests,
-            // and any exception is swallowed so the loop keeps running.
+            // Background thread that never exits (it ends with the process); every 100 ms it flushes
+            // pending quote requests, and any exception is swallowed so the loop keeps running.
             Thread thread = new Thread(new ThreadStart(() =>
             {
                 while (true)
@@ -360,6 +360,7 @@ namespace Alnonex.Framework.AddIns
                     }
                 }
             }));
+            thread.IsBackground = true;
             thread.Start();
         }
         #endregion
@@ -370,7 +371,7 @@ namespace Alnonex.Framework.AddIns
         /// </summary>
         private void dealHoldTable()
         {
-            // Runs forever on a foreground thread polling the quote queue every 100 ms and handles
+            // Runs forever on a background thread polling the quote queue every 100 ms and handles
             // at most one quote per pass, so a burst of N quotes takes about N * 100 ms to drain.
             Thread thread = new Thread(new ThreadStart(() =>
             {
@@ -488,6 +489,7 @@ namespace Alnonex.Framework.AddIns
                     }
                 }
             }));
+            thread.IsBackground = true;
             thread.Start();
         }
         #endregion

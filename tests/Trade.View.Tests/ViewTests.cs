@@ -87,5 +87,26 @@ namespace Trade.View.Tests
                 Assert.Equal(0, GlobalData.loginClickCount);
             }
         }
+
+        [Fact]
+        public void TheHoldingsQuoteLoopDoesNotKeepTheProcessAliveAfterQuit()
+        {
+            using (ViewFixture f = new ViewFixture())
+            {
+                // the loop (started once at the view's first load) prices a held row from a queued quote
+                System.Data.DataTable held = new System.Data.DataTable();
+                held.Columns.Add("last_price", typeof(decimal));
+                held.Rows.Add(1m);
+                bool? background = null;
+                held.ColumnChanging += (s, e) => background = System.Threading.Thread.CurrentThread.IsBackground;
+                ViewFixture.Set(f.View, "dataT", held);
+                ViewFixture.Set(f.View, "DictionaryHold", new System.Collections.Generic.Dictionary<string, int> { { "600001", 0 } });
+                ((System.Collections.Generic.Queue<QuoteData>)ViewFixture.Get(f.View, "queue")).Enqueue(new QuoteData { StockID = "600001", last = 2m });
+                ViewFixture.Call(f.View, "dealHoldTable");
+                Assert.True(ViewFixture.PumpUntil(() => background != null));
+                // a foreground thread would keep the process running after 退出 closes the window
+                Assert.True(background.Value);
+            }
+        }
     }
 }
