@@ -9,6 +9,7 @@ using Alnonex.Framework.AddIn;
 using Alnonex.Framework.AddIn.WinForms;
 using Alnonex.Framework.AddIn.WinForms.Docking;
 using Alnonex.Framework.Entity;
+using Alnonex.Framework.HSControls;
 using Alnonex.Framework.HSControls.Skin;
 using Alnonex.Framework.MVP;
 using Alnonex.Framework.MVP.WinForms;
@@ -75,6 +76,14 @@ namespace Alnonex.Client
             addInController.CreateMenu(() => VersionUtility.Deserialize<Navigation>("MainMenuStrip"), null, menuStrip,
                 MenuItem_Click, key => addInController.LoadToolStripItem(key, true, false), ShowError);
             addInController.LoadToolStrip(() => VersionUtility.Deserialize<ToolStripObject>("MenuStripObject"), toolStrip, ShowError);
+
+            // 交给窗口的主题：按 Style.xml 选定的皮肤上色，选皮肤 (视图 → 皮肤) 时重新上色。
+            ControlTheme theme = workItem.Services.Get<ControlTheme>();
+            if (theme != null)
+            {
+                theme.ThemeChanged += SetSkin;
+                SetSkin(BaseTheme.Theme);
+            }
         }
 
         /// <summary>
@@ -437,6 +446,7 @@ namespace Alnonex.Client
             IAddInPart addInPart = part as IAddInPart;
             if (addInPart != null)
             {
+                if (workItem.Services.Get<ControlTheme>() != null) addInPart.SetTheme(BaseTheme.Theme);
                 addInPart.LoadAddInPart();
                 if (status == AddInStatus.Run) addInPart.RunAddInPart();
             }
@@ -517,6 +527,10 @@ namespace Alnonex.Client
         {
             BaseTheme theme = skin as BaseTheme;
             if (theme == null) return;
+            ControlTheme colors = theme as ControlTheme;
+            if (colors != null) BackColor = menuStrip.BackColor = colors.Form_BackColor;
+            theme.SetStripItemColors(menuStrip);
+            foreach (AddInPanel panel in Panels) SetAddInPanelSkin(panel);
             foreach (AddInPanel panel in Panels)
                 foreach (AddInContent content in panel.Contents.OfType<AddInContent>())
                 {

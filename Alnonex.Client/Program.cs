@@ -37,7 +37,8 @@ namespace Alnonex.Client
 
             // 读取 Style.xml 中选定的皮肤，作为当前主题 (BaseTheme.Theme)。
             new ControlTheme().Initialize();
-            ControlTheme theme = BaseTheme.Theme as ControlTheme;
+            // 插件的 [Dependency] Theme 得到一份副本：插件换皮肤时把配色复制进它，不能改动 Dics 中的主题。
+            ControlTheme theme = BaseTheme.Theme == null ? null : BaseTheme.Theme.Clone() as ControlTheme;
             MainForm form = new MainForm(new[]
             {
                 new KeyValuePair<Type, object>(typeof(ICommunication), communication),

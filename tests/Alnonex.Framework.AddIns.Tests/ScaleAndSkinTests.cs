@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -75,9 +76,8 @@ namespace Alnonex.Framework.AddIns.Tests
         }
 
         [Fact]
-        public void TheSkinMenuWritesTheChosenSkinToStyleXml()
+        public void TheSkinMenuRecoloursTheWindowAndTheNextStartKeepsIt()
         {
-            var form = MainWindow.Form;
             string style = Path.Combine(Path.GetTempPath(), "style_" + Guid.NewGuid().ToString("N") + ".xml");
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Style.xml"), style);
             FieldInfo fileName = typeof(BaseTheme).GetField("StyleFileName", BindingFlags.Static | BindingFlags.NonPublic);
@@ -85,18 +85,28 @@ namespace Alnonex.Framework.AddIns.Tests
             fileName.SetValue(null, style);
             try
             {
-                BaseTheme.Theme = new ControlTheme();
-                BaseTheme.Theme.Initialize();
-                Field<ToolStripMenuItem>(MainWindow.Item<SkinToolStripItem>(), "tsmiBlue").PerformClick();
+                // as Program.Main starts the window: the theme chosen in Style.xml handed over as a service
+                Func<Client.MainForm> start = () =>
+                {
+                    BaseTheme.Theme = new ControlTheme();
+                    BaseTheme.Theme.Initialize();
+                    return new Client.MainForm(new[] { new KeyValuePair<Type, object>(typeof(ControlTheme), BaseTheme.Theme.Clone()) });
+                };
+                using (Client.MainForm form = start())
+                {
+                    Color before = form.BackColor;
+                    SkinToolStripItem skin = form.Controls.OfType<MenuStrip>().SelectMany(m => m.Items.OfType<ToolStripMenuItem>())
+                        .SelectMany(m => m.DropDownItems.OfType<SkinToolStripItem>()).First();
+                    Field<ToolStripMenuItem>(skin, "tsmiBlue").PerformClick();
 
-                XmlDocument doc = new XmlDocument();
-                doc.Load(style);
-                Assert.Equal("浅蓝", doc.DocumentElement.GetAttribute("Selected"));
-                Assert.True(Field<ToolStripMenuItem>(MainWindow.Item<SkinToolStripItem>(), "tsmiBlue").Checked);
-                // At the next start the theme is read from Style.xml again and the new menu checks it.
-                BaseTheme.Theme = new ControlTheme();
-                BaseTheme.Theme.Initialize();
-                Assert.True(Field<ToolStripMenuItem>(new SkinToolStripItem(), "tsmiBlue").Checked);
+                    XmlDocument doc = new XmlDocument();
+                    doc.Load(style);
+                    Assert.Equal("浅蓝", doc.DocumentElement.GetAttribute("Selected"));
+                    Assert.Equal(((ControlTheme)BaseTheme.GetTheme("浅蓝")).Form_BackColor, form.BackColor);
+                    Assert.NotEqual(before, form.BackColor);
+                }
+                using (Client.MainForm form = start())
+                    Assert.Equal(((ControlTheme)BaseTheme.GetTheme("浅蓝")).Form_BackColor, form.BackColor);
             }
             finally
             {
