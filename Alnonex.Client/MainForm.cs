@@ -72,6 +72,8 @@ namespace Alnonex.Client
             Controls.Add(menuStrip);
             MainMenuStrip = menuStrip;
 
+            // 视图 → 缩放以标题栏字体为 100% 时菜单栏、工具条的字体：取它们原来的字体，缩回 100% 时与启动时一样。
+            CaptionFont = toolStrip.Font;
             Utilities.IO.LoadAddInObjects();
             addInController.CreateMenu(() => VersionUtility.Deserialize<Navigation>("MainMenuStrip"), null, menuStrip,
                 MenuItem_Click, key => addInController.LoadToolStripItem(key, true, false), ShowError);
@@ -547,6 +549,8 @@ namespace Alnonex.Client
 
         public void ScaleAddInBase(SizeF size)
         {
+            // 记下选定的系数：缩放菜单打开时按它勾选 (否则总是勾着 100%，再选 100% 不起作用)。
+            AddInUtility.ScaleFactor = size.Width;
             foreach (AddInContent content in ActiveContents)
             {
                 IAddInScale part = content.AddPart as IAddInScale;

@@ -13,7 +13,7 @@ namespace Alnonex.Framework.AddIns
     /// 跑马灯
     /// </summary>
     [AddInPart("跑马灯", "Alnonex", "dev-author", "1.0", "跑马灯")]
-    public class MarqueeToolStripItem : UserControl
+    public class MarqueeToolStripItem : UserControl, IAddInScale
     {
         private System.ComponentModel.IContainer components = null;
         private readonly List<Object> items = new List<Object>();
@@ -33,6 +33,13 @@ namespace Alnonex.Framework.AddIns
         public MarqueeToolStripItem()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// 缩放工作区时跑马灯保持原来的大小。
+        /// </summary>
+        public void ScaleAddInBase(System.Drawing.SizeF size)
+        {
         }
 
         [Dependency]

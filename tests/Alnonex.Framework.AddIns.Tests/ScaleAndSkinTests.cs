@@ -22,6 +22,18 @@ namespace Alnonex.Framework.AddIns.Tests
         }
     }
 
+    /// <summary>A part whose screen is a user control of its own (font auto-scaling on), as the trading view's are.</summary>
+    [AddInPart("测试缩放还原插件", "Tests", "tests", "1.0", "缩放还原")]
+    public class NestedScalablePart : Alnonex.Framework.UIFrame.AddInPartBase
+    {
+        public NestedScalablePart()
+        {
+            UserControl screen = new UserControl { AutoScaleMode = AutoScaleMode.Font, Location = new System.Drawing.Point(10, 10), Size = new System.Drawing.Size(200, 120) };
+            screen.Controls.Add(new Button { Text = "下单", Location = new System.Drawing.Point(10, 10), Size = new System.Drawing.Size(80, 24) });
+            Controls.Add(screen);
+        }
+    }
+
     [Collection("MainWindow")]
     public class ScaleAndSkinTests
     {
@@ -62,6 +74,43 @@ namespace Alnonex.Framework.AddIns.Tests
             Application.DoEvents();
             Assert.True(part.Controls[0].Width > before);
             Field<ToolStripMenuItem>(MainWindow.Item<AddInScaleToolStripItem>(), "tsmi100").PerformClick();
+        }
+
+        [Fact]
+        public void ScalingUpAndBackTo100GivesBackTheStartLayoutAlsoWithAMarqueeOpen()
+        {
+            var form = MainWindow.Form;
+            form.LoadDocument(new AddInArgsInfo("测试缩放还原插件", null, null, null, null, "缩放还原"));
+            form.AddNewPart("跑马灯");
+            Application.DoEvents();
+            Control part = Application.OpenForms.Cast<Form>().SelectMany(f => Tree(f)).OfType<NestedScalablePart>().First();
+            // the part itself fills the document, whose height follows the main window's strips
+            Func<string> sizes = () => string.Join(";", Tree(part).Skip(1).Select(c => c.Size));
+            string start = sizes();
+            // a message box (the failure path) would be closed and noted
+            List<string> messages = new List<string>();
+            using (Timer closer = new Timer { Interval = 200 })
+            {
+                closer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { messages.Add(f.Text); f.Close(); } };
+                closer.Start();
+                foreach (ToolStripDropDownItem scale in new ToolStripDropDownItem[] { MainWindow.Item<AddInScaleToolStripButtonItem>(), MainWindow.Item<AddInScaleToolStripItem>() })
+                {
+                    Field<ToolStripMenuItem>(scale, "tsmi120").PerformClick();
+                    Application.DoEvents();
+                    Assert.NotEqual(start, sizes());
+                    scale.ShowDropDown(); // the menu ticks the stored factor as it opens
+                    Field<ToolStripMenuItem>(scale, "tsmi100").PerformClick();
+                    scale.HideDropDown();
+                    Application.DoEvents();
+                    Assert.Equal(start, sizes());
+                }
+            }
+            Assert.Empty(messages);
+        }
+
+        private static IEnumerable<Control> Tree(Control c)
+        {
+            return new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Tree));
         }
 
         private static Control FindPart(Control root)

@@ -23,7 +23,19 @@ namespace Alnonex.Framework.AddIn.WinForms
             Text = string.IsNullOrEmpty(addPart.AccessibleName) ? addPart.Name : addPart.AccessibleName;
             TabText = Text;
             CloseButtonVisible = AddInUtility.IsShowDocumentCloseIcon;
+            NoFontAutoScale(addPart);
             ResumeLayout(false);
+        }
+
+        /// <summary>
+        /// 插件的缩放 (ScaleAddInBase) 自己设定控件的大小和字体。Mono 在 ContainerControl (AutoScaleMode.Font)
+        /// 的字体改变时还把它连同自身大小按字体比例再缩放一次，缩回 100% 时布局就比原来小；所以插件中的容器不随字体自动缩放。
+        /// </summary>
+        private static void NoFontAutoScale(Control control)
+        {
+            ContainerControl container = control as ContainerControl;
+            if (container != null) container.AutoScaleMode = AutoScaleMode.None;
+            foreach (Control child in control.Controls) NoFontAutoScale(child);
         }
 
         /// <summary>
