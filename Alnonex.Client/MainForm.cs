@@ -94,12 +94,14 @@ namespace Alnonex.Client
         /// </summary>
         public void ReloadToolStripItem(string key)
         {
-            ToolStripItem old = workItem.Items.Get(key) as ToolStripItem;
-            if (old == null || old.Owner == null) return;
-            ToolStrip owner = old.Owner;
-            owner.Items.Insert(owner.Items.IndexOf(old), addInController.LoadToolStripItem(key, false, false));
-            owner.Items.Remove(old);
-            old.Dispose();
+            foreach (ToolStrip strip in new ToolStrip[] { menuStrip, toolStrip })
+                foreach (ToolStripItem old in strip.Items.Cast<ToolStripItem>().Where(i => i.GetType().GetCustomAttributes(typeof(AddInToolStripItemAttribute), false)
+                    .Cast<AddInToolStripItemAttribute>().Any(a => a.Name == key)).ToList())
+                {
+                    strip.Items.Insert(strip.Items.IndexOf(old), addInController.LoadToolStripItem(key, false, false));
+                    strip.Items.Remove(old);
+                    old.Dispose();
+                }
         }
 
         protected override void OnShown(EventArgs e)

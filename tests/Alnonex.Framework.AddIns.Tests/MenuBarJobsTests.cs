@@ -1,5 +1,11 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using Alnonex.Framework.AddIn;
 using Alnonex.Framework.AddIn.WinForms;
+using Alnonex.Framework.HSControls;
 using Alnonex.Framework.Communication;
 using Xunit;
 
@@ -27,6 +33,57 @@ namespace Alnonex.Framework.AddIns.Tests
             {
                 AddInController.AddInWorkItem.Services.Remove<ICommunication>();
             }
+        }
+
+        [Fact]
+        public void TheCombinedToolStripAndWorkspaceBarsActAndLeaveTheMainStripWhole()
+        {
+            var x = MainWindow.Form;
+            BaseTheme.Theme = new ControlTheme();
+            BaseTheme.Theme.Initialize();
+            AddInUtility.AddInPartList = new List<AddInObjectInfo<AddInPartAttributeEx>> { AddInUtility.Create(Utilities.IO.GetLoadedAddInObjectInfoListByGroup("常用").First()) };
+            List<string> dialogs = new List<string>();
+            using (Timer closer = new Timer { Interval = 200 })
+            using (Client.MainForm form = new Client.MainForm(new[] { new KeyValuePair<Type, object>(typeof(ControlTheme), BaseTheme.Theme.Clone()) }))
+            {
+                closer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { dialogs.Add(f.Text); f.Close(); } };
+                closer.Start();
+                form.Show();
+                ToolStrip main = form.Controls.OfType<ToolStrip>().Single(s => !(s is MenuStrip));
+                List<ToolStripItem> mainItems = main.Items.Cast<ToolStripItem>().ToList();
+                form.LoadDocument(new AddInArgsInfo("组合工具条", null, null, null, null, "组合工具条"));
+                form.LoadDocument(new AddInArgsInfo("工作区管理扩展", null, null, null, null, "工作区管理扩展"));
+                Application.DoEvents();
+                ToolStripView view = Tree(form).OfType<ToolStripView>().Single();
+                WorkSpaceView workspaces = Tree(form).OfType<WorkSpaceView>().Single();
+                // both are bars at the top of their document, with their buttons inside them
+                Assert.Equal(25, view.Height);
+                Assert.Equal(25, workspaces.Height);
+                ToolStrip own = Field<ToolStrip>(view, "toolStrip");
+                Assert.All(own.Items.Cast<ToolStripItem>(), i => Assert.True(i.Visible && i.Bounds.Right <= own.Width));
+
+                own.Items[0].PerformClick(); // the launch button of the chosen favourite
+                Assert.Single(Tree(form).OfType<FavouritePart>());
+                Field<ToolStripItem>(view, "tsbSettings").PerformClick();
+                Field<ToolStripItem>(workspaces, "tsmiSet").PerformClick();
+                Assert.Equal(new[] { "功能设置", "设置" }, dialogs);
+
+                form.LoadDocument("组合工具条");
+                form.CloseDocument();
+                Assert.Equal(mainItems, main.Items.Cast<ToolStripItem>());
+                Assert.All(mainItems, i => Assert.False(i.IsDisposed));
+            }
+            AddInUtility.AddInPartList = null;
+        }
+
+        private static T Field<T>(object obj, string name)
+        {
+            return (T)obj.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(obj);
+        }
+
+        private static IEnumerable<Control> Tree(Control c)
+        {
+            return new[] { c }.Concat(c.Controls.Cast<Control>().SelectMany(Tree));
         }
     }
 }

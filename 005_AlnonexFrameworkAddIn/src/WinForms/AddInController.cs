@@ -121,7 +121,8 @@ namespace Alnonex.Framework.AddIn.WinForms
                 if (config == null) return;
                 foreach (ToolStripItemObject entry in config.Items)
                 {
-                    ToolStripItem item = LoadToolStripItem(entry.Key, true, false);
+                    // 每个工具条有自己的项 (组合工具条复制主工具条时不能拿走主工具条的项)。
+                    ToolStripItem item = LoadToolStripItem(entry.Key, false, false);
                     if (item == null) continue;
                     foreach (ToolStripParameter p in entry.Parameters)
                         Utilities.SetPropertyValue(p.Name, p.Value, item);
