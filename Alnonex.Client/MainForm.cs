@@ -9,6 +9,7 @@ using Alnonex.Framework.AddIn;
 using Alnonex.Framework.AddIn.WinForms;
 using Alnonex.Framework.AddIn.WinForms.Docking;
 using Alnonex.Framework.Entity;
+using Alnonex.Framework.HSControls;
 using Alnonex.Framework.HSControls.Skin;
 using Alnonex.Framework.MVP;
 using Alnonex.Framework.MVP.WinForms;
@@ -71,10 +72,36 @@ namespace Alnonex.Client
             Controls.Add(menuStrip);
             MainMenuStrip = menuStrip;
 
+            // 视图 → 缩放以标题栏字体为 100% 时菜单栏、工具条的字体：取它们原来的字体，缩回 100% 时与启动时一样。
+            CaptionFont = toolStrip.Font;
             Utilities.IO.LoadAddInObjects();
             addInController.CreateMenu(() => VersionUtility.Deserialize<Navigation>("MainMenuStrip"), null, menuStrip,
                 MenuItem_Click, key => addInController.LoadToolStripItem(key, true, false), ShowError);
             addInController.LoadToolStrip(() => VersionUtility.Deserialize<ToolStripObject>("MenuStripObject"), toolStrip, ShowError);
+
+            // 交给窗口的主题：按 Style.xml 选定的皮肤上色，选皮肤 (视图 → 皮肤) 时重新上色。
+            ControlTheme theme = workItem.Services.Get<ControlTheme>();
+            if (theme != null)
+            {
+                theme.ThemeChanged += SetSkin;
+                SetSkin(BaseTheme.Theme);
+            }
+        }
+
+        /// <summary>
+        /// 以新建的项替换菜单栏或工具条上键为 key 的 [AddInToolStripItem] 项，新项重新读取 [Dependency] 属性
+        /// (如身份改变后的“用户”项，它只在创建时读取身份)。
+        /// </summary>
+        public void ReloadToolStripItem(string key)
+        {
+            foreach (ToolStrip strip in new ToolStrip[] { menuStrip, toolStrip })
+                foreach (ToolStripItem old in strip.Items.Cast<ToolStripItem>().Where(i => i.GetType().GetCustomAttributes(typeof(AddInToolStripItemAttribute), false)
+                    .Cast<AddInToolStripItemAttribute>().Any(a => a.Name == key)).ToList())
+                {
+                    strip.Items.Insert(strip.Items.IndexOf(old), addInController.LoadToolStripItem(key, false, false));
+                    strip.Items.Remove(old);
+                    old.Dispose();
+                }
         }
 
         protected override void OnShown(EventArgs e)
@@ -440,6 +467,7 @@ namespace Alnonex.Client
             IAddInPart addInPart = part as IAddInPart;
             if (addInPart != null)
             {
+                if (workItem.Services.Get<ControlTheme>() != null) addInPart.SetTheme(BaseTheme.Theme);
                 addInPart.LoadAddInPart();
                 if (status == AddInStatus.Run) addInPart.RunAddInPart();
             }
@@ -520,6 +548,10 @@ namespace Alnonex.Client
         {
             BaseTheme theme = skin as BaseTheme;
             if (theme == null) return;
+            ControlTheme colors = theme as ControlTheme;
+            if (colors != null) BackColor = menuStrip.BackColor = colors.Form_BackColor;
+            theme.SetStripItemColors(menuStrip);
+            foreach (AddInPanel panel in Panels) SetAddInPanelSkin(panel);
             foreach (AddInPanel panel in Panels)
                 foreach (AddInContent content in panel.Contents.OfType<AddInContent>())
                 {
@@ -536,6 +568,8 @@ namespace Alnonex.Client
 
         public void ScaleAddInBase(SizeF size)
         {
+            // 记下选定的系数：缩放菜单打开时按它勾选 (否则总是勾着 100%，再选 100% 不起作用)。
+            AddInUtility.ScaleFactor = size.Width;
             foreach (AddInContent content in ActiveContents)
             {
                 IAddInScale part = content.AddPart as IAddInScale;
