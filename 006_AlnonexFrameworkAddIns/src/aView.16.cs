@@ -315,12 +315,13 @@ namespace Alnonex.Framework.AddIns
             //文本设置
             setTextCor(null);
             ucTrade1.UcBankMoney1.clearBankMoneyPanel();
-            // The bank list is bound only when the table exists and has rows. Otherwise the combo
-            // box keeps its previous data source.
+            // The bank list is bound when the table exists and has rows; otherwise it is queried, and the
+            // bank-info reply binds it for this screen.
             if (AddIns_Global_View.tradeBizUnity.bankInfoDT != null && AddIns_Global_View.tradeBizUnity.bankInfoDT.Rows.Count > 0)
             {
                 ucTrade1.UcBankMoney1.CombBox3.DataSource = AddIns_Global_View.tradeBizUnity.bankInfoDT;
             }
+            else bankInfoQuery();
         }
 
         private void cmbOutMoneyType_KeyDown(object sender, KeyEventArgs e)

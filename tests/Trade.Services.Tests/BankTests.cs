@@ -49,9 +49,8 @@ namespace Trade.Services.Tests
         {
             using (Harness h = new Harness())
             {
-                h.Menu("btnLeftBankToEx");   // fills the bank list (331157) the balance screen binds
+                h.Menu("btnLeftBankMoney1");   // opened first: it asks for the bank list (331157) itself
                 Assert.True(Harness.PumpUntil(() => AddIns_Global_View.tradeBizUnity.bankInfoDT != null), "bank list (331157) not filled");
-                h.Menu("btnLeftBankMoney1");
                 object uc = h.Screen("UcBankMoney1");
                 hsLabelComboBox currency = Harness.Get<hsLabelComboBox>(uc, "hsLabelComboBox1");
                 currency.Value = "0";
