@@ -192,17 +192,25 @@ namespace Alnonex.Framework.AddIns
                 {
                     GlobalData.T2 = t2;
                 }
-                // 登录的账户成为通讯服务的当前身份，菜单栏的“用户”项显示它
-                ICommunication comm = communication ?? (Alnonex.Framework.AddIn.WinForms.AddInController.AddInWorkItem == null ? null
-                    : Alnonex.Framework.AddIn.WinForms.AddInController.AddInWorkItem.Services.Get<ICommunication>());
-                DBFactory factory = comm == null ? null : comm.DBFactory as DBFactory;
-                if (factory != null) factory.Identity = new Identity(0, acc.account, acc.holderName);
+                setIdentity(communication, acc.account, acc.holderName);
                 return null;
             }
             catch (Exception ex)
             {
                 return ex.Message;
             }
+        }
+
+        /// <summary>
+        /// 账户成为通讯服务的当前身份，菜单栏的“用户”项显示它：登录时，以及交易界面的账户框切换账户时。
+        /// communication 为 null 时取主窗口的通讯服务。
+        /// </summary>
+        internal static void setIdentity(ICommunication communication, string account, string holderName)
+        {
+            ICommunication comm = communication ?? (Alnonex.Framework.AddIn.WinForms.AddInController.AddInWorkItem == null ? null
+                : Alnonex.Framework.AddIn.WinForms.AddInController.AddInWorkItem.Services.Get<ICommunication>());
+            DBFactory factory = comm == null ? null : comm.DBFactory as DBFactory;
+            if (factory != null) factory.Identity = new Identity(0, account, holderName);
         }
 
         private DataTable request(int functionID, List<string> fieldNames, List<object> fieldValues)

@@ -284,6 +284,7 @@ namespace Alnonex.Framework.AddIns
                 GlobalData.fundAccount = ucTrade1.CmbManyLoginAccount.GetValueToString("fundAccount");
                 GlobalData.otcAccount = ucTrade1.CmbManyLoginAccount.GetValueToString("otcAccount");
                 GlobalData.holderName = ucTrade1.CmbManyLoginAccount.GetValueToString("holderName");
+                ReFormLogin.setIdentity(this.communication, GlobalData.account, GlobalData.holderName);
                 tradeBizUnity.otcexchTypeStr = ucTrade1.CmbManyLoginAccount.GetValueToString("otcexchTypeStr");
                 if (ucTrade1.CmbManyLoginAccount.GetValueToString("branchNo") != "")
                 {

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using AddIns_Global_View;
 using Alnonex.Framework.AddIns;
+using Alnonex.Framework.Communication;
 using DevExpress.XtraNavBar;
 using Xunit;
 
@@ -33,6 +34,23 @@ namespace Trade.View.Tests
                 Assert.Equal(DialogResult.OK, again.DialogResult);
                 Assert.Equal(1, tradeBizUnity.getLoginAccountDT().Rows.Count);
                 again.Dispose();
+            }
+        }
+
+        /// <summary>The identity (the menu bar's 用户 item) follows the account picked in the account box.</summary>
+        [Fact]
+        public void IdentityFollowsTheAccountPickedInTheAccountBox()
+        {
+            using (ViewFixture f = new ViewFixture())
+            {
+                DBFactory factory = new DBFactory();
+                f.View.Communication = new CommunicationService(factory);
+                f.Login("10001", "123456");
+                f.Login("10002", "888888");
+                Assert.Equal("10002", factory.Identity.OperCode);
+                f.UcTrade.CmbManyLoginAccount.Value = "10001 张三";
+                Assert.Equal("10001", factory.Identity.OperCode);
+                Assert.Equal("张三", factory.Identity.OperName);
             }
         }
 
