@@ -63,6 +63,11 @@ namespace Quote.Screens.Tests
         {
             if (GlobalData.session != null) GlobalData.session.Close();
             Server.Stop();
+            // Mono's timer scheduler drops the stopped step timer only on its next run; a sort of it with xunit's
+            // last timer, aborted by the test domain's unload, hangs the runner. A timer fired here makes that run now.
+            ManualResetEvent ran = new ManualResetEvent(false);
+            new System.Threading.Timer(_ => ran.Set(), null, 0, Timeout.Infinite);
+            ran.WaitOne(5000);
             try { Directory.Delete(filesDir, true); } catch { }
         }
     }
