@@ -69,7 +69,8 @@ namespace H5Server
                 catch (ObjectDisposedException) { return; }
                 tcp.NoDelay = true;
                 Client c = new Client(tcp);
-                lock (clients) clients.Add(c);
+                // a client taken while Stop closed the others is closed here
+                lock (clients) { if (stopping) { tcp.Close(); return; } clients.Add(c); }
                 Thread t = new Thread(() => Serve(c));
                 t.IsBackground = true;
                 t.Start();
