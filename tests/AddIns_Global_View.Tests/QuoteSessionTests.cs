@@ -189,7 +189,8 @@ namespace AddIns_Global_View.Tests
             finally
             {
                 Environment.CurrentDirectory = oldDir;
-                Directory.Delete(dir, true);
+                // the program's threads may still be logging into the current directory (dir)
+                try { Directory.Delete(dir, true); } catch (IOException) { }
                 File.Delete(served);
             }
         }
