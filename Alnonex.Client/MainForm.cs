@@ -551,13 +551,15 @@ namespace Alnonex.Client
             ControlTheme colors = theme as ControlTheme;
             if (colors != null) BackColor = menuStrip.BackColor = colors.Form_BackColor;
             theme.SetStripItemColors(menuStrip);
-            foreach (AddInPanel panel in Panels) SetAddInPanelSkin(panel);
             foreach (AddInPanel panel in Panels)
+            {
+                SetAddInPanelSkin(panel);
                 foreach (AddInContent content in panel.Contents.OfType<AddInContent>())
                 {
                     IAddInPart part = content.AddPart as IAddInPart;
                     if (part != null) part.SetTheme(theme);
                 }
+            }
         }
 
         public void SetAddInPanelSkin(object panel)
