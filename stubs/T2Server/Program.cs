@@ -116,14 +116,14 @@ namespace T2Server
                         req[up.GetColName(i)] = up.GetStrByIndex(i) ?? "";
                     req["caller_account"] = session.Get("account");
                     Table result = engine.Handle(request.FunctionId, req);
-                    if (request.FunctionId == 331100 && result.Rows[0].Get("error_no") == "0")
-                        session["account"] = result.Rows[0].Get("client_id");
                     if (result == null)
                     {
                         reply.ErrorNo = -100;
                         reply.ErrorInfo = "无此功能";
                         break;
                     }
+                    if (request.FunctionId == 331100 && result.Rows[0].Get("error_no") == "0")
+                        session["account"] = result.Rows[0].Get("client_id");
                     reply.SetContent(Pack(result));
                     break;
                 case "PUB":

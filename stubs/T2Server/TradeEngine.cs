@@ -197,7 +197,7 @@ namespace T2Server
                     rows = rows.Where(r => (from == "" || string.CompareOrdinal(r.Get("init_date"), from) >= 0)
                                         && (to == "" || string.CompareOrdinal(r.Get("init_date"), to) <= 0));
                 if (fn == 619005)
-                    rows = rows.Where(r => r.Get("entrust_status") == "2" || r.Get("entrust_status") == "7");
+                    rows = rows.Where(IsOpen);
                 if (fn == 619006 || fn == 310972)
                     rows = rows.Where(r => r.Get("init_date") == Today);
                 if (fn == 619903 || fn == 619904)
@@ -259,7 +259,7 @@ namespace T2Server
             bool callerBuys = req.Get("report_bs") != "2";
             Table result = new Table("match_info", new[] { "error_no", "error_info", "otc_code", "entrust_no", "entrust_price", "entrust_amount", "client_name" });
             foreach (Row o in this["orders"].Rows.Where(o => o.Get("otc_code") == req.Get("otc_code") && IsBuy(o.Get("otc_prop")) != callerBuys
-                                                           && (o.Get("entrust_status") == "2" || o.Get("entrust_status") == "7")))
+                                                           && IsOpen(o)))
             {
                 Row acc = this["accounts"].Find("fund_account", o.Get("fund_account"));
                 Row r = new Row();
@@ -546,6 +546,12 @@ namespace T2Server
             return otcProp.Length > 1 ? otcProp[1] == 'B' : otcProp.Contains("B");
         }
 
+        /// <summary>An order still open: reported (2) or partly filled (7).</summary>
+        private static bool IsOpen(Row order)
+        {
+            return order.Get("entrust_status") == "2" || order.Get("entrust_status") == "7";
+        }
+
         /// <summary>
         /// A buy freezes price x amount; a sell freezes the holding. Orders in the orders table are then
         /// matched against opposite open orders of the same code at a crossing price (only against
@@ -613,7 +619,7 @@ namespace T2Server
                 if (left <= 0)
                     break;
                 if (other == order || other.Get("otc_code") != order.Get("otc_code") || IsBuy(other.Get("otc_prop")) == buy
-                    || (other.Get("entrust_status") != "2" && other.Get("entrust_status") != "7"))
+                    || !IsOpen(other))
                     continue;
                 decimal bid = buy ? order.Dec("entrust_price") : other.Dec("entrust_price");
                 decimal ask = buy ? other.Dec("entrust_price") : order.Dec("entrust_price");
@@ -699,7 +705,7 @@ namespace T2Server
             Row o = this[tableName].Rows.FirstOrDefault(r => r.Get("entrust_no").TrimStart('0') == no && r.Get("fund_account") == acc.Get("fund_account"));
             if (o == null)
                 throw new BizException(-601, "委托不存在");
-            if (o.Get("entrust_status") != "2" && o.Get("entrust_status") != "7")
+            if (!IsOpen(o))
                 throw new BizException(-602, "该委托不能撤单");
             decimal left = o.Dec("entrust_amount") - o.Dec("business_amount");
             if (IsBuy(o.Get("otc_prop")))
@@ -733,7 +739,7 @@ namespace T2Server
         {
             Row caller = this["accounts"].Find("client_id", req.Get("caller_account"));
             Table result = new Table("listings", new[] { "error_no", "error_info", "entrust_no", "stock_code", "entrust_bs", "level_price", "amount", "client_name" });
-            foreach (Row o in this["orders"].Rows.Where(o => (o.Get("entrust_status") == "2" || o.Get("entrust_status") == "7") && o.Get("otc_code") == req.Get("stock_code") && (IsBuy(o.Get("otc_prop")) ? "1" : "2") == req.Get("entrust_bs")
+            foreach (Row o in this["orders"].Rows.Where(o => IsOpen(o) && o.Get("otc_code") == req.Get("stock_code") && (IsBuy(o.Get("otc_prop")) ? "1" : "2") == req.Get("entrust_bs")
                                                          && (req.Get("level_price") == "" || SameValue(o.Get("entrust_price"), req.Get("level_price")))
                                                          && (req.Get("entrust_no") == "" || o.Get("entrust_no") == req.Get("entrust_no"))
                                                          && (caller == null || o.Get("fund_account") != caller.Get("fund_account"))))
@@ -758,7 +764,7 @@ namespace T2Server
         private Table TakeListing(Row req)
         {
             Row acc = Account(req);
-            Row l = this["orders"].Rows.FirstOrDefault(o => o.Get("entrust_no") == req.Get("entrust_no") && (o.Get("entrust_status") == "2" || o.Get("entrust_status") == "7")
+            Row l = this["orders"].Rows.FirstOrDefault(o => o.Get("entrust_no") == req.Get("entrust_no") && IsOpen(o)
                                                            && o.Get("fund_account") != acc.Get("fund_account"));
             if (l == null)
                 throw new BizException(-701, "挂牌不存在或已摘完");
