@@ -35,12 +35,9 @@ namespace AddIns_Global_View.Tests
         [Fact]
         public void ShortcutKeysRoundTripThroughXml()
         {
-            string dir = TestEnv.NewTempDir();
-            string oldRoot = tradeBizUnity.rootDirectory;
-            try
+            TestEnv.InTempRoot(dir =>
             {
                 File.Copy(Path.Combine(TestEnv.BinDir, "tradeKuaiJie.xml"), Path.Combine(dir, "tradeKuaiJie.xml"));
-                tradeBizUnity.rootDirectory = dir;
                 Assert.True(tradeBizUnity.getTradeKuaiJieXML());
                 Dictionary<string, Keys> keys = new Dictionary<string, Keys>(tradeBizUnity.Pdic);
                 Assert.NotEmpty(keys);
@@ -53,12 +50,7 @@ namespace AddIns_Global_View.Tests
                 Assert.True(tradeBizUnity.getTradeKuaiJieXML());
                 Assert.Equal(Keys.F11, tradeBizUnity.Pdic[first]);
                 Assert.Equal(keys.Count, tradeBizUnity.Pdic.Count);
-            }
-            finally
-            {
-                tradeBizUnity.rootDirectory = oldRoot;
-                Directory.Delete(dir, true);
-            }
+            });
         }
     }
 }

@@ -12,9 +12,7 @@ namespace AddIns_Global_View.Tests
         [Fact]
         public void DownloadsInfoIndexAndReadsSectionText()
         {
-            string root = tradeBizUnity.rootDirectory;
-            tradeBizUnity.rootDirectory = TestEnv.NewTempDir();
-            try
+            TestEnv.InTempRoot(dir =>
             {
                 GlobalData.getCaptionAndContentInfo(GlobalData.getFileByteInfo(RequestNo.H5SDK_ENUM_FT_INFO_CONFIG_FILE));
                 string cap = GlobalData.getInfoFileByte(RequestNo.H5SDK_ENUM_FT_COMMON_FILE, GlobalData.captionFilePath.Replace("%s", "600001"), RequestNo.H5SDK_ENUM_FT_COMMON_LENGTH, 0);
@@ -26,12 +24,7 @@ namespace AddIns_Global_View.Tests
                 string text = GlobalData.ReadFileOther(txt, int.Parse(pos[0]), int.Parse(pos[1]));
                 Assert.StartsWith("【测试数据】报告期：2026年三季度", text);
                 Assert.EndsWith("每股净资产：8.20元\r\n", text);
-            }
-            finally
-            {
-                Directory.Delete(tradeBizUnity.rootDirectory, true);
-                tradeBizUnity.rootDirectory = root;
-            }
+            });
         }
     }
 }

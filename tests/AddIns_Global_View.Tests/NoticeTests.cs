@@ -10,20 +10,13 @@ namespace AddIns_Global_View.Tests
         [Fact]
         public void FetchesEachListedNoticeIntoWelcomeFile()
         {
-            string root = tradeBizUnity.rootDirectory;
-            tradeBizUnity.rootDirectory = TestEnv.NewTempDir();
-            try
+            TestEnv.InTempRoot(dir =>
             {
                 tradeBizUnity.initWelcomeFileName();
                 Assert.Equal(new[] { "type4/WELCOME.HTM", "notice/20261201.HTM" }, tradeBizUnity.welcomeFileNameList);
                 foreach (string name in tradeBizUnity.welcomeFileNameList)
                     Assert.True(File.Exists(GlobalData.getWelcomeFileByte(RequestNo.H5SDK_ENUM_FT_COMMON_FILE, name, RequestNo.H5SDK_ENUM_FT_COMMON_LENGTH, (uint)tradeBizUnity.getFileCRC(name))), name);
-            }
-            finally
-            {
-                Directory.Delete(tradeBizUnity.rootDirectory, true);
-                tradeBizUnity.rootDirectory = root;
-            }
+            });
         }
     }
 }

@@ -21,6 +21,19 @@ namespace AddIns_Global_View.Tests
             return dir;
         }
 
+        /// <summary>Runs the test with tradeBizUnity.rootDirectory in a new temporary folder, then puts the old one back.</summary>
+        public static void InTempRoot(Action<string> test)
+        {
+            string root = tradeBizUnity.rootDirectory, dir = NewTempDir();
+            tradeBizUnity.rootDirectory = dir;
+            try { test(dir); }
+            finally
+            {
+                tradeBizUnity.rootDirectory = root;
+                Directory.Delete(dir, true);
+            }
+        }
+
         /// <summary>
         /// Some 004 readers take their file from Application.StartupPath, which under the xunit console
         /// is the runner's folder, not this one. Puts the shipped copies of the named data files there

@@ -84,17 +84,10 @@ namespace Alnonex.Framework.AddIns.Tests
         [Fact]
         public void TheIndexItemsOpenTheTimeLineDocumentOfTheirIndex()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            QuoteServer server = new QuoteServer(Market.Load(Path.Combine(dir, "market.xml")), Path.Combine(dir, "files"), 100);
-            server.Start(0);
-            H5Session session = new H5Session();
+            QuoteServer server;
+            H5Session session = QuoteItemTests.Connect(out server);
             try
             {
-                ManualResetEventSlim started = new ManualResetEventSlim();
-                session.OnStartEvent += x => started.Set();
-                session.AsyncConnect("127.0.0.1", (ushort)server.Port);
-                Assert.True(started.Wait(5000));
-                Assert.False(session.LoginByUser("demo_user", "1", null).HasError);
                 var form = MainWindow.Form;
                 AddInController.AddInWorkItem.Services.Add<IH5Adapter>(new H5Adapter(session));
                 if (form.LoadDocument("分时") != null) form.CloseDocument(); // opened by another test without H5

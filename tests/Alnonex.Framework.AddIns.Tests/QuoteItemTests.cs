@@ -10,20 +10,28 @@ namespace Alnonex.Framework.AddIns.Tests
 {
     public class QuoteItemTests
     {
+        /// <summary>Starts the quote stand-in on a free port with the shipped market and logs a session in to it.</summary>
+        internal static H5Session Connect(out QuoteServer server)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            server = new QuoteServer(Market.Load(Path.Combine(dir, "market.xml")), Path.Combine(dir, "files"), 100);
+            server.Start(0);
+            H5Session session = new H5Session();
+            ManualResetEventSlim started = new ManualResetEventSlim();
+            session.OnStartEvent += x => started.Set();
+            session.AsyncConnect("127.0.0.1", (ushort)server.Port);
+            Assert.True(started.Wait(5000));
+            Assert.False(session.LoginByUser("demo_user", "1", null).HasError);
+            return session;
+        }
+
         [Fact]
         public void TheShAndSzIndexLabelsShowTheDayBarThenAMovingTurnover()
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            QuoteServer server = new QuoteServer(Market.Load(Path.Combine(dir, "market.xml")), Path.Combine(dir, "files"), 100);
-            server.Start(0);
-            H5Session session = new H5Session();
+            QuoteServer server;
+            H5Session session = Connect(out server);
             try
             {
-                ManualResetEventSlim started = new ManualResetEventSlim();
-                session.OnStartEvent += x => started.Set();
-                session.AsyncConnect("127.0.0.1", (ushort)server.Port);
-                Assert.True(started.Wait(5000));
-                Assert.False(session.LoginByUser("demo_user", "1", null).HasError);
                 DBFactory factory = new DBFactory { H5Adapter = new H5Adapter(session) };
                 ICommunication communication = new CommunicationService(factory);
 

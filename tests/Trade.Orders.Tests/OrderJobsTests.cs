@@ -29,6 +29,15 @@ namespace Trade.Orders.Tests
         static void SetNup(object nup, decimal v) { nup.GetType().GetProperty("Value").SetValue(nup, v, null); }
         static string NoDialogs(F f) { return string.Join(" | ", f.Dialogs); }
 
+        /// <summary>资金持仓 (left menu): opens it and gives the funds row its grid shows.</summary>
+        static DataRow ShownFund(F f)
+        {
+            F.Call(f.View, "btnFund_Click", null, EventArgs.Empty);
+            object hold = F.Get(f.UcTrade, "UcHold1");
+            Assert.True(F.PumpUntil(() => Grid(hold, "DgvAssetsInfo").Rows.Count > 0, 5000), NoDialogs(f));
+            return Grid(hold, "DgvAssetsInfo").Rows[0];
+        }
+
         [Fact]
         public void HoldingsQueryFillsGrid()
         {
@@ -46,10 +55,7 @@ namespace Trade.Orders.Tests
         {
             using (F f = new F())
             {
-                F.Call(f.View, "btnFund_Click", null, EventArgs.Empty);
-                object hold = F.Get(f.UcTrade, "UcHold1");
-                Assert.True(F.PumpUntil(() => Grid(hold, "DgvAssetsInfo").Rows.Count > 0, 5000), NoDialogs(f));
-                Assert.Equal(Enable(f), Convert.ToDecimal(Grid(hold, "DgvAssetsInfo").Rows[0]["enable_balance"]));
+                Assert.Equal(Enable(f), Convert.ToDecimal(ShownFund(f)["enable_balance"]));
             }
         }
 
@@ -64,10 +70,7 @@ namespace Trade.Orders.Tests
                 f.Place("10001", "123456", "600002", 100, 21m, "0B0");
                 f.Ask(619004, "10001", "123456", "10001", "entrust_no", f.Place("10001", "123456", "600002", 10, 20m, "0B0"));
                 decimal fetch = Convert.ToDecimal(before["fetch_balance"]) - 2100m;
-                F.Call(f.View, "btnFund_Click", null, EventArgs.Empty);
-                object hold = F.Get(f.UcTrade, "UcHold1");
-                Assert.True(F.PumpUntil(() => Grid(hold, "DgvAssetsInfo").Rows.Count > 0, 5000), NoDialogs(f));
-                DataRow row = Grid(hold, "DgvAssetsInfo").Rows[0];
+                DataRow row = ShownFund(f);
                 Assert.Equal(fetch, Convert.ToDecimal(row["fetch_balance"]));
                 Assert.Equal(Convert.ToDecimal(before["market_value"]) + 2100m, Convert.ToDecimal(row["market_value"]));
                 Assert.Equal(Convert.ToDecimal(before["asset_balance"]), Convert.ToDecimal(row["asset_balance"]));

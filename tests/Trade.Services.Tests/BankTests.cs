@@ -16,6 +16,8 @@ namespace Trade.Services.Tests
 
         static decimal Funds(Harness h) { return Harness.Dec(h.Query(619014).Rows[0], "enable_balance"); }
         static decimal Bank(Harness h) { return Harness.Dec(h.Query(332262, "bank_no", "01", "bank_password", "111111").Rows[0], "occur_balance"); }
+        /// <summary>The HK$ transfer group (YZZZXGGroup in tradeFunctionSet.xml) sets the view's payMentFlag to 2.</summary>
+        static void HKGroup(Harness h) { h.View.GetType().GetField("payMentFlag", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(h.View, 2); }
 
         [Fact]
         public void BankToExchange_RefusesAWrongBankPassword_AndMovesMoney()
@@ -90,8 +92,7 @@ namespace Trade.Services.Tests
         {
             using (Harness h = new Harness())
             {
-                // the HK$ transfer group (YZZZXGGroup in tradeFunctionSet.xml) sets the view's payMentFlag to 2
-                h.View.GetType().GetField("payMentFlag", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(h.View, 2);
+                HKGroup(h);
                 h.Menu("btnLeftBankToExHK");
                 object uc = h.Screen("UcBankToExHK1");
                 hsLabelComboBox banks = Harness.Get<hsLabelComboBox>(uc, "cmbInBankNameHK");
@@ -123,7 +124,7 @@ namespace Trade.Services.Tests
             using (Harness h = new Harness())
             {
                 // 银证转账(香港) 出金: opening it asks the bank info (619700) that fills the bank and, by it, the account combo
-                h.View.GetType().GetField("payMentFlag", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(h.View, 2);
+                HKGroup(h);
                 h.Menu("btnLeftExToBankHK");
                 object uc = h.Screen("UcExToBankHK1");
                 hsLabelComboBox account = Harness.Get<hsLabelComboBox>(uc, "cmbOutBnakAccountHK");
@@ -142,7 +143,7 @@ namespace Trade.Services.Tests
             using (Harness h = new Harness())
             {
                 // 银证转账(香港) 银行余额: the bank-info reply binds the bank combo for this item too; the currencies stay after the panel is cleared
-                h.View.GetType().GetField("payMentFlag", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(h.View, 2);
+                HKGroup(h);
                 h.Menu("btnLeftBankMoney");
                 object uc = h.Screen("UcBankMoney1");
                 Assert.True(Harness.PumpUntil(() => Harness.Get<hsLabelComboBox>(uc, "CombBox3").GetValueToString("bank_no") == "01"), "bank not filled (619700)");
@@ -150,7 +151,7 @@ namespace Trade.Services.Tests
                 Harness.Get<Control>(uc, "txtPwd").Text = "111111";
                 Harness.Call(uc, "hsButton27_Click", null, EventArgs.Empty);
                 Control balance = Harness.Get<Control>(uc, "TxtBox4");
-                Assert.True(Harness.PumpUntil(() => balance.Text != "" && Harness.Dec(h.Query(332262, "bank_no", "01", "bank_password", "111111").Rows[0], "occur_balance") == decimal.Parse(balance.Text)),
+                Assert.True(Harness.PumpUntil(() => balance.Text != "" && Bank(h) == decimal.Parse(balance.Text)),
                     "balance (332262) not shown: " + string.Join(" | ", h.Boxes));
             }
         }
