@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Alnonex.Framework.AddIns;
@@ -56,6 +57,35 @@ namespace Trade.Services.Tests
                 Harness.Call(uc, "dgvAppointmentHosting_DoubleClick", null, EventArgs.Empty);
                 Assert.True(Harness.PumpUntil(() => Convert.ToString(Find(h, applyNo)["status"]) == "9"), "appointment not cancelled: " + string.Join(" | ", h.Boxes));
                 log.WriteLine(string.Join("\n", h.Boxes));
+            }
+        }
+
+        [Fact]
+        public void Appointment_ShownWithRows_GridGoesIdle()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Menu("btnLeftAppointmentHosting");
+                UCAppointment uc = (UCAppointment)h.Screen("UcAppointment1");
+                GridView list = uc.DgvAppointmentHostingView;
+                // 查询 from a start date before the seeded appointment (619511)
+                uc.DtpCPStartTime.Value = new DateTime(2000, 1, 1);
+                uc.hsButton21_Click_1(null, EventArgs.Empty);
+                Assert.True(Harness.PumpUntil(() => list.RowCount > 0), "seeded appointment not shown");
+                // the screen is shown on a form of its own (the harness's trading view is never shown)
+                using (Form shown = new Form { Size = new Size(1000, 400) })
+                {
+                    shown.Controls.Add(uc);
+                    shown.Show();
+                    // each paint asks the cells' display texts; a repaint without end is cut off by hiding the form
+                    int asked = 0;
+                    list.CustomColumnDisplayText += delegate { if (++asked == 5000) shown.Hide(); };
+                    Harness.Pump(1000);
+                    int settled = asked;
+                    Harness.Pump(500);
+                    // the handler's 滞纳金 restyle (the same red, bold each time) does not repaint the grid again
+                    Assert.True(settled > 0 && asked == settled && shown.Visible, "display texts asked: " + settled + ", then " + asked);
+                }
             }
         }
     }

@@ -40,7 +40,8 @@ namespace DevExpress.XtraGrid.Columns
             AppearanceHeader = new AppearanceObject();
             OptionsColumn = new OptionsColumn();
             SummaryItem = new GridColumnSummaryItem();
-            AppearanceCell.Changed += delegate { Changed(); };
+            // the cells read their appearance when painted: a change repaints them later, with no new layout
+            AppearanceCell.Changed += delegate { if (View != null && View.GridControl != null) View.GridControl.Invalidate(true); };
             AppearanceHeader.Changed += delegate { Changed(); };
         }
 

@@ -28,7 +28,8 @@ namespace DevExpress.Utils
 
     /// <summary>
     /// Colours, font and alignment of one element. Setting a value also sets its Use flag, as the designer
-    /// code sets both; the controls read the values through the Has* helpers. An unset Font reads as the default
+    /// code sets both, and raises Changed unless the value (and flag) is the one already set; the controls read
+    /// the values through the Has* helpers. An unset Font reads as the default
     /// font (never null), as the UI frame's scaling builds the scaled font from it.
     /// </summary>
     public class AppearanceObject
@@ -40,10 +41,10 @@ namespace DevExpress.Utils
 
         public event EventHandler Changed;
 
-        public Color BackColor { get { return _backColor; } set { _backColor = value; _options.UseBackColor = !value.IsEmpty; OnChanged(); } }
-        public Color ForeColor { get { return _foreColor; } set { _foreColor = value; _options.UseForeColor = !value.IsEmpty; OnChanged(); } }
-        public Color BorderColor { get { return _borderColor; } set { _borderColor = value; _options.UseBorderColor = !value.IsEmpty; OnChanged(); } }
-        public Font Font { get { return _font ?? Control.DefaultFont; } set { _font = value; _options.UseFont = value != null; OnChanged(); } }
+        public Color BackColor { get { return _backColor; } set { if (value == _backColor && _options.UseBackColor == !value.IsEmpty) return; _backColor = value; _options.UseBackColor = !value.IsEmpty; OnChanged(); } }
+        public Color ForeColor { get { return _foreColor; } set { if (value == _foreColor && _options.UseForeColor == !value.IsEmpty) return; _foreColor = value; _options.UseForeColor = !value.IsEmpty; OnChanged(); } }
+        public Color BorderColor { get { return _borderColor; } set { if (value == _borderColor && _options.UseBorderColor == !value.IsEmpty) return; _borderColor = value; _options.UseBorderColor = !value.IsEmpty; OnChanged(); } }
+        public Font Font { get { return _font ?? Control.DefaultFont; } set { if (Equals(value, _font) && _options.UseFont == (value != null)) return; _font = value; _options.UseFont = value != null; OnChanged(); } }
         public AppearanceOptions Options { get { return _options; } }
         public TextOptions TextOptions { get { return _textOptions; } }
 
