@@ -61,6 +61,7 @@ namespace Alnonex.Framework.AddIns
             toolStripLabel10,
             toolStripLabel8,
             toolStripLabel12,
+            toolStripLabelInfo,
             toolStripLabelnull});
             this.hsToolStrip1.Location = new System.Drawing.Point(0, 0);
             this.hsToolStrip1.Name = "hsToolStrip1";

@@ -57,6 +57,13 @@ namespace Trade.Services.Tests
                 hsLabelComboBox currency = Harness.Get<hsLabelComboBox>(uc, "hsLabelComboBox1");
                 currency.Value = "0";
                 Assert.Equal("人民币", currency.GetValueToString(1));
+                // a wrong bank password: the refusal shows in the view's bottom strip
+                Harness.Get<Control>(uc, "txtPwd").Text = "000000";
+                Harness.Call(uc, "hsButton27_Click", null, EventArgs.Empty);
+                ToolStripItem info = Harness.Get<ToolStripItem>(h.View, "toolStripLabelInfo");
+                Assert.True(Harness.PumpUntil(() => info.Text.Contains("银行密码错误")), "no refusal: " + info.Text);
+                Assert.Same(Harness.Get<ToolStrip>(h.View, "hsToolStrip1"), info.Owner);
+                Assert.Equal(ToolStripItemPlacement.Main, info.Placement);
                 Harness.Get<Control>(uc, "txtPwd").Text = "111111";
                 Harness.Call(uc, "hsButton27_Click", null, EventArgs.Empty);
                 Control balance = Harness.Get<Control>(uc, "hsTextBox4");
