@@ -84,9 +84,8 @@ namespace T2Server
                 {
                     NetworkStream stream = client.GetStream();
                     CT2BizMessage request;
-                    Row session = new Row();
                     while (!stopped && (request = CT2BizMessage.Read(stream)) != null)
-                        Answer(request, session).Write(stream);
+                        Answer(request).Write(stream);
                 }
                 catch (IOException) { }
                 catch (ObjectDisposedException) { }
@@ -96,11 +95,7 @@ namespace T2Server
             }
         }
 
-        /// <summary>
-        /// Answers one message. <paramref name="session"/> is the connection's: the account signed in on
-        /// it (331100) goes with its later requests as caller_account, as a T2 session knows its user.
-        /// </summary>
-        public CT2BizMessage Answer(CT2BizMessage request, Row session)
+        public CT2BizMessage Answer(CT2BizMessage request)
         {
             CT2BizMessage reply = new CT2BizMessage();
             reply.Kind = request.Kind;
@@ -114,7 +109,6 @@ namespace T2Server
                     Row req = new Row();
                     for (int i = 0; i < up.GetColCount(); i++)
                         req[up.GetColName(i)] = up.GetStrByIndex(i) ?? "";
-                    req["caller_account"] = session.Get("account");
                     Table result = engine.Handle(request.FunctionId, req);
                     if (result == null)
                     {
@@ -122,8 +116,6 @@ namespace T2Server
                         reply.ErrorInfo = "无此功能";
                         break;
                     }
-                    if (request.FunctionId == 331100 && result.Rows[0].Get("error_no") == "0")
-                        session["account"] = result.Rows[0].Get("client_id");
                     reply.SetContent(Pack(result));
                     break;
                 case "PUB":

@@ -731,18 +731,16 @@ namespace T2Server
         }
 
         /// <summary>
-        /// Listings (310970) are the open orders of the other accounts: of a code, on a side (entrust_bs
-        /// 1 buy, 2 sell), at a price and with an order number when these are sent. The request names no
-        /// account; the caller is the account signed in on the connection (caller_account, see TradeServer).
+        /// Listings (310970) are the open orders of a code, on a side (entrust_bs 1 buy, 2 sell), at a price
+        /// and with an order number when these are sent. The request names no account, so they are every
+        /// account's; a take (310971) names the taker, who cannot take an own order.
         /// </summary>
         private Table Listings(Row req)
         {
-            Row caller = this["accounts"].Find("client_id", req.Get("caller_account"));
             Table result = new Table("listings", new[] { "error_no", "error_info", "entrust_no", "stock_code", "entrust_bs", "level_price", "amount", "client_name" });
             foreach (Row o in this["orders"].Rows.Where(o => IsOpen(o) && o.Get("otc_code") == req.Get("stock_code") && (IsBuy(o.Get("otc_prop")) ? "1" : "2") == req.Get("entrust_bs")
                                                          && (req.Get("level_price") == "" || SameValue(o.Get("entrust_price"), req.Get("level_price")))
-                                                         && (req.Get("entrust_no") == "" || o.Get("entrust_no") == req.Get("entrust_no"))
-                                                         && (caller == null || o.Get("fund_account") != caller.Get("fund_account"))))
+                                                         && (req.Get("entrust_no") == "" || o.Get("entrust_no") == req.Get("entrust_no"))))
             {
                 Row r = new Row();
                 r["error_no"] = "0";

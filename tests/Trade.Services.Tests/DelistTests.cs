@@ -31,6 +31,13 @@ namespace Trade.Services.Tests
             {
                 // 10002 lists 100 x 600002 for sale at 21.7: an open order
                 h.Ask(619003, "10002", "888888", "10002", "otc_code", "600002", "entrust_amount", 100, "entrust_price", 21.7m, "otc_prop", "0S0", "otcexch_type", "1");
+                // on the buy screen 10002 logs in too, last; then 10001 is picked again in the account box
+                h.Menu("btnLeftBuy");
+                Harness.Call(new ReFormLogin(h.T2), "login", "10002", "888888");
+                Harness.Call(h.View, "initTradeDelegate");
+                UCTrade trade = Harness.Get<UCTrade>(h.View, "ucTrade1");
+                trade.CmbManyLoginAccount.DataSource = tradeBizUnity.getLoginAccountDT();
+                trade.CmbManyLoginAccount.Value = "10001 张三";
                 decimal cash = Harness.Dec(h.Query(619014).Rows[0], "current_balance"), sellerCash = Harness.Dec(h.Ask(619014, "10002", "888888", "10002").Rows[0], "current_balance");
                 decimal held = Held(h, "10001", "123456"), sellerHeld = Held(h, "10002", "888888");
                 int listed = 0;
