@@ -30,11 +30,14 @@ namespace Alnonex.Client
         private readonly MenuStrip menuStrip = new MenuStrip();
         private readonly ToolStrip toolStrip = new ToolStrip();
         private readonly Panel lockPanel = new Panel();
+        private readonly NotifyIcon notifyIcon = new NotifyIcon();
         // 文档的浏览历史，GoBack / NextContent 在其中移动。
         private readonly List<string> history = new List<string>();
         private int historyIndex = -1;
         private int docId;
         private AddInStatus status = AddInStatus.Run;
+        // CloseApplication (菜单、工具条的“退出”) 关闭窗口：不隐藏到托盘。
+        private bool quitting;
         private object language = "zh-CN";
 
         public event EventHandler AppExit;
@@ -65,6 +68,10 @@ namespace Alnonex.Client
             Button unlock = new Button { Text = "解锁", AutoSize = true, Location = new Point(20, 20) };
             unlock.Click += (s, e) => UnLock();
             lockPanel.Controls.Add(unlock);
+            // 关闭时最小化到托盘 (功能设置)：单击托盘图标恢复窗口。
+            notifyIcon.Text = ProductInfo.PRODUCT_NAME;
+            notifyIcon.Click += (s, e) => { notifyIcon.Visible = false; Show(); Activate(); };
+            Disposed += (s, e) => notifyIcon.Dispose();
 
             Controls.Add(workspace);
             Controls.Add(lockPanel);
@@ -108,6 +115,26 @@ namespace Alnonex.Client
         {
             base.OnShown(e);
             LoadDocument(HomePage);
+        }
+
+        /// <summary>
+        /// 用户关闭窗口时按 AddInUtility.IsHideSystemInNotify (功能设置 "关闭主窗口时")：null 先询问，答“否”不退出；
+        /// true 隐藏到托盘 (菜单的“退出”仍然退出)；false 直接退出。
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            if (e.Cancel || e.CloseReason != CloseReason.UserClosing) return;
+            bool? hide = AddInUtility.IsHideSystemInNotify;
+            if (hide == true && !quitting)
+            {
+                e.Cancel = true;
+                notifyIcon.Icon = Icon;
+                notifyIcon.Visible = true;
+                Hide();
+            }
+            else if (hide == null && MessageUtility.ShowTipsYesNo("确定要退出" + ProductInfo.PRODUCT_NAME + "吗?") != DialogResult.Yes)
+                e.Cancel = true;
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
@@ -373,7 +400,9 @@ namespace Alnonex.Client
 
         public void CloseApplication()
         {
+            quitting = true;
             Close();
+            quitting = false;
         }
 
         #endregion

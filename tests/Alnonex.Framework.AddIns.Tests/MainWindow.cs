@@ -52,8 +52,7 @@ namespace Alnonex.Framework.AddIns.Tests
         public static void Close()
         {
             if (form == null) return;
-            form.Close();
-            form.Dispose();
+            form.Dispose(); // not Close: that asks first (关闭主窗口时 每次询问)
             form = null;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -74,6 +75,38 @@ namespace Alnonex.Framework.AddIns.Tests
             list.HideDropDown();
             home.PerformClick();
             Assert.Equal("其他文档0", form.ActiveDocumentName);
+        }
+
+        [Fact]
+        public void ClosingTheWindowAsksOrHidesToTheTrayAsSet()
+        {
+            var x = MainWindow.Form; // the fixture's window stays the first (global) one
+            bool? setting = AddInUtility.IsHideSystemInNotify;
+            List<string> asked = new List<string>();
+            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
+            using (MainForm form = new MainForm())
+            try
+            {
+                closer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { asked.Add(f.Text); f.Close(); } };
+                closer.Start();
+                form.Show();
+                AddInUtility.IsHideSystemInNotify = null; // 每次询问: the question closed without 是 keeps the window
+                form.Close();
+                Assert.Equal(new[] { "提示" }, asked);
+                Assert.True(form.Visible);
+                AddInUtility.IsHideSystemInNotify = true; // 最小化到托盘: a click on the icon brings it back
+                form.Close();
+                NotifyIcon icon = Field<NotifyIcon>(form, "notifyIcon");
+                Assert.True(!form.Visible && icon.Visible);
+                typeof(NotifyIcon).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(icon, new object[] { EventArgs.Empty });
+                Assert.True(form.Visible);
+                form.CloseApplication(); // 退出 on the menu still quits
+                Assert.True(form.IsDisposed);
+            }
+            finally
+            {
+                AddInUtility.IsHideSystemInNotify = setting;
+            }
         }
 
         private static System.Collections.Generic.IEnumerable<Control> Controls(Control root)
