@@ -492,6 +492,8 @@ namespace Alnonex.Client
             if (string.IsNullOrEmpty(part.AccessibleName))
                 part.AccessibleName = string.IsNullOrEmpty(args.AddInPartCaption) ? info.Attribute.Name : args.AddInPartCaption;
             AddInContent content = new AddInContent(part);
+            // HomePage 的插件不能由页签关闭 (× 按钮、中键)，同 CloseDocument。
+            content.CloseButton = ActivePanel.Name != HomePage;
             ActivePanel.AddContent(content, state);
             IAddInPart addInPart = part as IAddInPart;
             if (addInPart != null)

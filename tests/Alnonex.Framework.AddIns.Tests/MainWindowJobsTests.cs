@@ -13,6 +13,7 @@ using Alnonex.Framework.HSControls;
 using Alnonex.Framework.Quote;
 using Alnonex.H5.SDKAdapter;
 using H5Server;
+using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 
 namespace Alnonex.Framework.AddIns.Tests
@@ -31,6 +32,10 @@ namespace Alnonex.Framework.AddIns.Tests
             var form = MainWindow.Form;
             form.NewBlackDocument(MainForm.HomePage);
             form.AddNewPart(new AddInArgsInfo("缩放比例", null, null, null, null, "缩放"));
+            AddInContent part = Controls(form).OfType<AddInContent>().First(c => c.Text == "缩放");
+            // what a middle press on its tab calls
+            typeof(DockPaneStripBase).GetMethod("TryCloseTab", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(part.Pane.Controls.OfType<DockPaneStripBase>().Single(), new object[] { 0 });
+            Assert.False(part.IsDisposed);
             MainWindow.Item<HomePageToolStripItem>().PerformClick();
             MainWindow.Item<CloseDocumentToolStripItem>().PerformClick();
             Assert.Equal(MainForm.HomePage, form.ActiveDocumentName);
