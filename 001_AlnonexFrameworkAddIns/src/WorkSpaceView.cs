@@ -761,6 +761,11 @@ namespace Alnonex.Framework.AddIns
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                workspace.SmartPartActivated -= WorkSpaceView_SmartPartActivated;
+                workspace.SmartPartClosed -= WorkSpaceView_SmartPartClosed;
+            }
             base.Dispose(disposing);
         }
         #endregion

@@ -114,6 +114,16 @@ namespace Alnonex.Framework.AddIns.Tests
             }
         }
 
+        [Fact]
+        public void DocumentsOpenAfterTheWorkspaceBarIsClosed()
+        {
+            var form = MainWindow.Form;
+            form.LoadDocument(new AddInArgsInfo("工作区管理扩展", null, null, null, null, "工作区管理扩展"));
+            form.CloseDocument();
+            form.NewBlackDocument("又一文档");
+            Assert.Equal("又一文档", form.ActiveDocumentName);
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> Controls(Control root)
         {
             return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));

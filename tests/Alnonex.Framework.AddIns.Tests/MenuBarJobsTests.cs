@@ -43,16 +43,11 @@ namespace Alnonex.Framework.AddIns.Tests
             BaseTheme.Theme.Initialize();
             AddInUtility.AddInPartList = new List<AddInObjectInfo<AddInPartAttributeEx>> { AddInUtility.Create(Utilities.IO.GetLoadedAddInObjectInfoListByGroup("常用").First()) };
             List<string> dialogs = new List<string>();
-            // 工作区管理扩展 follows the global work item's workspace: the test window's, while the test runs
-            FieldInfo global = typeof(AddInController).GetField("addInWorkItem", BindingFlags.Static | BindingFlags.NonPublic);
-            object first = global.GetValue(null);
             using (Timer closer = new Timer { Interval = 200 })
             using (Client.MainForm form = new Client.MainForm(new[] { new KeyValuePair<Type, object>(typeof(ControlTheme), BaseTheme.Theme.Clone()) }))
-            try
             {
                 closer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { dialogs.Add(f.Text); f.Close(); } };
                 closer.Start();
-                global.SetValue(null, Field<object>(form, "workItem"));
                 form.Show();
                 ToolStrip main = form.Controls.OfType<ToolStrip>().Single(s => !(s is MenuStrip));
                 List<ToolStripItem> mainItems = main.Items.Cast<ToolStripItem>().ToList();
@@ -78,11 +73,7 @@ namespace Alnonex.Framework.AddIns.Tests
                 Assert.Equal(mainItems, main.Items.Cast<ToolStripItem>());
                 Assert.All(mainItems, i => Assert.False(i.IsDisposed));
             }
-            finally
-            {
-                global.SetValue(null, first);
-                AddInUtility.AddInPartList = null;
-            }
+            AddInUtility.AddInPartList = null;
         }
 
         private static T Field<T>(object obj, string name)
