@@ -202,15 +202,15 @@ namespace Alnonex.Framework.AddIns
         }
 
         /// <summary>
-        /// 账户成为通讯服务的当前身份，菜单栏的“用户”项显示它：登录时，以及交易界面的账户框切换账户时。
-        /// communication 为 null 时取主窗口的通讯服务。
+        /// 账户成为通讯服务的当前身份，菜单栏的“用户”项显示它：登录时，以及交易界面的账户框切换账户时；
+        /// 注销最后一个账户时 account 为空，清除身份。communication 为 null 时取主窗口的通讯服务。
         /// </summary>
         internal static void setIdentity(ICommunication communication, string account, string holderName)
         {
             ICommunication comm = communication ?? (Alnonex.Framework.AddIn.WinForms.AddInController.AddInWorkItem == null ? null
                 : Alnonex.Framework.AddIn.WinForms.AddInController.AddInWorkItem.Services.Get<ICommunication>());
             DBFactory factory = comm == null ? null : comm.DBFactory as DBFactory;
-            if (factory != null) factory.Identity = new Identity(0, account, holderName);
+            if (factory != null) factory.Identity = string.IsNullOrEmpty(account) ? null : new Identity(0, account, holderName);
         }
 
         private DataTable request(int functionID, List<string> fieldNames, List<object> fieldValues)

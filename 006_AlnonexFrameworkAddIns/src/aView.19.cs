@@ -783,6 +783,7 @@ namespace Alnonex.Framework.AddIns
             btnQuote_Click_1(null, null);
             // An empty account is what btnTrade_Click_1 checks to send the user back to login.
             GlobalData.account = "";
+            ReFormLogin.setIdentity(this.communication, GlobalData.account, null);
             GlobalData.isCloseAccount = true;
             ucTrade1.CmbManyLoginAccount.Clear();
 

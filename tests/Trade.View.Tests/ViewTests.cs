@@ -54,6 +54,26 @@ namespace Trade.View.Tests
             }
         }
 
+        /// <summary>注销 (answered 是) moves the identity to the account left, and clears it with the last account.</summary>
+        [Fact]
+        public void LoggingOutLeavesNoIdentityOfTheLoggedOutAccount()
+        {
+            using (ViewFixture f = new ViewFixture())
+            using (Timer yes = new Timer { Interval = 100 })
+            {
+                DBFactory factory = new DBFactory();
+                f.View.Communication = new CommunicationService(factory);
+                f.Login("10001", "123456");
+                f.Login("10002", "888888");
+                yes.Tick += (s, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(b => b.Modal).ToList()) box.DialogResult = DialogResult.Yes; };
+                yes.Start();
+                ViewFixture.CallWithoutQuote(f.View, "btnDeleteAccount_Click", null, EventArgs.Empty);
+                Assert.Equal("10001", factory.Identity.OperCode);
+                ViewFixture.CallWithoutQuote(f.View, "btnDeleteAccount_Click", null, EventArgs.Empty);
+                Assert.Null(factory.Identity);
+            }
+        }
+
         [Fact]
         public void LeftMenuPutsItsScreenInTheTradeArea()
         {
