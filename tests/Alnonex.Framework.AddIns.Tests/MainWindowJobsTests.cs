@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -12,6 +13,7 @@ using Alnonex.Framework.HSControls;
 using Alnonex.Framework.Quote;
 using Alnonex.H5.SDKAdapter;
 using H5Server;
+using WeifenLuo.WinFormsUI.Docking;
 using Xunit;
 
 namespace Alnonex.Framework.AddIns.Tests
@@ -30,6 +32,10 @@ namespace Alnonex.Framework.AddIns.Tests
             var form = MainWindow.Form;
             form.NewBlackDocument(MainForm.HomePage);
             form.AddNewPart(new AddInArgsInfo("缩放比例", null, null, null, null, "缩放"));
+            AddInContent part = Controls(form).OfType<AddInContent>().First(c => c.Text == "缩放");
+            // what a middle press on its tab calls
+            typeof(DockPaneStripBase).GetMethod("TryCloseTab", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(part.Pane.Controls.OfType<DockPaneStripBase>().Single(), new object[] { 0 });
+            Assert.False(part.IsDisposed);
             MainWindow.Item<HomePageToolStripItem>().PerformClick();
             MainWindow.Item<CloseDocumentToolStripItem>().PerformClick();
             Assert.Equal(MainForm.HomePage, form.ActiveDocumentName);
@@ -74,6 +80,48 @@ namespace Alnonex.Framework.AddIns.Tests
             list.HideDropDown();
             home.PerformClick();
             Assert.Equal("其他文档0", form.ActiveDocumentName);
+        }
+
+        [Fact]
+        public void ClosingTheWindowAsksOrHidesToTheTrayAsSet()
+        {
+            var x = MainWindow.Form; // the fixture's window stays the first (global) one
+            bool? setting = AddInUtility.IsHideSystemInNotify;
+            List<string> asked = new List<string>();
+            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
+            using (MainForm form = new MainForm())
+            try
+            {
+                closer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { asked.Add(f.Text); f.Close(); } };
+                closer.Start();
+                form.Show();
+                AddInUtility.IsHideSystemInNotify = null; // 每次询问: the question closed without 是 keeps the window
+                form.Close();
+                Assert.Equal(new[] { "提示" }, asked);
+                Assert.True(form.Visible);
+                AddInUtility.IsHideSystemInNotify = true; // 最小化到托盘: a click on the icon brings it back
+                form.Close();
+                NotifyIcon icon = Field<NotifyIcon>(form, "notifyIcon");
+                Assert.True(!form.Visible && icon.Visible);
+                typeof(NotifyIcon).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(icon, new object[] { EventArgs.Empty });
+                Assert.True(form.Visible);
+                form.CloseApplication(); // 退出 on the menu still quits
+                Assert.True(form.IsDisposed);
+            }
+            finally
+            {
+                AddInUtility.IsHideSystemInNotify = setting;
+            }
+        }
+
+        [Fact]
+        public void DocumentsOpenAfterTheWorkspaceBarIsClosed()
+        {
+            var form = MainWindow.Form;
+            form.LoadDocument(new AddInArgsInfo("工作区管理扩展", null, null, null, null, "工作区管理扩展"));
+            form.CloseDocument();
+            form.NewBlackDocument("又一文档");
+            Assert.Equal("又一文档", form.ActiveDocumentName);
         }
 
         private static System.Collections.Generic.IEnumerable<Control> Controls(Control root)
