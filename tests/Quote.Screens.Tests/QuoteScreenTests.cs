@@ -149,6 +149,28 @@ namespace Quote.Screens.Tests
         }
 
         [Fact]
+        public void ShanghaiIndexInQuoteExFollowsPushes()
+        {
+            using (Form host = new Form())
+            {
+                UCQuoteEx uc = new UCQuoteEx();
+                host.Controls.Add(uc);
+                host.Show();
+                uc.H5 = GlobalData.H5;
+                // the trading view's K-line has its code when the adapter comes, so no market hook (every code to XSHG) is set
+                GlobalData.H5.ChangeMarketTypeEvent = null;
+                uc.StockNo = "000001"; // 上证指数, XSHG in the quote server's product table
+                Kline bar = uc.kLineChart.KLines[uc.kLineChart.KLines.Count - 1];
+                TrendUnit unit = uc.timeLineChart.TrendUnits[uc.timeLineChart.TrendUnits.Count - 1];
+                Pump(1000);
+                // each push reloads the bars and the minutes
+                Assert.NotSame(bar, uc.kLineChart.KLines[uc.kLineChart.KLines.Count - 1]);
+                Assert.NotSame(unit, uc.timeLineChart.TrendUnits[uc.timeLineChart.TrendUnits.Count - 1]);
+                host.Close();
+            }
+        }
+
+        [Fact]
         public void PushedQuoteChangesQuotationPanel()
         {
             QuoteData push = WaitPush(Code);
