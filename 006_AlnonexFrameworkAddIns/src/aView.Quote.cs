@@ -34,8 +34,6 @@ namespace Alnonex.Framework.AddIns
             Subscribe.CallBackEvent += new Action<List<QuoteData>>(QuoteList_SendSuccess);
             Subscribe.CallBackEventTrade -= new Action<QuoteData>(FenBiPush);
             Subscribe.CallBackEventTrade += new Action<QuoteData>(FenBiPush);
-            Subscribe.CallBackEventStockInfo -= new Action<QuoteData>(StockInfo_SendSuccess);
-            Subscribe.CallBackEventStockInfo += new Action<QuoteData>(StockInfo_SendSuccess);
 
             // F1（分笔）由视图的按键（view_KeyDown）打开，分笔窗口再按行情区摆放
             quotePanel1.KeyDown -= new KeyEventHandler(QuoteArea_KeyDown);
@@ -133,41 +131,9 @@ namespace Alnonex.Framework.AddIns
                         row.SellPrice = data.offerPriceList != null && data.offerPriceList.Count > 0 ? data.offerPriceList[0] : data.sellpx;
                         row.Volume = data.vol;
                     }
-                    fillStockInfo(data);
                 }
                 quotePanel1.Invalidate();
             }));
-        }
-
-        /// <summary>
-        /// 走势界面的主推（TimeKLineQuoteVisible 为 1、2 时到来）：更新盘口五档。
-        /// </summary>
-        private void StockInfo_SendSuccess(QuoteData data)
-        {
-            if (data == null) return;
-            onUi(() => fillStockInfo(data));
-        }
-
-        /// <summary>
-        /// 主推写入走势右侧盘口：名称与买卖五档（只接受盘口当前代码）。
-        /// </summary>
-        private void fillStockInfo(QuoteData data)
-        {
-            var panel = ucQuoteEx1.stockInfoPanel;
-            if (data == null || data.StockID != panel.StockCode) return;
-            if (string.IsNullOrEmpty(panel.correspondingStockCodeInfo.StockName))
-                panel.correspondingStockCodeInfo.StockName = string.IsNullOrEmpty(data.StockName) ? quotePanel1.getNowCodeName(data.StockID) : data.StockName;
-            for (int i = 0; i < panel.buyLevels.Count; i++)
-            {
-                // buyLevels 为买一..买五，sellLevels 为卖五..卖一
-                var buy = panel.buyLevels[i];
-                buy.Price = data.bidPriceList != null && i < data.bidPriceList.Count ? data.bidPriceList[i] : 0;
-                buy.Volume = data.bidList != null && i < data.bidList.Count ? data.bidList[i] : 0;
-                var sell = panel.sellLevels[panel.sellLevels.Count - 1 - i];
-                sell.Price = data.offerPriceList != null && i < data.offerPriceList.Count ? data.offerPriceList[i] : 0;
-                sell.Volume = data.offerList != null && i < data.offerList.Count ? data.offerList[i] : 0;
-            }
-            panel.Invalidate();
         }
 
         /// <summary>

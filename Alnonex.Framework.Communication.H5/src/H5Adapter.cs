@@ -23,6 +23,7 @@ namespace Alnonex.Framework.Communication
         internal const int TAG_CANDLE_PEROID = 20044, TAG_DIRECTION = 20046, TAG_DATA_COUNT = 20047, TAG_CANDLE_GRP = 20050;
         internal const int TAG_DATE = 20041, TAG_MIN_TIME = 10014, TAG_OPEN_PX = 10018, TAG_HIGH_PX = 332, TAG_LOW_PX = 333,
             TAG_CLOSE_PX = 10204, TAG_TURNOVER = 8504;
+        internal const int TAG_BID_GRP = 10068, TAG_OFFER_GRP = 10069, TAG_ENTRUST_PX = 20067, TAG_TOTAL_ENTRUST_AMOUNT = 39;
         internal const uint DefaultTimeout = 5000;
 
         private static readonly byte[] PushKey = Encoding.UTF8.GetBytes("H5Adapter");
@@ -252,10 +253,34 @@ namespace Alnonex.Framework.Communication
             if (type != "") TypeCode = type;
             uint hand = r.GetItem(H5Adapter.TAG_SHARES_PER_HAND).GetInt32(0);
             if (hand > 0) SharesPerHand = hand;
+            decimal[] bidPrices, bidVolumes, offerPrices, offerVolumes;
+            Levels(r.GetGroup(H5Adapter.TAG_BID_GRP), out bidPrices, out bidVolumes);
+            Levels(r.GetGroup(H5Adapter.TAG_OFFER_GRP), out offerPrices, out offerVolumes);
             quote = new SimpleQuote(
                 (decimal)r.GetItem(H5Adapter.TAG_LAST_PX).GetInt32(0) / PriceScale,
                 (decimal)r.GetItem(H5Adapter.TAG_PRECLOSE_PX).GetInt32(0) / PriceScale,
-                (decimal)r.GetItem(H5Adapter.TAG_BUSINESS_AMOUNT).GetInt64(0) / SharesPerHand);
+                (decimal)r.GetItem(H5Adapter.TAG_BUSINESS_AMOUNT).GetInt64(0) / SharesPerHand)
+            {
+                StockName = Encoding.UTF8.GetString(r.GetItem(H5Adapter.TAG_PROD_NAME).GetRawData(0)),
+                BidPrices = bidPrices,
+                BidVolumes = bidVolumes,
+                OfferPrices = offerPrices,
+                OfferVolumes = offerVolumes,
+            };
+        }
+
+        /// <summary>One side of the book (bid or offer group), first level first: prices and volumes in hands.</summary>
+        private void Levels(IGroup g, out decimal[] prices, out decimal[] volumes)
+        {
+            int n = g == null ? 0 : g.RecordCount;
+            prices = new decimal[n];
+            volumes = new decimal[n];
+            for (int i = 0; i < n; i++)
+            {
+                IRecord l = g.GetRecord(i);
+                prices[i] = (decimal)l.GetItem(H5Adapter.TAG_ENTRUST_PX).GetInt32(0) / PriceScale;
+                volumes[i] = (decimal)l.GetItem(H5Adapter.TAG_TOTAL_ENTRUST_AMOUNT).GetInt64(0) / SharesPerHand;
+            }
         }
 
         public ISimpleQuote GetSimpleQuoteInfo(object callback, int timeout)
@@ -348,5 +373,10 @@ namespace Alnonex.Framework.Communication
         public decimal LastPrice { get; private set; }
         public decimal PrevPrice { get; private set; }
         public decimal Volume { get; private set; }
+        public string StockName { get; internal set; }
+        public decimal[] BidPrices { get; internal set; }
+        public decimal[] BidVolumes { get; internal set; }
+        public decimal[] OfferPrices { get; internal set; }
+        public decimal[] OfferVolumes { get; internal set; }
     }
 }

@@ -106,5 +106,31 @@ namespace Alnonex.Framework.AddIns.Tests
                 server.Stop();
             }
         }
+
+        [Fact]
+        public void TheBookOfACodesTimeLineDocumentShowsTheNameAndFiveLevelsFollowingPushes()
+        {
+            QuoteServer server;
+            H5Session session = QuoteItemTests.Connect(out server);
+            try
+            {
+                var form = MainWindow.Form;
+                AddInController.AddInWorkItem.Services.Add<IH5Adapter>(new H5Adapter(session));
+                if (form.LoadDocument("分时") != null) form.CloseDocument(); // opened by another test without H5
+                form.LoadDocument("分时 0.StockCode=600001;1.StockCode=600001"); // as the tool-strip wizard opens a code
+                StockInfoPanel book = Controls(form).OfType<StockInfoPanel>().Single();
+                Assert.Equal("青花瓷瓶", book.correspondingStockCodeInfo.StockName);
+                var levels = book.sellLevels.Concat(book.buyLevels).ToList();
+                Assert.DoesNotContain(levels, l => l.Price == 0 || l.Volume == 0);
+                string before = string.Join(",", levels.Select(l => l.Volume));
+                for (int i = 0; i < 50 && before == string.Join(",", levels.Select(l => l.Volume)); i++) { Application.DoEvents(); Thread.Sleep(20); }
+                Assert.NotEqual(before, string.Join(",", levels.Select(l => l.Volume)));
+            }
+            finally
+            {
+                session.Close();
+                server.Stop();
+            }
+        }
     }
 }

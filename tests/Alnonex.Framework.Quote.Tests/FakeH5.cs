@@ -97,5 +97,10 @@ namespace Alnonex.Framework.Quote.Tests
         public decimal LastPrice { get; private set; }
         public decimal PrevPrice { get; private set; }
         public decimal Volume { get; private set; }
+        public string StockName { get { return null; } }
+        public decimal[] BidPrices { get { return null; } }
+        public decimal[] BidVolumes { get { return null; } }
+        public decimal[] OfferPrices { get { return null; } }
+        public decimal[] OfferVolumes { get { return null; } }
     }
 }

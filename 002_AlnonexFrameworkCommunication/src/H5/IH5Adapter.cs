@@ -94,5 +94,13 @@ namespace Alnonex.Framework.Communication
         decimal LastPrice { get; }
         decimal PrevPrice { get; }
         decimal Volume { get; }
+        /// <summary>证券名称</summary>
+        string StockName { get; }
+        /// <summary>买一至买五的价格、数量（手）</summary>
+        decimal[] BidPrices { get; }
+        decimal[] BidVolumes { get; }
+        /// <summary>卖一至卖五的价格、数量（手）</summary>
+        decimal[] OfferPrices { get; }
+        decimal[] OfferVolumes { get; }
     }
 }
