@@ -195,10 +195,9 @@ namespace Alnonex.Framework.Communication
                 List<Registration> targets;
                 lock (registrations)
                     targets = registrations.FindAll(x => x.Stock.Mic == mic && x.Stock.Code == code);
-                if (targets.Count == 0) continue;
-                targets[0].Stock.Update(r);
                 foreach (Registration reg in targets)
                 {
+                    reg.Stock.Update(r); // a stock asked by two codes (an index and its alias, 1A0001) has two entries
                     if (reg.Callback == null) continue;
                     int[] ids = reg.ResultId;
                     reg.Callback(reg.Stock, reg.Id, reg.ResultCount, ref ids, 0);

@@ -153,6 +153,8 @@ namespace Quote.Screens.Tests
         {
             using (Form host = new Form())
             {
+                int[] ids = new int[2];
+                GlobalData.H5.SubStock(2, (int)KType.K_DAY, (int)MarketType.MARKET_SHSE, "1A0001", 2, ref ids, null, -1, false); // the menu bar's 上证
                 UCQuoteEx uc = new UCQuoteEx();
                 host.Controls.Add(uc);
                 host.Show();
@@ -162,10 +164,12 @@ namespace Quote.Screens.Tests
                 uc.StockNo = "000001"; // 上证指数, XSHG in the quote server's product table
                 Kline bar = uc.kLineChart.KLines[uc.kLineChart.KLines.Count - 1];
                 TrendUnit unit = uc.timeLineChart.TrendUnits[uc.timeLineChart.TrendUnits.Count - 1];
+                decimal volume = uc.stockInfoPanel.Volume;
                 Pump(1000);
-                // each push reloads the bars and the minutes
+                // each push reloads the bars and the minutes and gives the book the new snapshot
                 Assert.NotSame(bar, uc.kLineChart.KLines[uc.kLineChart.KLines.Count - 1]);
                 Assert.NotSame(unit, uc.timeLineChart.TrendUnits[uc.timeLineChart.TrendUnits.Count - 1]);
+                Assert.NotEqual(volume, uc.stockInfoPanel.Volume);
                 host.Close();
             }
         }
