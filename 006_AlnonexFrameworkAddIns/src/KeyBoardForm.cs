@@ -223,6 +223,7 @@ namespace Alnonex.Framework.AddIns {
             // 
             // KeyBoardDGV
             // 
+            this.KeyBoardDGV.AllowUserToAddRows = false;
             this.KeyBoardDGV.AlternatingBackColor = Color.FromArgb(239, 241, 243);
             this.KeyBoardDGV.BackgroundColor = Color.FromArgb(239, 241, 243);
             this.KeyBoardDGV.BorderStyle = BorderStyle.None;

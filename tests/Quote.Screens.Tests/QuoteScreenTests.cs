@@ -264,5 +264,18 @@ namespace Quote.Screens.Tests
             Assert.Equal(picked, GlobalData.keyBoardSeleStockID);
             Assert.True(k.IsDisposed);
         }
+
+        [Fact]
+        public void KeyBoardWizardWithNoMatchIgnoresDownAndReturn()
+        {
+            KeyBoardForm k = new KeyBoardForm("9999");
+            k.Show();
+            Pump(200);
+            KeyEventHandler key = (KeyEventHandler)Delegate.CreateDelegate(typeof(KeyEventHandler), k, "hsTextBox1_KeyDown");
+            key(null, new KeyEventArgs(Keys.Down));
+            key(null, new KeyEventArgs(Keys.Enter));
+            Assert.False(k.IsDisposed);
+            k.Close();
+        }
     }
 }
