@@ -84,7 +84,7 @@ namespace AddIns_Global_View
 			}
 
 			//当前页码数（总页数）
-			pageCount = dataCunt / dataCountOfCurrentPageIndex + 1;
+			pageCount = (dataCunt + dataCountOfCurrentPageIndex - 1) / dataCountOfCurrentPageIndex;
 
 			//防止页码超出范围
 			if (index == -1)
@@ -606,9 +606,9 @@ namespace AddIns_Global_View
 				return null;
 			}
 
-			// As with the tick table, this is the quotient plus one. For example, 50 prices with
-			// 38 per page gives 2 pages.
-			pageCountFenJia = dataCuntFenJia / dataCountOfCurrentPageIndex + 1;
+			// As with the tick table, a partly filled last page counts as a page. For example, 50 prices
+			// with 38 per page gives 2 pages, 38 prices 1.
+			pageCountFenJia = (dataCuntFenJia + dataCountOfCurrentPageIndex - 1) / dataCountOfCurrentPageIndex;
 			// Unlike getFenBiDT, an index past the end is clamped to the last page rather than
 			// being treated as -1.
 			if (index >= pageCountFenJia)

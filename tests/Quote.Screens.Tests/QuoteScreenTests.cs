@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using AddIns_Global_View;
@@ -276,6 +277,30 @@ namespace Quote.Screens.Tests
             key(null, new KeyEventArgs(Keys.Enter));
             Assert.False(k.IsDisposed);
             k.Close();
+        }
+
+        [Fact]
+        public void TickAndPriceTablesAtAnExactPageMultipleEndOnAFullPage()
+        {
+            GlobalData.isFullOrNormal = 1;    // two tick columns a page
+            GlobalData.quoteHeight = 58 + 23; // one row a column: 2 ticks a page
+            try
+            {
+                List<DataTable> pages;
+                // the market adds a tick every 100 ms: wait for an even count
+                while ((pages = GlobalData.getFenBiDT(Code, -1)) != null && GlobalData.dataCunt % 2 == 1) Thread.Sleep(50);
+                Assert.Equal(GlobalData.dataCunt / 2, GlobalData.pageCount);
+                Assert.Equal(2, pages.Sum(t => t.Rows.Count));
+
+                int prices = GlobalData.tickDirectionFenJiaDic.Count;
+                GlobalData.quoteHeight = 58 + 23 * (prices + 1); // all prices on one page
+                Assert.Equal(prices, GlobalData.getFenJiaDT(1).Sum(t => t.Rows.Count));
+                Assert.Equal(1, GlobalData.pageCountFenJia);
+            }
+            finally
+            {
+                GlobalData.isFullOrNormal = 0;
+            }
         }
     }
 }
