@@ -30,6 +30,7 @@ namespace Trade.Tests
         /// <summary>Starts the server on a free port with seed.txt and connects GlobalData.T2 to it.</summary>
         protected TradeHarness()
         {
+            tradeBizUnity.loginAccount = null;   // the logged-in accounts of an earlier test
             Server = new TradeServer(new TradeEngine(Table.LoadAll(Path.Combine(Dir, "seed.txt"))));
             Server.Start("127.0.0.1", 0);
             configFile = Path.Combine(Path.GetTempPath(), "t2test_" + Guid.NewGuid().ToString("N") + ".ini");

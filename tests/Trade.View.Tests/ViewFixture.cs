@@ -17,7 +17,6 @@ namespace Trade.View.Tests
             GlobalData.account = "";
             GlobalData.password = "";
             GlobalData.loginClickCount = 0;
-            tradeBizUnity.loginAccount = null;
             InitConfig();
             MakeView();
             // the handle without showing the form: OnLoad (quote, timers) does not run
