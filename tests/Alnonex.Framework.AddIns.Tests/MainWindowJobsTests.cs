@@ -132,14 +132,8 @@ namespace Alnonex.Framework.AddIns.Tests
         [Fact]
         public void TheIndexItemsOpenTheTimeLineDocumentOfTheirIndex()
         {
-            QuoteServer server;
-            H5Session session = QuoteItemTests.Connect(out server);
-            try
+            WithQuotes(form =>
             {
-                var form = MainWindow.Form;
-                AddInController.AddInWorkItem.Services.Add<IH5Adapter>(new H5Adapter(session));
-                if (form.LoadDocument("分时") != null) form.CloseDocument(); // opened by another test without H5
-
                 MainWindow.Item<SZQuoteToolStripItem>().PerformClick();
                 Assert.Equal("分时", form.ActiveDocumentName);
                 TimeLineChart chart = Controls(form).OfType<TimeLineChart>().Single();
@@ -147,24 +141,14 @@ namespace Alnonex.Framework.AddIns.Tests
                 MainWindow.Item<SHQuoteToolStripItem>().PerformClick();
                 Assert.Equal(3085.20m, chart.PrevClosePrice);
                 Assert.NotEmpty(chart.TrendUnits);
-            }
-            finally
-            {
-                session.Close();
-                server.Stop();
-            }
+            });
         }
 
         [Fact]
         public void TheBookOfACodesTimeLineDocumentShowsTheNameAndFiveLevelsFollowingPushes()
         {
-            QuoteServer server;
-            H5Session session = QuoteItemTests.Connect(out server);
-            try
+            WithQuotes(form =>
             {
-                var form = MainWindow.Form;
-                AddInController.AddInWorkItem.Services.Add<IH5Adapter>(new H5Adapter(session));
-                if (form.LoadDocument("分时") != null) form.CloseDocument(); // opened by another test without H5
                 form.LoadDocument("分时 0.StockCode=600001;1.StockCode=600001"); // as the tool-strip wizard opens a code
                 StockInfoPanel book = Controls(form).OfType<StockInfoPanel>().Single();
                 Assert.Equal("青花瓷瓶", book.correspondingStockCodeInfo.StockName);
@@ -173,6 +157,20 @@ namespace Alnonex.Framework.AddIns.Tests
                 string before = string.Join(",", levels.Select(l => l.Volume));
                 for (int i = 0; i < 50 && before == string.Join(",", levels.Select(l => l.Volume)); i++) { Application.DoEvents(); Thread.Sleep(20); }
                 Assert.NotEqual(before, string.Join(",", levels.Select(l => l.Volume)));
+            });
+        }
+
+        /// <summary>The main window with the quote stand-in's adapter as its H5 service, and no 分时 document open.</summary>
+        private static void WithQuotes(Action<MainForm> job)
+        {
+            QuoteServer server;
+            H5Session session = QuoteItemTests.Connect(out server);
+            try
+            {
+                MainForm form = MainWindow.Form;
+                AddInController.AddInWorkItem.Services.Add<IH5Adapter>(new H5Adapter(session));
+                if (form.LoadDocument("分时") != null) form.CloseDocument(); // opened by another test without H5
+                job(form);
             }
             finally
             {
