@@ -288,7 +288,7 @@ namespace Trade.Orders.Tests
                 F.Call(f.View, menu, null, null);
                 F.Pump(500);
                 object pre = F.Get(f.UcTrade, screen);
-                f.FileToOpen = PreOrderSheet("600001", "青花瓷瓶", price, amount, prop);
+                string sheet = f.FileToOpen = PreOrderSheet("600001", "青花瓷瓶", price, amount, prop);
                 F.Call(pre, "btnExcelImport_Click", null, EventArgs.Empty);
                 Func<DataTable, bool> imported = dt => dt != null && dt.Rows.Cast<DataRow>().Any(r => Convert.ToString(r["otc_code"]) == "600001" && Convert.ToDecimal(r["entrust_price"]) == price);
                 Assert.True(F.PumpUntil(() => imported(Grid(pre, grid)), 3000), "import did not fill " + grid + "; dialogs: " + NoDialogs(f));
@@ -296,7 +296,7 @@ namespace Trade.Orders.Tests
                 F.Call(pre, send, null, EventArgs.Empty);
                 Assert.True(F.PumpUntil(() => f.Query(619005).Rows.Cast<DataRow>().Any(r => Convert.ToString(r["otc_code"]) == "600001" && Convert.ToDecimal(r["entrust_price"]) == price && Convert.ToDecimal(r["entrust_amount"]) == amount), 5000),
                     "imported pre-order not sent from " + screen + "; dialogs: " + NoDialogs(f));
-                System.IO.File.Delete(f.FileToOpen);
+                System.IO.File.Delete(sheet);
             }
         }
 

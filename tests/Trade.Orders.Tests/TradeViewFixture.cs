@@ -39,6 +39,7 @@ namespace Trade.Orders.Tests
                     FieldInfo msgField = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                     Dialogs.Add(form.Text + ": " + (msgField != null ? msgField.GetValue(form) + " " : "")
                         + string.Concat(Tree(form).Skip(1).Where(c => !string.IsNullOrEmpty(c.Text)).Select(c => c.Text + " ")));
+                    if (msgField != null) FileToOpen = null; // the file was refused: the file dialog is closed next
                     List<Button> buttons = Tree(form).OfType<Button>().ToList();
                     // a file dialog gets the file the test chose, as a user would type it
                     ComboBox name = Tree(form).Skip(1).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList);
@@ -46,7 +47,8 @@ namespace Trade.Orders.Tests
                     if (FileToOpen != null && name != null && open != null)
                     {
                         name.Text = FileToOpen;
-                        open.PerformClick();
+                        // clicked after this tick, so that a message box the dialog shows is noted and closed here
+                        form.BeginInvoke(new MethodInvoker(open.PerformClick));
                         continue;
                     }
                     // a question is answered the way a user placing the order would: yes
