@@ -20,6 +20,9 @@ namespace AddIns_Global_View.Tests
             }
             Assert.Equal("专业版交易所投资终端", GlobalData.captionName);
             Assert.Equal("商品", GlobalData.productName);
+            // the captions of the buy and sell prices, which the price-0 warnings name too
+            Assert.Equal("买入价格", GlobalData.buyPriceText);
+            Assert.Equal("卖出价格", GlobalData.sellPriceText);
             Assert.Equal("0,1,2", GlobalData.defortMoneyType);
             Assert.Equal("jres", GlobalData.cresOrJres);
             Assert.True(GlobalData.TrusteeFareVisible);
