@@ -337,9 +337,11 @@ namespace Alnonex.Client
             DocumentInfo doc;
             using (FileStream fs = File.OpenRead(file))
                 doc = (DocumentInfo)new XmlSerializer(typeof(DocumentInfo)).Deserialize(fs);
+            bool open = Panels.Any(p => p.Name == doc.Name); // 已打开的文档只显示，不再添加其插件
             NewBlackDocument(doc.Name);
-            foreach (DocumentPart part in doc.Parts)
-                AddNewPart(new AddInArgsInfo(part.AddInPartName, null, null, part.FunctionID, null, part.Caption), part.DockState, false, true);
+            if (!open)
+                foreach (DocumentPart part in doc.Parts)
+                    AddNewPart(new AddInArgsInfo(part.AddInPartName, null, null, part.FunctionID, null, part.Caption), part.DockState, false, true);
             return doc.Name;
         }
 

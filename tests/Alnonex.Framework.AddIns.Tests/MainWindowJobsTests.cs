@@ -124,6 +124,20 @@ namespace Alnonex.Framework.AddIns.Tests
             Assert.Equal("又一文档", form.ActiveDocumentName);
         }
 
+        [Fact]
+        public void OpeningAnOpenDocumentShowsItWithEachPartOnce()
+        {
+            var form = MainWindow.Form;
+            form.NewBlackDocument("重开文档");
+            form.AddNewPart(new AddInArgsInfo("缩放比例"));
+            form.AddNewPart(new AddInArgsInfo("跑马灯"));
+            form.SaveDocument("重开");
+            form.NewBlackDocument("别的文档");
+            form.LoadDocumentByFolder("重开");
+            Assert.Equal("重开文档", form.ActiveDocumentName);
+            Assert.Equal(2, Controls(form).OfType<AddInPanel>().Single(p => p.Name == "重开文档").Contents.OfType<AddInContent>().Count());
+        }
+
         private static System.Collections.Generic.IEnumerable<Control> Controls(Control root)
         {
             return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
