@@ -114,9 +114,10 @@ namespace Alnonex.Framework.AddIns {
 
         private void KeyBoardDGV_DoubleClick(object sender, EventArgs e) {
             // Reuses the Enter path so that double-click and keyboard selection behave the same
-            // way.
+            // way. It runs after the grid has finished its double-click, since the grid still
+            // reads its handle then and the Enter path closes and disposes the popup.
             KeyEventArgs kk = new KeyEventArgs(Keys.Enter);
-            this.KeyBoardDGV_KeyDown(sender, kk);
+            this.BeginInvoke(new KeyEventHandler(this.KeyBoardDGV_KeyDown), sender, kk);
         }
 
         private void hsTextBox1_KeyDown(object sender, KeyEventArgs e) {

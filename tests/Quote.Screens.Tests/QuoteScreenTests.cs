@@ -293,6 +293,24 @@ namespace Quote.Screens.Tests
         }
 
         [Fact]
+        public void KeyBoardWizardDoubleClickTakesTheRowAndClosesWithoutError()
+        {
+            System.Reflection.BindingFlags f = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            KeyBoardForm k = new KeyBoardForm("6000");
+            DataGridView grid = (DataGridView)typeof(KeyBoardForm).GetField("KeyBoardDGV", f).GetValue(k);
+            k.Show();
+            Pump(200);
+            // the grid's window gets a double-click on the second row: down, up, double-click down, up
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, 1, false);
+            IntPtr at = (IntPtr)((cell.Top + 5) << 16 | (cell.Left + 5));
+            foreach (int msg in new[] { 0x201, 0x202, 0x203, 0x202 })
+                typeof(Control).GetMethod("WndProc", f).Invoke(grid, new object[] { Message.Create(grid.Handle, msg, (IntPtr)(msg == 0x202 ? 0 : 1), at) });
+            Pump(200);
+            Assert.Equal("600001", GlobalData.keyBoardSeleStockID);
+            Assert.True(k.IsDisposed);
+        }
+
+        [Fact]
         public void KeyBoardWizardWithNoMatchIgnoresDownAndReturn()
         {
             KeyBoardForm k = new KeyBoardForm("9999");
