@@ -191,6 +191,8 @@ namespace T2Server
                     string key = f.Key, val = f.Value;
                     rows = rows.Where(r => SameValue(r.Get(key), val));
                 }
+                if (src.Has("transfer_direction") && req.Get("en_trans_type") != "")
+                    rows = rows.Where(r => SameValue(r.Get("transfer_direction"), req.Get("en_trans_type")));
                 string from = FirstOf(req, "start_date", "begin_date", "start_date_q");
                 string to = FirstOf(req, "end_date", "end_date_t");
                 if (src.Has("init_date") && (from != "" || to != ""))

@@ -94,6 +94,28 @@ namespace Trade.Services.Tests
             }
         }
 
+        /// <summary>转账流水 by 交易类型: 01 入金 lists only the transfers into the exchange (transfer_direction 1), 02 出金 only those out (2).</summary>
+        [Fact]
+        public void TransferHistory_ListsOnlyTheChosenType()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Query(333000, "bank_no", "01", "money_type", "0", "occur_balance", 1000, "transfer_direction", "1", "fund_password", "111111");
+                h.Query(333000, "bank_no", "01", "money_type", "0", "occur_balance", 500, "transfer_direction", "2", "fund_password", "654321");
+                h.Menu("btnLeftTransfer");
+                object uc = h.Screen("UcTransfer1");
+                GridView grid = Harness.Get<GridView>(uc, "DgvPaymentHisToryQueryView");
+                Func<string> shown = () => string.Join(",", Enumerable.Range(0, grid.RowCount).Select(i => Convert.ToString(grid.GetDataRow(i)["transfer_direction"])));
+                Assert.True(Harness.PumpUntil(() => shown() == "1,2"), "all types (00): " + shown());
+                foreach (string type in new[] { "01", "02" })
+                {
+                    Harness.Get<hsLabelComboBox>(uc, "cmbTransType").Value = type;
+                    Harness.Call(uc, "btnTransQuery_Click", null, EventArgs.Empty);
+                    Assert.True(Harness.PumpUntil(() => shown() == type.Substring(1)), type + " lists: " + shown());
+                }
+            }
+        }
+
         [Fact]
         public void HKTransfer_IsApplied_AndCancelled()
         {
