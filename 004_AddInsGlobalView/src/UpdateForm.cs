@@ -165,10 +165,10 @@ namespace AddIns_Global_View
                         RelativePath.Add(Path.GetDirectoryName(UpdateData.Upfilelist[i]));
                         Downpath = Path.GetDirectoryName(UpdateData.Upfilelist[i]) + (UpdateData.Upfilelist[i]).Substring(UpdateData.Upfilelist[i].LastIndexOf(@"\"));
                         Filename = UpdateData.Upfilelist[i].Substring(UpdateData.Upfilelist[i].LastIndexOf(@"\") + 1);
-                        // foldpath keeps everything from the first backslash on, so the leading
-                        // segment is dropped. For example "a\b\c.dll" gives "\b\c.dll", which is
-                        // then appended to the temp roots.
-                        j = Downpath.IndexOf(@"\");
+                        // foldpath keeps everything from the first separator on, so the leading
+                        // segment is dropped. For example "a\b\c.dll" gives "\b\c.dll" ("/b\c.dll" under
+                        // Mono, whose GetDirectoryName gives "a/b"), which is then appended to the temp roots.
+                        j = Downpath.IndexOfAny(new char[] { '\\', '/' });
                         foldpath = Downpath.Substring(j);
                         // The path from the update list is joined onto local and server folders,
                         // so it is checked before any request or file write uses it.

@@ -162,28 +162,31 @@ namespace AddIns_Global_View.Tests
             }
         }
 
-        // 在线升级: the update server's file list names a changed file; the form lists it and 开始更新 fetches it
+        // 在线升级: the update server's file list names a changed file and a new one in a subfolder; the form lists
+        // them and 开始更新 fetches each into its folder under UpdateTemp
         [Fact]
-        public void UpdateFormListsAndDownloadsTheChangedFile()
+        public void UpdateFormListsAndDownloadsTheChangedFiles()
         {
             string dir = TestEnv.NewTempDir();
             string oldDir = Environment.CurrentDirectory;
             string served = Path.Combine(fixture.FilesDir, "Update", "tradeBtn.xml");
+            string servedNote = Path.Combine(fixture.FilesDir, "Update", "Resources", "UpdateNote.txt");
             File.WriteAllText(served, "<new/>");
+            Directory.CreateDirectory(Path.GetDirectoryName(servedNote));
+            File.WriteAllText(servedNote, "note");
             try
             {
                 Environment.CurrentDirectory = dir;
                 File.WriteAllText("tradeBtn.xml", "<old/>");
                 Assert.True(GlobalData.DownloadFile(RequestNo.H5SDK_ENUM_FT_COMMON_FILE, GlobalData.UpdatePath + "/" + UpdateData.UPDATE_ATTOPUDATE));
                 new AutoUpdate().GetFilelist();
-                Assert.Equal(new[] { ".\\tradeBtn.xml" }, UpdateData.Upfilelist);
+                Assert.Equal(new[] { ".\\Resources\\UpdateNote.txt", ".\\tradeBtn.xml" }, UpdateData.Upfilelist);
                 using (UpdateForm form = new UpdateForm())
                 {
-                    Assert.Equal("tradeBtn.xml\n", ((System.Windows.Forms.Control)typeof(UpdateForm).GetField("richTextBox1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text);
-                    typeof(UpdateForm).GetMethod("btnUpdate_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-                    DateTime end = DateTime.Now.AddSeconds(10);
-                    while (form.Haddownsize < UpdateData.AllSize && DateTime.Now < end) Thread.Sleep(50);
+                    Assert.Equal("UpdateNote.txt\ntradeBtn.xml\n", ((System.Windows.Forms.Control)typeof(UpdateForm).GetField("richTextBox1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).Text);
+                    Download(form);
                     Assert.Equal("<new/>", File.ReadAllText(Path.Combine("UpdateTemp", "tradeBtn.xml")));
+                    Assert.Equal("note", File.ReadAllText(Path.Combine("UpdateTemp", "Resources", "UpdateNote.txt")));
                 }
             }
             finally
@@ -192,7 +195,26 @@ namespace AddIns_Global_View.Tests
                 // the program's threads may still be logging into the current directory (dir)
                 try { Directory.Delete(dir, true); } catch (IOException) { }
                 File.Delete(served);
+                Directory.Delete(Path.GetDirectoryName(servedNote), true);
+                ClearFileList();
             }
+        }
+
+        /// <summary>开始更新, waits for the listed bytes, then lets go of the form's answer handler (one form per start in the program).</summary>
+        private static void Download(UpdateForm form)
+        {
+            typeof(UpdateForm).GetMethod("btnUpdate_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            DateTime end = DateTime.Now.AddSeconds(10);
+            while (form.Haddownsize < UpdateData.AllSize && DateTime.Now < end) Thread.Sleep(50);
+            AnswerProcess.AnswerDownFile -= form.AsynFile_SendSuccess;
+        }
+
+        /// <summary>AutoUpdate.GetFilelist adds to UpdateData's list, which a start fills once.</summary>
+        private static void ClearFileList()
+        {
+            UpdateData.Upfilelist.Clear();
+            UpdateData.FileSize.Clear();
+            UpdateData.AllSize = 0;
         }
     }
 }
