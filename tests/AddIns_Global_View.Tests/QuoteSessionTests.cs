@@ -4,6 +4,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using Alnonex.Framework.Communication;
@@ -196,6 +197,43 @@ namespace AddIns_Global_View.Tests
                 try { Directory.Delete(dir, true); } catch (IOException) { }
                 File.Delete(served);
                 Directory.Delete(Path.GetDirectoryName(servedNote), true);
+                ClearFileList();
+            }
+        }
+
+        // two updates of one file, the first left with 稍后更新: the second download holds only the later version's bytes
+        [Fact]
+        public void SecondUpdateOfAFileDownloadsOnlyItsBytes()
+        {
+            string dir = TestEnv.NewTempDir();
+            string oldDir = Environment.CurrentDirectory;
+            string served = Path.Combine(fixture.FilesDir, "Update", "tradeBtn.xml");
+            try
+            {
+                Environment.CurrentDirectory = dir;
+                File.WriteAllText("tradeBtn.xml", "<old/>");
+                foreach (string version in new[] { "<v1/>", "<v2/>" })
+                {
+                    File.WriteAllText(served, version);
+                    ClearFileList();
+                    Assert.True(GlobalData.DownloadFile(RequestNo.H5SDK_ENUM_FT_COMMON_FILE, GlobalData.UpdatePath + "/" + UpdateData.UPDATE_ATTOPUDATE));
+                    new AutoUpdate().GetFilelist();
+                    using (UpdateForm form = new UpdateForm())
+                        Download(form);
+                    if (version == "<v1/>")
+                        using (DownFinishForm finish = new DownFinishForm())
+                        {
+                            finish.Show();
+                            finish.Controls.OfType<System.Windows.Forms.Button>().Single(b => b.Text == "稍后更新").PerformClick();
+                        }
+                }
+                Assert.Equal("<v2/>", File.ReadAllText(Path.Combine("UpdateTemp", "tradeBtn.xml")));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDir;
+                try { Directory.Delete(dir, true); } catch (IOException) { }
+                File.Delete(served);
                 ClearFileList();
             }
         }
