@@ -259,14 +259,21 @@ namespace Quote.Screens.Tests
             }
         }
 
+        /// <summary>键盘精灵 opened with the typed text, shown, and its grid.</summary>
+        private static KeyBoardForm ShownKeyBoard(string typed, out DataGridView grid)
+        {
+            KeyBoardForm k = new KeyBoardForm(typed);
+            grid = (DataGridView)typeof(KeyBoardForm).GetField("KeyBoardDGV", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(k);
+            k.Show();
+            Pump(200);
+            return k;
+        }
+
         [Fact]
         public void KeyBoardWizardListsReadableRowsAndReturnTakesThePickedOne()
         {
-            System.Reflection.BindingFlags f = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            KeyBoardForm k = new KeyBoardForm("6000");
-            DataGridView grid = (DataGridView)typeof(KeyBoardForm).GetField("KeyBoardDGV", f).GetValue(k);
-            k.Show();
-            Pump(200);
+            DataGridView grid;
+            KeyBoardForm k = ShownKeyBoard("6000", out grid);
             Assert.Equal("600000", grid.Rows[0].Cells["StockID"].Value);
             Assert.Equal("浦发银行", grid.Rows[0].Cells["StockName"].Value);
             // the row's code and name are shown and drawn (dark text on the light row)
@@ -296,10 +303,8 @@ namespace Quote.Screens.Tests
         public void KeyBoardWizardDoubleClickTakesTheRowAndClosesWithoutError()
         {
             System.Reflection.BindingFlags f = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
-            KeyBoardForm k = new KeyBoardForm("6000");
-            DataGridView grid = (DataGridView)typeof(KeyBoardForm).GetField("KeyBoardDGV", f).GetValue(k);
-            k.Show();
-            Pump(200);
+            DataGridView grid;
+            KeyBoardForm k = ShownKeyBoard("6000", out grid);
             // the grid's window gets a double-click on the second row: down, up, double-click down, up
             System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(0, 1, false);
             IntPtr at = (IntPtr)((cell.Top + 5) << 16 | (cell.Left + 5));
@@ -313,9 +318,8 @@ namespace Quote.Screens.Tests
         [Fact]
         public void KeyBoardWizardWithNoMatchIgnoresDownAndReturn()
         {
-            KeyBoardForm k = new KeyBoardForm("9999");
-            k.Show();
-            Pump(200);
+            DataGridView grid;
+            KeyBoardForm k = ShownKeyBoard("9999", out grid);
             KeyEventHandler key = (KeyEventHandler)Delegate.CreateDelegate(typeof(KeyEventHandler), k, "hsTextBox1_KeyDown");
             key(null, new KeyEventArgs(Keys.Down));
             key(null, new KeyEventArgs(Keys.Enter));
