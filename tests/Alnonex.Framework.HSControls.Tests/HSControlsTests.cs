@@ -7,6 +7,9 @@ using Alnonex.Framework.AddIn;
 using Alnonex.Framework.HSControls;
 using Xunit;
 
+// one test at a time: libgdiplus measures text (a form's auto-scale size) unsafely from two threads
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Alnonex.Framework.HSControls.Tests
 {
     public class HSControlsTests

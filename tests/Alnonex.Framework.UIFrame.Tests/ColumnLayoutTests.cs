@@ -5,6 +5,9 @@ using System.Windows.Forms;
 using Alnonex.Framework.HSControls;
 using Xunit;
 
+// one test at a time: libgdiplus measures text (a form's auto-scale size) unsafely from two threads
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Alnonex.Framework.UIFrame.Tests
 {
     public class ColumnLayoutTests
