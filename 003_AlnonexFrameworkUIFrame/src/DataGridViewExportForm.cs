@@ -130,7 +130,7 @@ namespace Alnonex.Framework.UIFrame
             string file = fileBox.Text.Trim();
             if (file.Length == 0)
             {
-                throw new InvalidOperationException("No file name.");
+                throw new InvalidOperationException("文件名不能为空，请重新输入！");
             }
             if (!string.Equals(Path.GetExtension(file), SelectedFormat.Extension, StringComparison.OrdinalIgnoreCase))
             {

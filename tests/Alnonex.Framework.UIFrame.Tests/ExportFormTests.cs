@@ -58,7 +58,7 @@ namespace Alnonex.Framework.UIFrame.Tests
         }
 
         [Fact]
-        public void ExportForm_WritesPdfAndDoc()
+        public void ExportForm_WritesPdfAndDoc_AndAsksForAName()
         {
             using (DataGridView dgv = MakeGrid())
             using (DataGridViewExportForm form = new DataGridViewExportForm(dgv, new[] { "" }, false))
@@ -73,6 +73,9 @@ namespace Alnonex.Framework.UIFrame.Tests
                 string doc = form.ExportFile();
                 Assert.True(File.Exists(doc));
                 Assert.True(new FileInfo(doc).Length > 0);
+
+                form.FileName = " ";
+                Assert.Equal("文件名不能为空，请重新输入！", Assert.Throws<InvalidOperationException>(() => form.ExportFile()).Message);
             }
         }
     }
