@@ -296,8 +296,8 @@ namespace AddIns_Global_View
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            // When the update is forced, cancelling does not close the form. It ends processes
-            // named HSPET or HSPET.vshost instead.
+            // When the update is forced, cancelling does not close the form. It ends the processes
+            // named after the program's exe (or its .vshost host) instead.
             if (!forceUpdate)
             {
                 Close();
@@ -306,12 +306,13 @@ namespace AddIns_Global_View
             {
                   //关闭主程序的进程  
                 Process[] myproc = Process.GetProcesses();  
+                string program = Process.GetCurrentProcess().ProcessName;
 
                 for (int i = 1; i <= myproc.Length - 1; i++)
                 {
-                    if (myproc[i].ProcessName == "HSPET.vshost")
+                    if (myproc[i].ProcessName == program + ".vshost")
                         myproc[i].Kill();
-                    else if  (myproc[i].ProcessName == "HSPET")
+                    else if  (myproc[i].ProcessName == program)
                         myproc[i].Kill();
                 }
             }
