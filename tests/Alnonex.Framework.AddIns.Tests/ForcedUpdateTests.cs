@@ -17,9 +17,8 @@ namespace Alnonex.Framework.AddIns.Tests
         {
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             string prog = Path.Combine(Path.GetTempPath(), "forced_" + Guid.NewGuid().ToString("N"));
-            string served = Path.Combine(prog, "served");
+            string served = Path.Combine(prog, "files"); // the stand-in's files, copied with the rest
             Copy(bin, prog);
-            Copy(Path.Combine(bin, "files"), served);
             File.WriteAllText(Path.Combine(served, "Update", "Versioninfo.xml"), "<Update><Soft Name=\"Alnonex\"><Version num=\"1.0.0.0\"><Content text=\"1.0\" /></Version>"
                 + "<Version num=\"2.0.0.0\"><Content text=\"2.0\" /></Version></Soft></Update>");
             File.WriteAllText(Path.Combine(served, "Update", "tradeBtn.xml"), "<new/>");
