@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
@@ -475,6 +475,14 @@ namespace Alnonex.Client
             if (args == null || string.IsNullOrEmpty(args.AddInPartName)) return;
             AddInObjectInfo<AddInPartAttribute> info = Utilities.IO.GetLoadedAddInObjectInfoList<AddInPartAttribute>()
                 .FirstOrDefault(i => i.Attribute.Name == args.AddInPartName || i.Type.FullName == args.AddInPartName);
+            // 工作区列表传来的是已打开插件的 AccessibleName (有标题时即标题，如 HomePage 的“交易”)：按那个插件的参数打开
+            Control hosted = info != null ? null : Panels.SelectMany(p => p.Contents.OfType<AddInContent>()).Select(c => (Control)c.AddPart)
+                .FirstOrDefault(p => p.AccessibleName == args.AddInPartName && p.Tag is AddInArgsInfo && ((AddInArgsInfo)p.Tag).AddInPartName != args.AddInPartName);
+            if (hosted != null)
+            {
+                AddNewPart((AddInArgsInfo)hosted.Tag, state, isAuto, isOpenSame);
+                return;
+            }
             if (info == null)
             {
                 ShowError(new KeyNotFoundException("找不到插件：" + args.AddInPartName));

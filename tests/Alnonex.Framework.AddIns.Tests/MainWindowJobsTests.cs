@@ -80,6 +80,24 @@ namespace Alnonex.Framework.AddIns.Tests
             list.HideDropDown();
             home.PerformClick();
             Assert.Equal("其他文档0", form.ActiveDocumentName);
+
+            // a part under a document, listed by its caption (as HomePage ▸ 交易), opens as that part in the active document
+            form.NewBlackDocument("标题文档");
+            form.AddNewPart(new AddInArgsInfo("缩放比例", null, null, null, null, "缩放"));
+            form.NewBlackDocument("别处");
+            list.ShowDropDown();
+            Application.DoEvents();
+            ToolStripMenuItem captioned = list.DropDownItems.OfType<ToolStripMenuItem>().First(i => i.Text == "标题文档");
+            list.HideDropDown();
+            List<string> errors = new List<string>();
+            using (System.Windows.Forms.Timer closer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                closer.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { errors.Add(f.Text); f.Close(); } };
+                closer.Start();
+                captioned.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == "缩放").PerformClick();
+            }
+            Assert.Empty(errors);
+            Assert.Equal("缩放", Controls(form).OfType<AddInPanel>().Single(p => p.Name == "别处").Contents.OfType<AddInContent>().Single().Text);
         }
 
         [Fact]
