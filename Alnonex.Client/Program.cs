@@ -98,6 +98,8 @@ namespace Alnonex.Client
         /// </summary>
         private static void CheckUpdate()
         {
+            // “立即更新”安装整个 UpdateTemp，每次检查从空目录开始，上次运行中断 (如强制更新时“取消”) 的下载不会被安装
+            if (Directory.Exists(UpdateData.TEMP_PATH)) Directory.Delete(UpdateData.TEMP_PATH, true);
             H5Session update = new H5Session();
             ManualResetEvent updateReady = new ManualResetEvent(false);
             update.OnStartEvent += s => updateReady.Set();

@@ -181,11 +181,6 @@ namespace AddIns_Global_View
                         // name sent to the server.
                         AllSavepath = (UpdateData.TEMP_PATH + foldpath).Replace("\\", "/");
                         DownSavepath = (UpdateData.WTEMP_PATH + foldpath).Replace("\\", "/");
-                        // The pieces are appended to AllSavepath, so a copy an earlier run left there goes first.
-                        if (File.Exists(AllSavepath))
-                        {
-                            File.Delete(AllSavepath);
-                        }
                         TempLog1 = "下载文件名：" + Filename + "下载保存路径：" + AllSavepath + "下载目录" + DownSavepath;
                         GlobalData.WriteLogToFile(TempLog1);
                         IHsCommMessage reqM = null;

@@ -164,7 +164,7 @@ namespace AddIns_Global_View.Tests
         }
 
         // 在线升级: the update server's file list names a changed file and a new one in a subfolder; the form lists
-        // them and 开始更新 fetches each into its folder under UpdateTemp, in place of what an earlier run left there
+        // them and 开始更新 fetches each into its folder under UpdateTemp
         [Fact]
         public void UpdateFormListsAndDownloadsTheChangedFiles()
         {
@@ -180,7 +180,6 @@ namespace AddIns_Global_View.Tests
                 Environment.CurrentDirectory = dir;
                 File.WriteAllText("tradeBtn.xml", "<old/>");
                 Assert.True(GlobalData.DownloadFile(RequestNo.H5SDK_ENUM_FT_COMMON_FILE, GlobalData.UpdatePath + "/" + UpdateData.UPDATE_ATTOPUDATE));
-                File.WriteAllText(Path.Combine("UpdateTemp", "tradeBtn.xml"), "<left/>");
                 new AutoUpdate().GetFilelist();
                 Assert.Equal(new[] { ".\\Resources\\UpdateNote.txt", ".\\tradeBtn.xml" }, UpdateData.Upfilelist);
                 using (UpdateForm form = new UpdateForm())

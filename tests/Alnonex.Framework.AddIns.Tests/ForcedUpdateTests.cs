@@ -15,14 +15,49 @@ namespace Alnonex.Framework.AddIns.Tests
         [Fact]
         public void CancelOnTheForcedUpdateFormEndsTheProgram()
         {
-            string bin = AppDomain.CurrentDomain.BaseDirectory;
             string prog = Path.Combine(Path.GetTempPath(), "forced_" + Guid.NewGuid().ToString("N"));
+            string old = null;
+            Run(prog, () => old = File.ReadAllText(Path.Combine(prog, "tradeBtn.xml")), program =>
+            {
+                Click("OK");
+                Click("取消");
+                Assert.True(program.WaitForExit(15000));
+                Assert.Equal(old, File.ReadAllText(Path.Combine(prog, "tradeBtn.xml")));
+            });
+        }
+
+        // a download that 取消 cut short stays in UpdateTemp; 立即更新 of the next version, which doesn't list that file,
+        // installs only what it downloaded, so the installed copy stays whole
+        [Fact]
+        public void AnUpdateInstallsNoPieceThatAnEarlierRunLeft()
+        {
+            string prog = Path.Combine(Path.GetTempPath(), "forced_" + Guid.NewGuid().ToString("N"));
+            Run(prog, () =>
+            {
+                File.WriteAllText(Path.Combine(prog, "big.bin"), "whole");
+                Directory.CreateDirectory(Path.Combine(prog, "UpdateTemp"));
+                File.WriteAllText(Path.Combine(prog, "UpdateTemp", "big.bin"), "pie");
+            }, program =>
+            {
+                Click("OK");
+                Click("开始更新");
+                Click("立即更新");
+                Assert.True(program.WaitForExit(15000));
+                Assert.Equal("whole", File.ReadAllText(Path.Combine(prog, "big.bin")));
+                Assert.Equal("<new/>", File.ReadAllText(Path.Combine(prog, "tradeBtn.xml")));
+            });
+        }
+
+        /// <summary>Starts the program in prog, a copy of its folder, against an update server whose version 2.0.0.0 changes tradeBtn.xml.</summary>
+        private static void Run(string prog, Action prepare, Action<Process> drive)
+        {
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
             string served = Path.Combine(prog, "files"); // the stand-in's files, copied with the rest
             Copy(bin, prog);
             File.WriteAllText(Path.Combine(served, "Update", "Versioninfo.xml"), "<Update><Soft Name=\"Alnonex\"><Version num=\"1.0.0.0\"><Content text=\"1.0\" /></Version>"
                 + "<Version num=\"2.0.0.0\"><Content text=\"2.0\" /></Version></Soft></Update>");
             File.WriteAllText(Path.Combine(served, "Update", "tradeBtn.xml"), "<new/>");
-            string old = File.ReadAllText(Path.Combine(prog, "tradeBtn.xml"));
+            prepare();
             QuoteServer server = new QuoteServer(Market.Load(Path.Combine(bin, "market.xml")), served, 100);
             server.Start(0);
             string config = Path.Combine(prog, "config.xml");
@@ -32,14 +67,12 @@ namespace Alnonex.Framework.AddIns.Tests
             Process program = Process.Start(start);
             try
             {
-                Click("OK");
-                Click("取消");
-                Assert.True(program.WaitForExit(15000));
-                Assert.Equal(old, File.ReadAllText(Path.Combine(prog, "tradeBtn.xml")));
+                drive(program);
             }
             finally
             {
                 if (!program.HasExited) program.Kill();
+                Process.Start("pkill", "-f " + prog).WaitForExit(); // 立即更新 starts the program again
                 server.Stop();
                 Directory.Delete(prog, true);
             }
