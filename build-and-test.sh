@@ -9,6 +9,8 @@ runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.conso
 rc=0
 for proj in $(grep -o 'tests/[^"]*\.csproj' Alnonex.slnx); do
   name=$(basename "$proj" .csproj)
-  timeout 900 xvfb-run -a mono "$runner" "$(dirname "$proj")/bin/Debug/$name.dll" -noshadow -xml "out/test-results/$name.xml" || rc=1
+  # -noreset: the X server stays as it is when its last client (a program a test started) leaves; a reset then
+  # refused the test runner's own first connection
+  timeout 900 xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" mono "$runner" "$(dirname "$proj")/bin/Debug/$name.dll" -noshadow -xml "out/test-results/$name.xml" || rc=1
 done
 exit $rc

@@ -90,6 +90,9 @@ namespace Alnonex.Framework.AddIns
             {
                 components.Dispose();
             }
+            // the timer is no component: it would go on ticking for the disposed item
+            if (disposing)
+                timer.Dispose();
             base.Dispose(disposing);
         }
 
