@@ -475,16 +475,16 @@ namespace Alnonex.Client
             if (args == null || string.IsNullOrEmpty(args.AddInPartName)) return;
             AddInObjectInfo<AddInPartAttribute> info = Utilities.IO.GetLoadedAddInObjectInfoList<AddInPartAttribute>()
                 .FirstOrDefault(i => i.Attribute.Name == args.AddInPartName || i.Type.FullName == args.AddInPartName);
-            // 工作区列表传来的是已打开插件的 AccessibleName (有标题时即标题，如 HomePage 的“交易”)：按那个插件的参数打开
-            Control hosted = info != null ? null : Panels.SelectMany(p => p.Contents.OfType<AddInContent>()).Select(c => (Control)c.AddPart)
-                .FirstOrDefault(p => p.AccessibleName == args.AddInPartName && p.Tag is AddInArgsInfo && ((AddInArgsInfo)p.Tag).AddInPartName != args.AddInPartName);
-            if (hosted != null)
-            {
-                AddNewPart((AddInArgsInfo)hosted.Tag, state, isAuto, isOpenSame);
-                return;
-            }
             if (info == null)
             {
+                // 工作区列表传来的是已打开插件的 AccessibleName (有标题时即标题，如 HomePage 的“交易”)：按那个插件的参数打开
+                Control hosted = Panels.SelectMany(p => p.Contents.OfType<AddInContent>()).Select(c => (Control)c.AddPart)
+                    .FirstOrDefault(p => p.AccessibleName == args.AddInPartName && p.Tag is AddInArgsInfo && ((AddInArgsInfo)p.Tag).AddInPartName != args.AddInPartName);
+                if (hosted != null)
+                {
+                    AddNewPart((AddInArgsInfo)hosted.Tag, state, isAuto, isOpenSame);
+                    return;
+                }
                 ShowError(new KeyNotFoundException("找不到插件：" + args.AddInPartName));
                 return;
             }

@@ -15,9 +15,8 @@ namespace Alnonex.Framework.AddIns.Tests
         [Fact]
         public void CancelOnTheForcedUpdateFormEndsTheProgram()
         {
-            string prog = Path.Combine(Path.GetTempPath(), "forced_" + Guid.NewGuid().ToString("N"));
             string old = null;
-            Run(prog, () => old = File.ReadAllText(Path.Combine(prog, "tradeBtn.xml")), program =>
+            Run(prog => old = File.ReadAllText(Path.Combine(prog, "tradeBtn.xml")), (prog, program) =>
             {
                 Click("OK");
                 Click("取消");
@@ -31,13 +30,12 @@ namespace Alnonex.Framework.AddIns.Tests
         [Fact]
         public void AnUpdateInstallsNoPieceThatAnEarlierRunLeft()
         {
-            string prog = Path.Combine(Path.GetTempPath(), "forced_" + Guid.NewGuid().ToString("N"));
-            Run(prog, () =>
+            Run(prog =>
             {
                 File.WriteAllText(Path.Combine(prog, "big.bin"), "whole");
                 Directory.CreateDirectory(Path.Combine(prog, "UpdateTemp"));
                 File.WriteAllText(Path.Combine(prog, "UpdateTemp", "big.bin"), "pie");
-            }, program =>
+            }, (prog, program) =>
             {
                 Click("OK");
                 Click("开始更新");
@@ -48,16 +46,17 @@ namespace Alnonex.Framework.AddIns.Tests
             });
         }
 
-        /// <summary>Starts the program in prog, a copy of its folder, against an update server whose version 2.0.0.0 changes tradeBtn.xml.</summary>
-        private static void Run(string prog, Action prepare, Action<Process> drive)
+        /// <summary>Starts the program in prog, a new copy of its folder, against an update server whose version 2.0.0.0 changes tradeBtn.xml.</summary>
+        private static void Run(Action<string> prepare, Action<string, Process> drive)
         {
+            string prog = Path.Combine(Path.GetTempPath(), "forced_" + Guid.NewGuid().ToString("N"));
             string bin = AppDomain.CurrentDomain.BaseDirectory;
             string served = Path.Combine(prog, "files"); // the stand-in's files, copied with the rest
             Copy(bin, prog);
             File.WriteAllText(Path.Combine(served, "Update", "Versioninfo.xml"), "<Update><Soft Name=\"Alnonex\"><Version num=\"1.0.0.0\"><Content text=\"1.0\" /></Version>"
                 + "<Version num=\"2.0.0.0\"><Content text=\"2.0\" /></Version></Soft></Update>");
             File.WriteAllText(Path.Combine(served, "Update", "tradeBtn.xml"), "<new/>");
-            prepare();
+            prepare(prog);
             QuoteServer server = new QuoteServer(Market.Load(Path.Combine(bin, "market.xml")), served, 100);
             server.Start(0);
             string config = Path.Combine(prog, "config.xml");
@@ -67,7 +66,7 @@ namespace Alnonex.Framework.AddIns.Tests
             Process program = Process.Start(start);
             try
             {
-                drive(program);
+                drive(prog, program);
             }
             finally
             {
