@@ -27,11 +27,17 @@ namespace Alnonex.Framework.AddIns
             this.Paint += new PaintEventHandler(LedToolStripItem_Paint);
 
             
-            // System.Timers.Timer raises Elapsed on a pool thread every 200 ms, and each tick
-            // reassigns the current text.
+            // System.Timers.Timer raises Elapsed on a pool thread every 200 ms; each tick
+            // reassigns the current text and repaints the item on its strip's thread.
             timer.Elapsed += delegate(object sender, ElapsedEventArgs e)
             {
-                ShowLED(this.Text);
+                ToolStrip strip = this.Owner;
+                try
+                {
+                    if (strip != null && strip.IsHandleCreated)
+                        strip.BeginInvoke(new MethodInvoker(delegate { ShowLED(this.Text); }));
+                }
+                catch (InvalidOperationException) { } // the strip went away since the check
             };
             timer.Start();
         }
@@ -78,6 +84,7 @@ namespace Alnonex.Framework.AddIns
             if (string.IsNullOrEmpty(base.Text))
                 return;
             base.Text = text;
+            this.Invalidate();
         }
         [Browsable(false), AddInParameter]
         public new string Text { get { return base.Text; } set { base.Text = value; } }

@@ -68,12 +68,47 @@ namespace Alnonex.Framework.AddIns.Tests
                 Field<ToolStripItem>(workspaces, "tsmiSet").PerformClick();
                 Assert.Equal(new[] { "功能设置", "设置" }, dialogs);
 
+                // a workspace's list names its quote parts by their captions
+                Field<ToolStripSplitButton>(workspaces, "tsbNewWorkSpace").PerformButtonClick();
+                form.AddNewPart(new AddInArgsInfo("分时图"));
+                form.AddNewPart(new AddInArgsInfo("盘口"));
+                ToolStripSplitButton tab = (ToolStripSplitButton)Field<ToolStrip>(workspaces, "toolStrip").Items[3];
+                tab.ShowDropDown();
+                Assert.Equal(new[] { "分时图", "盘口", "关闭" }, tab.DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
+                tab.HideDropDown();
+
                 form.LoadDocument("组合工具条");
                 form.CloseDocument();
                 Assert.Equal(mainItems, main.Items.Cast<ToolStripItem>());
                 Assert.All(mainItems, i => Assert.False(i.IsDisposed));
             }
             AddInUtility.AddInPartList = null;
+        }
+
+        [Fact]
+        public void TheBannerScrollsByItselfAndStopsUnderThePointer()
+        {
+            LedToolStripItem led = MainWindow.Item<LedToolStripItem>();
+            MainWindow.Form.Width = 1600; // room for the whole strip, as on a wide screen
+            Func<float> x = () => Field<float>(led, "paintX");
+            float before = x();
+            Pump(1000);
+            Assert.NotEqual(before, x());
+            typeof(ToolStripItem).GetMethod("OnMouseEnter", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(led, new object[] { EventArgs.Empty });
+            Pump(400);
+            before = x();
+            Pump(800);
+            Assert.Equal(before, x());
+            typeof(ToolStripItem).GetMethod("OnMouseLeave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(led, new object[] { EventArgs.Empty });
+            Pump(800);
+            Assert.NotEqual(before, x());
+            MainWindow.Form.Width = 1024;
+        }
+
+        private static void Pump(int ms)
+        {
+            for (DateTime end = DateTime.Now.AddMilliseconds(ms); DateTime.Now < end; System.Threading.Thread.Sleep(20))
+                Application.DoEvents();
         }
 
         private static T Field<T>(object obj, string name)
