@@ -63,6 +63,9 @@ namespace Alnonex.Framework.AddIns
                 return;
             }
             var item = sender as LedToolStripItem;
+            // Mono's strip does not clip an item's drawing to the item; text past either edge stayed on the strip
+            System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
+            e.Graphics.SetClip(new Rectangle(0, 0, item.Width, item.Height), System.Drawing.Drawing2D.CombineMode.Intersect);
             e.Graphics.FillRectangle(new SolidBrush(item.BackColor), 0, 0, item.Width, item.Height);
             //计算文本长度
             SizeF size = e.Graphics.MeasureString(item.Text, item.Font);
@@ -76,6 +79,7 @@ namespace Alnonex.Framework.AddIns
                 paintX = this.Width;
             }
             e.Graphics.DrawString(item.Text, item.Font, Brushes.Red, new PointF(paintX, paintY));
+            e.Graphics.Restore(state);
         }
 
         private void ShowLED(string text)
