@@ -66,7 +66,7 @@ namespace Alnonex.Framework.AddIns
             // Mono's strip does not clip an item's drawing to the item; text past either edge stayed on the strip
             System.Drawing.Drawing2D.GraphicsState state = e.Graphics.Save();
             e.Graphics.SetClip(new Rectangle(0, 0, item.Width, item.Height), System.Drawing.Drawing2D.CombineMode.Intersect);
-            e.Graphics.FillRectangle(new SolidBrush(item.BackColor), 0, 0, item.Width, item.Height);
+            e.Graphics.Clear(item.BackColor);
             //计算文本长度
             SizeF size = e.Graphics.MeasureString(item.Text, item.Font);
             //坐标递减
