@@ -20,9 +20,8 @@ namespace Alnonex.Framework.AddIns
     public partial class FormFuncSettings : AddInFormBase
     {
         /// <summary>
-        /// Parallel to lbReady and lbSelect; btnTop and btnButtom swap entries by
-        /// lbSelect.SelectedIndex, so selectedAddInList[i] must stay the entry shown at
-        /// lbSelect.Items[i].
+        /// Back lbReady and lbSelect; entries with a blank caption are not listed, so btnTop and
+        /// btnButtom map each lbSelect item back to its entry in selectedAddInList by caption.
         /// </summary>
         private List<AddInObjectInfo<AddInPartAttributeEx>> waitAddInList = new List<AddInObjectInfo<AddInPartAttributeEx>>();
         private List<AddInObjectInfo<AddInPartAttributeEx>> selectedAddInList = new List<AddInObjectInfo<AddInPartAttributeEx>>();
@@ -259,6 +258,12 @@ namespace Alnonex.Framework.AddIns
             AddInUtility.AddInPartList = selectedAddInList;
         }
 
+        private int GetSelectedAddInIndex(int itemIndex)
+        {
+            string name = GetName(lbSelect.Items[itemIndex].ToString(), selectedAddInList);
+            return selectedAddInList.FindIndex(p => p != null && p.Attribute.Name == name);
+        }
+
         private bool Find<T, V>(IList<AddInObjectInfo<T>> list, AddInObjectInfo<V> addin, bool copy = false)
             where T : AddInPartAttribute
             where V : AddInPartAttribute
@@ -358,10 +363,12 @@ namespace Alnonex.Framework.AddIns
                 // The first item cannot move up.
                 if (index > 0)
                 {
-                    AddInObjectInfo<AddInPartAttributeEx> tmpAddin = selectedAddInList[index - 1];
-                    AddInObjectInfo<AddInPartAttributeEx> selectAddin = selectedAddInList[index];
-                    selectedAddInList[index - 1] = selectAddin;
-                    selectedAddInList[index] = tmpAddin;
+                    int upper = GetSelectedAddInIndex(index - 1);
+                    int current = GetSelectedAddInIndex(index);
+                    AddInObjectInfo<AddInPartAttributeEx> tmpAddin = selectedAddInList[upper];
+                    AddInObjectInfo<AddInPartAttributeEx> selectAddin = selectedAddInList[current];
+                    selectedAddInList[upper] = selectAddin;
+                    selectedAddInList[current] = tmpAddin;
                     Save();
                     // Inserting first shifts the original down one, so it is removed at index + 1.
                     // Example: index 2 becomes a copy at 1, the original moves to 3 and is
@@ -381,10 +388,12 @@ namespace Alnonex.Framework.AddIns
                 // The last item cannot move down.
                 if (index < lbSelect.Items.Count - 1)
                 {
-                    AddInObjectInfo<AddInPartAttributeEx> tmpAddin = selectedAddInList[index];
-                    AddInObjectInfo<AddInPartAttributeEx> selectAddin = selectedAddInList[index + 1];
-                    selectedAddInList[index] = selectAddin;
-                    selectedAddInList[index + 1] = tmpAddin;
+                    int current = GetSelectedAddInIndex(index);
+                    int lower = GetSelectedAddInIndex(index + 1);
+                    AddInObjectInfo<AddInPartAttributeEx> tmpAddin = selectedAddInList[current];
+                    AddInObjectInfo<AddInPartAttributeEx> selectAddin = selectedAddInList[lower];
+                    selectedAddInList[current] = selectAddin;
+                    selectedAddInList[lower] = tmpAddin;
                     Save();
                     // Insert after the next item, then remove the original. Example: index 1
                     // inserts a copy at 3; removing 1 shifts it to 2, which is index + 1.
