@@ -75,8 +75,9 @@ namespace Alnonex.Framework.AddIns
         /// <param name="e"></param>
         private void TimerTick(object sender, EventArgs e)
         {
-            // Hides the popup without closing or disposing it, and the timer keeps running.
-            this.Visible = false;
+            // Stops the timer and closes the popup.
+            timer.Stop();
+            this.Close();
         }
         /// <summary>
         /// 消息处理
