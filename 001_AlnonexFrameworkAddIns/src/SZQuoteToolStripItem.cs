@@ -37,22 +37,25 @@ namespace Alnonex.Framework.AddIns
                 IStockInfo stockInfo = h5.GetStockInfo(258, "399001", false);
                 if (stockInfo == null)
                     return;
-                // nLen = 1 asks for one daily bar. kes[0] below assumes at least one is returned.
+                // nLen = 1 asks for one daily bar; with none returned the label keeps its text.
                 IKInfo k_line = stockInfo.GetKInfo(KType.DAY, 1, 0, ref nLen, null, -1);
                 if (k_line == null)
                     return;
                 var kes = k_line.GetKLines(ref nLen);
-                UpdateColor(Convert.ToDouble(kes[0].ClosePrice - kes[0].OpenPrice), null);
+                if (kes != null && kes.Count > 0)
+                {
+                    UpdateColor(Convert.ToDouble(kes[0].ClosePrice - kes[0].OpenPrice), null);
 
-                // Change is close minus open and percent is relative to open. Open 10000 and close
-                // 10150 give 150 and 1.5. Values round to 2 places away from zero, so 10.125
-                // becomes 10.13.
-                this.Text = string.Format("{0}  {1}  {2}  {3}%  {4}", "深证",
-                    Math.Round(kes[0].ClosePrice, 2, MidpointRounding.AwayFromZero)
-                   , Math.Round(kes[0].ClosePrice - kes[0].OpenPrice, 2, MidpointRounding.AwayFromZero)
-                   , Math.Round((kes[0].ClosePrice - kes[0].OpenPrice) / kes[0].OpenPrice * 100, 2, MidpointRounding.AwayFromZero)
-                   , kes[0].TotalVolume
-                    );
+                    // Change is close minus open and percent is relative to open. Open 10000 and close
+                    // 10150 give 150 and 1.5. Values round to 2 places away from zero, so 10.125
+                    // becomes 10.13.
+                    this.Text = string.Format("{0}  {1}  {2}  {3}%  {4}", "深证",
+                        Math.Round(kes[0].ClosePrice, 2, MidpointRounding.AwayFromZero)
+                       , Math.Round(kes[0].ClosePrice - kes[0].OpenPrice, 2, MidpointRounding.AwayFromZero)
+                       , Math.Round((kes[0].ClosePrice - kes[0].OpenPrice) / kes[0].OpenPrice * 100, 2, MidpointRounding.AwayFromZero)
+                       , kes[0].TotalVolume
+                        );
+                }
 
                 int[] resultId = new[]{ 5, 3};
                 // SubStock runs on its own thread, so RecvSubStock is called off the UI thread.
