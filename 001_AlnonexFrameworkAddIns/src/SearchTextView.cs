@@ -172,6 +172,7 @@ namespace Alnonex.Framework.AddIns
 		    iFunc = 0;
 
 			values = new List<Items>();
+			smartParts = Enumerable.Empty<object>();
 			
 			if (AddInController.AddInWorkItem.Workspaces["addInWorkspace"] != null)
 			{
