@@ -23,7 +23,7 @@ namespace Alnonex.Framework.AddIns
     public class SearchView : AddInPartBase
     {
         private IEnumerable<KeyValuePair<string, object>> items;
-        private IEnumerable<object> SmartParts;
+        private IEnumerable<object> SmartParts = Enumerable.Empty<object>();
         private List<AddInObjectInfo<Attribute>> addInObjectInfoList;
         /// <summary>
         /// GetAllItems replaces this with a new list every time, so the combo box has to be rebound
