@@ -75,7 +75,7 @@ namespace Alnonex.Framework.AddIns
             {
                 tbScale.Value = e.X;
             }
-            else if (e.X > tbScale.Maximum)
+            else if (e.X >= tbScale.Maximum)
             {
                 tbScale.Value = tbScale.Maximum;
             }
@@ -101,7 +101,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     tbScale.Value = e.X;
                 }
-                else if (e.X > tbScale.Maximum)
+                else if (e.X >= tbScale.Maximum)
                 {
                     tbScale.Value = tbScale.Maximum;
                 }
