@@ -72,11 +72,10 @@ namespace Alnonex.Framework.Communication
         /// </summary>
         public void Dispose()
         {
-            // Dispose only sets the stop flag and drops the lock object; a later SetLog* or Close
-            // call would then lock on null and throw ArgumentNullException.
-            stopLog = true;
-            if (monitor != null)
-                monitor = null;
+            // Dispose only sets the stop flag; the lock object is kept, so a later SetLog* or Close
+            // call still locks safely and logging is skipped by the flag.
+            lock (monitor)
+                stopLog = true;
         }
 
         /// <summary>

@@ -99,6 +99,19 @@ namespace Alnonex.Framework.Communication.Tests
         }
 
         [Fact]
+        public void LogUtility_WriteAfterDisposeIsSkipped()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "logtest_" + Guid.NewGuid().ToString("N"));
+            LogUtility log = new LogUtility();
+            log.SetLogDir(dir);
+            log.Dispose();
+            log.WriteLog(HSLogLevel.ERROR, "after dispose");
+            log.Close();
+            Assert.False(Directory.Exists(dir));
+            Assert.Empty(Directory.GetFiles(Path.GetDirectoryName(dir), Path.GetFileName(dir) + "*"));
+        }
+
+        [Fact]
         public void HashHelper_Crc32AndMd5()
         {
             string file = Path.GetTempFileName();
