@@ -553,6 +553,10 @@ namespace Alnonex.Framework.UIFrame
                     if (item != null && item is IHSControlScaleBase)
                     {
                         (item as IHSControlScaleBase).ControlScale(size);
+                        if ((item.Controls.Count > 0 || item.Dock != DockStyle.Fill) && (item.Controls.Count > 0 || item.Anchor != (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right)))
+                        {
+                            index += 2;
+                        }
                     }
                     else if (tagFactor.ContainsKey(item))
                     {
@@ -696,6 +700,10 @@ namespace Alnonex.Framework.UIFrame
                                 if (item != null && item is IHSControlScaleBase)
                                 {
                                     (item as IHSControlScaleBase).ControlScale(size);
+                                    if ((item.Controls.Count > 0 || item.Dock != DockStyle.Fill) && (item.Controls.Count > 0 || item.Anchor != (AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right)))
+                                    {
+                                        index += 2;
+                                    }
                                 }
                                 else if (tagFactor.ContainsKey(item))
                                 {

@@ -126,6 +126,27 @@ namespace Alnonex.Framework.UIFrame.Tests
         }
 
         [Fact]
+        public void AddInFormScale_PlacesAControlThatFollowsALabelTextBox()
+        {
+            using (AddInFormBase form = new AddInFormBase { ClientSize = new Size(300, 200) })
+            {
+                hsLabelTextBox box = new hsLabelTextBox { Location = new Point(100, 120), Size = new Size(90, 20) };
+                TextBox code = new TextBox { Location = new Point(30, 40), Size = new Size(100, 20) };
+                form.Controls.Add(box);
+                form.Controls.Add(code);
+                form.Show();
+                Size size = form.Size;
+                Point at = code.Location;
+                typeof(AddInFormBase).GetMethod("InitFactor", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(form, new object[] { form });
+
+                form.ScaleAddInBase(new SizeF(1.5f, 1.5f));
+
+                // Top also moves with the skin's taller caption, so only Left is compared.
+                Assert.Equal((int)(size.Width * 1.5f * ((float)at.X / size.Width)), code.Left);
+            }
+        }
+
+        [Fact]
         public void FunctionRights_HideButtonsOutsideTheMenusFunctions()
         {
             SamplePart part = new SamplePart();
