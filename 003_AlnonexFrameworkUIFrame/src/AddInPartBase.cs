@@ -84,6 +84,10 @@ namespace Alnonex.Framework.UIFrame
         /// The last size handled by OnSizeChanged; empty until the first size change.
         /// </summary>
         private Size bsize;
+        /// <summary>
+        /// The form whose Move event AddInPartBase_Move is attached to.
+        /// </summary>
+        private Form moveHookForm;
         #endregion
         #region dispose members
         /// <summary> 
@@ -147,6 +151,11 @@ namespace Alnonex.Framework.UIFrame
                 // The error tooltip is disposed here because it is created outside the components
                 // container.
                 this.toolTip.Dispose();
+            }
+            if (this.moveHookForm != null)
+            {
+                this.moveHookForm.Move -= new EventHandler(this.AddInPartBase_Move);
+                this.moveHookForm = null;
             }
         }
 
@@ -655,7 +664,11 @@ namespace Alnonex.Framework.UIFrame
                     foreach (Control con in control.Controls)
                     {
                         if (con != null && con is IHSControlScaleBase)
+                        {
                             (con as IHSControlScaleBase).ControlScale(size);
+                            if (!(con.Controls.Count == 0 && con.Dock == DockStyle.Fill) && !(con.Controls.Count == 0 && con.Anchor == (AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top)))
+                                j += 2;
+                        }
                         else if (tagFactor.ContainsKey(con))
                         {
                             //容器控件，尺寸置控；dock==Fill的控件，尺寸置空，并随着容器控件调整的
@@ -782,7 +795,11 @@ namespace Alnonex.Framework.UIFrame
                             foreach (Control con1 in con.Controls)
                             {
                                 if (con1 != null && con1 is IHSControlScaleBase)
+                                {
                                     (con1 as IHSControlScaleBase).ControlScale(size);
+                                    if (!(con1.Controls.Count == 0 && con1.Dock == DockStyle.Fill) && !(con1.Controls.Count == 0 && con1.Anchor == (AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top)))
+                                        j += 2;
+                                }
                                 else if (tagFactor.ContainsKey(con1))
                                 {
                                     //容器控件，尺寸置控；dock==Fill的控件，尺寸置空，并随着容器控件调整的
@@ -1093,7 +1110,8 @@ namespace Alnonex.Framework.UIFrame
                 return;
             // The validation tip does not follow its control, so it is hidden whenever the hosting
             // form moves.
-            this.Parent.Parent.Parent.FindForm().Move += new EventHandler(this.AddInPartBase_Move);
+            this.moveHookForm = this.Parent.Parent.Parent.FindForm();
+            this.moveHookForm.Move += new EventHandler(this.AddInPartBase_Move);
             if (this.addInContainer != null)
             {
                 string caption = GetLocalizedAddInCaption();

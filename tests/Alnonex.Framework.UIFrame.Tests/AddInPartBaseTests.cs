@@ -126,6 +126,25 @@ namespace Alnonex.Framework.UIFrame.Tests
         }
 
         [Fact]
+        public void ScaleAddInBase_PlacesAControlThatFollowsALabelTextBox()
+        {
+            SamplePart part = new SamplePart();
+            hsLabelTextBox box = new hsLabelTextBox { Location = new Point(100, 120), Size = new Size(90, 20) };
+            part.Controls.Add(box);
+            part.Controls.SetChildIndex(box, 0);
+            using (Form host = new Form { ClientSize = new Size(400, 400) })
+            {
+                host.Controls.Add(part);
+                part.Location = Point.Empty;
+                part.Size = new Size(200, 188);
+
+                part.ScaleAddInBase(new SizeF(1.5f, 1.5f));
+
+                Assert.Equal(new Point(75, 70), part.Buy.Location);
+            }
+        }
+
+        [Fact]
         public void AddInFormScale_PlacesAControlThatFollowsALabelTextBox()
         {
             using (AddInFormBase form = new AddInFormBase { ClientSize = new Size(300, 200) })
