@@ -134,16 +134,15 @@ namespace AddIns_Global_View
                                     GlobalData.difPricelist.Add(daObj.StockID, decimal.Zero);
                         IGroup prodBidGrp = prodRecord.GetGroup(RequestNo.H5SDK_TAG_BID_GRP);
                         IGroup prodOfferGrp = prodRecord.GetGroup(RequestNo.H5SDK_TAG_OFFER_GRP);
-                        if (prodBidGrp != null)
+                        if (prodBidGrp != null && prodBidGrp.RecordCount > 0)
                         {
-                            // Only record 0, the best level, is read here. A group that is present
-                            // but empty throws and ends the whole reply.
+                            // Only record 0, the best level, is read here.
                             daObj.buypx = Convert.ToDecimal(prodBidGrp.GetRecord(0).GetItem(RequestNo.H5SDK_TAG_ENTRUST_PX).GetInt32(0)) /  GlobalData.PriceScale;//买一档价格;
                             // Integer division of the share count, so odd lots are truncated. For
                             // example, 150 shares at 100 per lot gives 1.
                             daObj.buysize = (prodBidGrp.GetRecord(0).GetItem(RequestNo.H5SDK_TAG_TOTAL_ENTRUST_AMOUNT).GetInt64(0) / daObj.sharesPerHand);
                         }
-                        if (prodOfferGrp != null)
+                        if (prodOfferGrp != null && prodOfferGrp.RecordCount > 0)
                         {
                             daObj.sellpx = Convert.ToDecimal(prodOfferGrp.GetRecord(0).GetItem(RequestNo.H5SDK_TAG_ENTRUST_PX).GetInt32(0)) /  GlobalData.PriceScale;//卖一档价格
                             daObj.sellsize = (prodOfferGrp.GetRecord(0).GetItem(RequestNo.H5SDK_TAG_TOTAL_ENTRUST_AMOUNT).GetInt64(0) / daObj.sharesPerHand);
@@ -370,15 +369,15 @@ namespace AddIns_Global_View
                         GlobalData.difPricelist.Add(daObj.StockID, decimal.Zero);
                     IGroup prodBidGrp = prodRecord.GetGroup(RequestNo.H5SDK_TAG_BID_GRP);
                     IGroup prodOfferGrp = prodRecord.GetGroup(RequestNo.H5SDK_TAG_OFFER_GRP);
-                    if (prodBidGrp != null)
+                    if (prodBidGrp != null && prodBidGrp.RecordCount > 0)
                     {
                         daObj.buypx = Convert.ToDecimal(prodBidGrp.GetRecord(0).GetItem(RequestNo.H5SDK_TAG_ENTRUST_PX).GetInt32(0)) /  GlobalData.PriceScale;//买一档价格;
                         daObj.buysize = (prodBidGrp.GetRecord(0).GetItem(RequestNo.H5SDK_TAG_TOTAL_ENTRUST_AMOUNT).GetInt64(0) / daObj.sharesPerHand);
                     }
                     if (prodOfferGrp != null)
                     {
-                        // The offer side checks for an empty group before reading level 0. The bid
-                        // side above does not.
+                        // The offer side checks for an empty group before reading level 0, as the
+                        // bid side above does.
                         if (prodOfferGrp.RecordCount > 0)
                         {
                             daObj.sellpx = Convert.ToDecimal(prodOfferGrp.GetRecord(0).GetItem(RequestNo.H5SDK_TAG_ENTRUST_PX).GetInt32(0)) /  GlobalData.PriceScale;//卖一档价格
@@ -559,7 +558,7 @@ namespace AddIns_Global_View
             }
 
 
-            if (AnswerSortList != null)
+            if (AnswerTimeList != null)
             {
 
                 //当网络有推送分时，并且时间不等于之前时间的时候，把之前时间删除掉，然后把服务器返回的分时数据加进去

@@ -113,6 +113,26 @@ namespace AddIns_Global_View.Tests
             Assert.True(days[5].HighPrice >= days[5].LowPrice);
         }
 
+        // an asynchronous trend answer reaches the trend subscriber (the time-line chart), with no ranking subscriber
+        [Fact]
+        public void AsyncTrendAnswerReachesTheTrendSubscriber()
+        {
+            List<TrendUnitEx> trend = null;
+            ManualResetEventSlim got = new ManualResetEventSlim();
+            Action<List<TrendUnitEx>> onTrend = list => { trend = list; got.Set(); };
+            AnswerProcess.AnswerTimeList += onTrend;
+            try
+            {
+                GlobalData.AsyngetTrendUnitInfo("300750", "XSHE.ESA");
+                Assert.True(got.Wait(10000), "no trend delivered");
+                Assert.NotEmpty(trend);
+            }
+            finally
+            {
+                AnswerProcess.AnswerTimeList -= onTrend;
+            }
+        }
+
         [Fact]
         public void SubscriptionPushesChanges()
         {
