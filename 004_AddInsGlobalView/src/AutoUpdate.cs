@@ -150,6 +150,7 @@ namespace AddIns_Global_View
             {
                 H5sdkLog.h5log.WriteLogFile(H5sdkLog.H5Log.Lineinfo + H5sdkLog.GetLineNum() + H5sdkLog.H5Log.Nameinfo + H5sdkLog.GetCurSourceFileName() + ex);
             }
+            if (UpdateData.Versioninfonew.Count == 0) return true;
             string str = "当前更新版本：" + UpdateData.Versioninfo.Last<string>();
             GlobalData.WriteLogToFile(str);
             string str1 = "服务器最新版本：" + UpdateData.Versioninfonew.Last<string>();

@@ -55,6 +55,14 @@ namespace AddIns_Global_View.Tests
             Assert.True(Judge(VersionFile("2.0.0.0"), VersionFile("1.9.9.9")));
         }
 
+        // a server version file that does not load (here: not XML) means no update, not an exception that ends the start
+        [Fact]
+        public void UnreadableServerVersionFileMeansNoUpdate()
+        {
+            string shipped = File.ReadAllText(Path.Combine(TestEnv.BinDir, "Versioninfo.xml"));
+            Assert.True(Judge(shipped, "not a version file"));
+        }
+
         [Fact]
         public void UpdateContentListsTheNewerVersions()
         {
