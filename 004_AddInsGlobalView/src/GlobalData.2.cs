@@ -504,8 +504,9 @@ namespace AddIns_Global_View
             }
             else
             {
-                start = new DateTime(0, 0, 0,0,0,0);//开盘时间
-                end = new DateTime(0, 0, 0,0,0,0);//收盘时间
+                start = DateTime.MinValue;//开盘时间
+                end = DateTime.MinValue;//收盘时间
+                return MarketState.CLOSE;//收盘
 
             }
             string starttimestr = start.ToString("HH:mm:ss");
@@ -597,6 +598,7 @@ namespace AddIns_Global_View
 
             if (codeTypeCNameList.Count > 0) codeTypeCNameList.Clear();
             if (MarketTradeDate.Count > 0) MarketTradeDate.Clear();
+            if (prePricelist.Count > 0) prePricelist.Clear();
 
 
             int codeTypeCount = 0;
@@ -737,9 +739,9 @@ namespace AddIns_Global_View
                                         breakTimeStr = breakTimeStr + closeCurr + "~" + openNext + ",";
                                     }
                                     // With a single session breakTimeStr is empty, and
-                                    // Substring(0, -1) throws.
-                                    closeTimeRow["BreakTime"] = breakTimeStr.Substring(0, breakTimeStr.Length - 1);
-                                    closeIndexTimeRow["BreakTime"] = breakTimeStr.Substring(0, breakTimeStr.Length - 1);
+                                    // the break time is stored as an empty string.
+                                    closeTimeRow["BreakTime"] = breakTimeStr.Length > 0 ? breakTimeStr.Substring(0, breakTimeStr.Length - 1) : "";
+                                    closeIndexTimeRow["BreakTime"] = breakTimeStr.Length > 0 ? breakTimeStr.Substring(0, breakTimeStr.Length - 1) : "";
                                     dtTradeTime.Rows.Add(closeTimeRow);
                                     if (marketIndexType != "")
                                     {
@@ -806,7 +808,6 @@ namespace AddIns_Global_View
 
                 //获取产品信息
 
-                if (prePricelist.Count > 0) prePricelist.Clear();
                 Alnonex.H5.SDK.IHsCommMessage init_message = null;
                     init_message = session.CreateMessage(RequestNo.BIZ_H5PROTO, RequestNo.H5SDK_MSG_MARKET_REFERENCE, RequestNo.REQUEST);
 
@@ -885,9 +886,9 @@ namespace AddIns_Global_View
                                 newStockInitInformationList.Add(newStockInitInformation);
                             }
 
-                            // The first closing price seen for a product wins. The dictionary was
-                            // cleared per market above, so it ends up holding only the last
-                            // market's prices.
+                            // The first closing price seen for a product wins. The dictionary is
+                            // cleared once before the market loop, so it holds the prices of
+                            // every market.
                             if (!prePricelist.ContainsKey(productID))
                             {
                                 prePricelist.Add(productID, preclose_px);
