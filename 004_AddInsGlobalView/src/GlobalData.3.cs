@@ -268,6 +268,10 @@ namespace AddIns_Global_View
                     {
                         recvMessage.Dispose();
                     }
+                    if (requestMessage != null)
+                    {
+                        requestMessage.Dispose();
+                    }
                     return null;
                 }
             }
@@ -285,9 +289,15 @@ namespace AddIns_Global_View
             }
             //获取应答包中商品域的组对象
             IGroup outGroup = recvMessage.GetGroup(RequestNo.H5SDK_TAG_PROD_GRP);
-            // An outGroup of null returns null without disposing recvMessage or requestMessage.
             if (outGroup == null)
+            {
+                recvMessage.Dispose();
+                if (requestMessage != null)
+                {
+                    requestMessage.Dispose();
+                }
                 return null;
+            }
 
             //获取记录对象
             IRecord recordItem = outGroup.GetRecord(0);
@@ -432,11 +442,14 @@ namespace AddIns_Global_View
                 }
             }
 
-            // recvMessage is disposed here on success; requestMessage is disposed only in the
-            // exception path.
+            // recvMessage and requestMessage are disposed here on success.
             if (recvMessage != null)
             {
                 recvMessage.Dispose();
+            }
+            if (requestMessage != null)
+            {
+                requestMessage.Dispose();
             }
             return box;
         }
@@ -476,6 +489,10 @@ namespace AddIns_Global_View
                     {
                         recvMessage.Dispose();
                     }
+                    if (requestMessage != null)
+                    {
+                        requestMessage.Dispose();
+                    }
                     return null;
                 }
             }
@@ -494,7 +511,14 @@ namespace AddIns_Global_View
             //获取应答包中商品域的组对象
             IGroup outGroup = recvMessage.GetGroup(RequestNo.H5SDK_TAG_PROD_GRP);
             if (outGroup == null)
+            {
+                recvMessage.Dispose();
+                if (requestMessage != null)
+                {
+                    requestMessage.Dispose();
+                }
                 return null;
+            }
 
             //获取记录对象
             IRecord recordItem = outGroup.GetRecord(0);
@@ -630,6 +654,10 @@ namespace AddIns_Global_View
             if (recvMessage != null)
             {
                 recvMessage.Dispose();
+            }
+            if (requestMessage != null)
+            {
+                requestMessage.Dispose();
             }
             return box;
         }
