@@ -112,7 +112,7 @@ namespace AddIns_Global_View
 
             IGroup iReqGrp = iMsg.SetGroup(RequestNo.H5SDK_TAG_PROD_GRP);
             // When allowVisible fits inside the list, allowVisible codes are taken from start on.
-            // Otherwise stockCodeList.Count codes are taken from start on. Either way, start plus
+            // Otherwise the codes from start to the end of the list are taken. Either way, start plus
             // the count taken must stay within the list, or the indexer throws.
             if (allowVisible <= stockCodeList.Count)
             {
@@ -142,7 +142,7 @@ namespace AddIns_Global_View
             }
             else
             {
-                for (int i = 0; i < stockCodeList.Count; i++)
+                for (int i = 0; i < stockCodeList.Count - start; i++)
                 {
                     typeCode = getCodeType(stockCodeList[start + i]);
                     //若为市场代码，则不传市场类型字段
@@ -170,10 +170,11 @@ namespace AddIns_Global_View
             {
                 // The call blocks the calling thread for up to 5000 ms.
                 iRtMsg = session.SyncCall(iMsg, 5000);
-                // On a failed check, only the reply is disposed before returning null.
+                // On a failed check, the request and the reply are disposed before returning null.
                 if (!CheckSDK(iRtMsg))
                 {
                     ErrorInfo();
+                    if (iMsg != null) { iMsg.Dispose(); }
                     if (iRtMsg != null) { iRtMsg.Dispose(); }
                     return null;
                 }
@@ -188,6 +189,7 @@ namespace AddIns_Global_View
             #region 解析返回包
 
 
+            if (iMsg != null) { iMsg.Dispose(); }
             // Parsing starts here. Each reply record becomes one QuoteData, in reply order, which
             // need not match the request order.
             IGroup iGroup = iRtMsg.GetGroup(RequestNo.H5SDK_TAG_PROD_GRP);
@@ -352,7 +354,7 @@ namespace AddIns_Global_View
                 GC.Collect();
             }
             #endregion
-            // iMsg is disposed only on the exception path, not here.
+            // iMsg is disposed before parsing, not here.
             if (iRtMsg != null) { iRtMsg.Dispose(); }
             return quoteDataInformationList;
         }
@@ -414,6 +416,7 @@ namespace AddIns_Global_View
                 if (!CheckSDK(iRtMsg))
                 {
                     ErrorInfo();
+                    if (iMsg != null) { iMsg.Dispose(); }
                     if (iRtMsg != null) { iRtMsg.Dispose(); }
                     return null;
                 }
@@ -428,6 +431,7 @@ namespace AddIns_Global_View
             #region 解析返回包
 
 
+            if (iMsg != null) { iMsg.Dispose(); }
             IGroup iGroup = iRtMsg.GetGroup(RequestNo.H5SDK_TAG_PROD_GRP);
             if (iGroup == null)
             {

@@ -312,6 +312,10 @@ namespace AddIns_Global_View
                 }
                 return "";
             }
+            if (msg != null)
+            {
+                msg.Dispose();
+            }
             byte[] result = rsp.GetItem(RequestNo.H5SDK_TAG_ORGINAL_DATA).GetRawData(0);
 
             // Empty data is taken to mean the cached copy is current. The cached path is returned
@@ -373,10 +377,6 @@ namespace AddIns_Global_View
             }
             finally
             {
-                if (msg != null)
-                {
-                    msg.Dispose();
-                }
                 if (rsp != null)
                 {
                     rsp.Dispose();
@@ -438,6 +438,10 @@ namespace AddIns_Global_View
                 }
                 return "";
             }
+            if (msg != null)
+            {
+                msg.Dispose();
+            }
             byte[] result = rsp.GetItem(RequestNo.H5SDK_TAG_ORGINAL_DATA).GetRawData(0);
 
             // Unlike the announcement file, empty data returns "" here even when a cached welcome
@@ -483,10 +487,6 @@ namespace AddIns_Global_View
             }
             finally
             {
-                if (msg != null)
-                {
-                    msg.Dispose();
-                }
                 if (rsp != null)
                 {
                     rsp.Dispose();
@@ -551,6 +551,10 @@ namespace AddIns_Global_View
                 }
                 return "";
             }
+            if (msg != null)
+            {
+                msg.Dispose();
+            }
             byte[] result = rsp.GetItem(RequestNo.H5SDK_TAG_ORGINAL_DATA).GetRawData(0);
 
             if (result.Length == 0)
@@ -605,10 +609,6 @@ namespace AddIns_Global_View
             }
             finally
             {
-                if (msg != null)
-                {
-                    msg.Dispose();
-                }
                 if (rsp != null)
                 {
                     rsp.Dispose();
@@ -729,6 +729,10 @@ namespace AddIns_Global_View
                 }
                 return "";
             }
+            if (msg != null)
+            {
+                msg.Dispose();
+            }
             byte[] result = rsp.GetItem(RequestNo.H5SDK_TAG_ORGINAL_DATA).GetRawData(0);
 
             if (result.Length == 0)
@@ -785,10 +789,6 @@ namespace AddIns_Global_View
             }
             finally
             {
-                if (msg != null)
-                {
-                    msg.Dispose();
-                }
                 if (rsp != null)
                 {
                     rsp.Dispose();
@@ -848,6 +848,10 @@ namespace AddIns_Global_View
                 }
                 return "";
             }
+            if (msg != null)
+            {
+                msg.Dispose();
+            }
             byte[] result = rsp.GetItem(RequestNo.H5SDK_TAG_ORGINAL_DATA).GetRawData(0);
 
             if (result.Length == 0)
@@ -898,10 +902,6 @@ namespace AddIns_Global_View
             }
             finally
             {
-                if (msg != null)
-                {
-                    msg.Dispose();
-                }
                 if (rsp != null)
                 {
                     rsp.Dispose();
@@ -926,8 +926,8 @@ namespace AddIns_Global_View
             byte[] byteName = System.Text.Encoding.GetEncoding("gbk").GetBytes(reqFileName);
             msg.GetItem(RequestNo.H5SDK_TAG_HQ_FILE_NAME).SetRawData(byteName, 0);
             // The crc parameter is not used, and the result is not cached to disk. The GBK-decoded
-            // payload is returned directly. Because msg and rsp are not disposed on the success
-            // path, only the failure paths release them.
+            // payload is returned directly. Because rsp is not disposed on the success path, only
+            // the failure paths release it.
             msg.GetItem(RequestNo.H5SDK_TAG_FILE_LENGTH).SetInt32(length, 0);
             IHsCommMessage rsp = null;
             try
@@ -958,6 +958,10 @@ namespace AddIns_Global_View
                     rsp.Dispose();
                 }
                 return "";
+            }
+            if (msg != null)
+            {
+                msg.Dispose();
             }
             byte[] result = rsp.GetItem(RequestNo.H5SDK_TAG_ORGINAL_DATA).GetRawData(0);
 
@@ -1024,6 +1028,10 @@ namespace AddIns_Global_View
                 }
                 return "";
             }
+            if (msg != null)
+            {
+                msg.Dispose();
+            }
             byte[] result = rsp.GetItem(RequestNo.H5SDK_TAG_ORGINAL_DATA).GetRawData(0);
 
             if (result.Length == 0)
@@ -1082,10 +1090,6 @@ namespace AddIns_Global_View
             }
             finally
             {
-                if (msg != null)
-                {
-                    msg.Dispose();
-                }
                 if (rsp != null)
                 {
                     rsp.Dispose();
@@ -1129,9 +1133,12 @@ namespace AddIns_Global_View
                         tradeBizUnity.editFileCRC(reqFileName, 0);
                     }
                     ErrorInfo();
-                    // On this failure path msg is left undisposed, and "none" is returned. An
-                    // exception returns null, and empty data returns "". That gives three distinct
-                    // failure values.
+                    // On this failure path "none" is returned. An exception returns null, and
+                    // empty data returns "". That gives three distinct failure values.
+                    if (msg != null)
+                    {
+                        msg.Dispose();
+                    }
                     if (rsp != null)
                     {
                         rsp.Dispose();
@@ -1150,6 +1157,10 @@ namespace AddIns_Global_View
                     rsp.Dispose();
                 }
                 return null;
+            }
+            if (msg != null)
+            {
+                msg.Dispose();
             }
             byte[] result = rsp.GetItem(RequestNo.H5SDK_TAG_ORGINAL_DATA).GetRawData(0);
 
@@ -1203,10 +1214,6 @@ namespace AddIns_Global_View
             }
             finally
             {
-                if (msg != null)
-                {
-                    msg.Dispose();
-                }
                 if (rsp != null)
                 {
                     rsp.Dispose();
@@ -1235,6 +1242,10 @@ namespace AddIns_Global_View
                 if (!CheckSDK(rsp))
                 {
                     ErrorInfo();
+                    if (msg != null)
+                    {
+                        msg.Dispose();
+                    }
                     if (rsp != null)
                     {
                         rsp.Dispose();
@@ -1294,7 +1305,10 @@ namespace AddIns_Global_View
             }
 
 
-            // On the success path msg is not disposed, and only rsp is released.
+            if (msg != null)
+            {
+                msg.Dispose();
+            }
             if (rsp != null)
             {
                 rsp.Dispose();
