@@ -244,11 +244,11 @@ namespace AddIns_Global_View
         }
 
         /// <summary>
-        /// Returns the given close time as is.
+        /// Returns the given HHMM close time as an HHMMSS value.
         /// </summary>
         public static uint dealFalseTime(uint time)
         {
-            return time;
+            return time * 100;
         }
 
         /// <summary>
@@ -686,6 +686,10 @@ namespace AddIns_Global_View
                 if (!CheckSDK(msg))
                 {
                     ErrorInfo();
+                    if (reqMsg != null)
+                    {
+                        reqMsg.Dispose();
+                    }
                     if (msg != null)
                     {
                         msg.Dispose();
@@ -695,8 +699,6 @@ namespace AddIns_Global_View
             }
             catch
             {
-                // Only the exception path disposes the request message; the normal path leaves it
-                // to the session.
                 if (reqMsg != null)
                 {
                     reqMsg.Dispose();
@@ -706,6 +708,10 @@ namespace AddIns_Global_View
                     msg.Dispose();
                 }
                 return null;
+            }
+            if (reqMsg != null)
+            {
+                reqMsg.Dispose();
             }
 
             string stockIDEach = msg.GetItem(RequestNo.H5SDK_TAG_PROD_CODE).GetString();
@@ -819,6 +825,10 @@ namespace AddIns_Global_View
                 if (!CheckSDK(msg))
                 {
                     ErrorInfo();
+                    if (reqMsg != null)
+                    {
+                        reqMsg.Dispose();
+                    }
                     if (msg != null)
                     {
                         msg.Dispose();
@@ -912,6 +922,10 @@ namespace AddIns_Global_View
                 listKline.Add(singleKLineData);
 
                 singleKLineData = null;
+            }
+            if (reqMsg != null)
+            {
+                reqMsg.Dispose();
             }
             if (msg != null)
             {
