@@ -113,6 +113,10 @@ namespace AddIns_Global_View
                     {
                         returnMessage.Dispose();
                     }
+                    if (requestMessage != null)
+                    {
+                        requestMessage.Dispose();
+                    }
                     return null;
                 }
             }
@@ -212,6 +216,10 @@ namespace AddIns_Global_View
                 list.Add(kline);
                 kline = null;
             }
+            if (requestMessage != null)
+            {
+                requestMessage.Dispose();
+            }
             if (returnMessage != null)
             {
                 returnMessage.Dispose();
@@ -278,6 +286,10 @@ namespace AddIns_Global_View
                     {
                         returnMessage.Dispose();
                     }
+                    if (requestMessage != null)
+                    {
+                        requestMessage.Dispose();
+                    }
                     return null;
                 }
             }
@@ -300,6 +312,14 @@ namespace AddIns_Global_View
             if (trendGroup == null)
                 // 没有数据,返回
             {
+                if (requestMessage != null)
+                {
+                    requestMessage.Dispose();
+                }
+                if (returnMessage != null)
+                {
+                    returnMessage.Dispose();
+                }
                 return null;
             }
             System.UInt32 tradeDate = returnMessage.GetItem(RequestNo.H5SDK_TAG_DATE).GetInt32(0);
@@ -342,6 +362,14 @@ namespace AddIns_Global_View
                 list.Add(unit);
                 unit = null;
             }
+            if (requestMessage != null)
+            {
+                requestMessage.Dispose();
+            }
+            if (returnMessage != null)
+            {
+                returnMessage.Dispose();
+            }
             return list;
         }
         /// <summary>
@@ -374,6 +402,10 @@ namespace AddIns_Global_View
                     {
                         returnMessage.Dispose();
                     }
+                    if (requestMessage != null)
+                    {
+                        requestMessage.Dispose();
+                    }
                     return null;
                 }
             }
@@ -395,6 +427,14 @@ namespace AddIns_Global_View
             if (trendGroup == null)
                 // 没有数据,返回
             {
+                if (requestMessage != null)
+                {
+                    requestMessage.Dispose();
+                }
+                if (returnMessage != null)
+                {
+                    returnMessage.Dispose();
+                }
                 return null;
             }
             System.UInt32 tradeDate = returnMessage.GetItem(RequestNo.H5SDK_TAG_DATE).GetInt32(0);
@@ -427,6 +467,14 @@ namespace AddIns_Global_View
                 unit.DealVolume = prePoint;
                 list.Add(unit);
                 unit = null;
+            }
+            if (requestMessage != null)
+            {
+                requestMessage.Dispose();
+            }
+            if (returnMessage != null)
+            {
+                returnMessage.Dispose();
             }
             return list;
         }
@@ -487,6 +535,10 @@ namespace AddIns_Global_View
                     {
                         returnMessage.Dispose();
                     }
+                    if (requestMessage != null)
+                    {
+                        requestMessage.Dispose();
+                    }
                     return null;
                 }
             }
@@ -508,6 +560,14 @@ namespace AddIns_Global_View
             if (trendGroup == null)
                 // 没有数据,返回
             {
+                if (requestMessage != null)
+                {
+                    requestMessage.Dispose();
+                }
+                if (returnMessage != null)
+                {
+                    returnMessage.Dispose();
+                }
                 return null;
             }
             int count = trendGroup.RecordCount;//分时数据个数
@@ -532,6 +592,14 @@ namespace AddIns_Global_View
                 unit.DealVolume = record.GetItem(RequestNo.H5SDK_TAG_BUSINESS_AMOUNT).GetInt64(0) / shareCount;
                 list.Add(unit);
                 unit = null;
+            }
+            if (requestMessage != null)
+            {
+                requestMessage.Dispose();
+            }
+            if (returnMessage != null)
+            {
+                returnMessage.Dispose();
             }
             return list;
         }
