@@ -70,6 +70,10 @@ namespace AddIns_Global_View
 			//一列能显示的最大行数
 
 			int rowCountOfOneCol = (quoteHeight - 58) / 23;
+			if (rowCountOfOneCol <= 0)
+			{
+				return null;
+			}
 
 			//当前页码可显示的数据的个数
 			int dataCountOfCurrentPageIndex = 0;
@@ -786,6 +790,10 @@ namespace AddIns_Global_View
 					// On a failed check the error is reported and null is returned, so callers
 					// treat null as no data.
 					ErrorInfo();
+					if (reqMsg != null)
+					{
+						reqMsg.Dispose();
+					}
 					if (rspMsg != null)
 					{
 						rspMsg.Dispose();
@@ -812,7 +820,13 @@ namespace AddIns_Global_View
 			int ret = 0;
 			// A response without a tick group yields null rather than an empty list.
 			if (tickGroup == null)
+			{
+				if (reqMsg != null)
+				{
+					reqMsg.Dispose();
+				}
 				return null;
+			}
 
 			int recordCount = tickGroup.RecordCount;
 			List<TickDirection> listDirection = new List<TickDirection>();
@@ -976,6 +990,10 @@ namespace AddIns_Global_View
 					break;
 				}
 				recordCount = tickGroup.RecordCount;
+			}
+			if (reqMsg != null)
+			{
+				reqMsg.Dispose();
 			}
 
 			return listDirection;
