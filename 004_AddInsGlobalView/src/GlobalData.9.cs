@@ -25,6 +25,8 @@ namespace AddIns_Global_View
                 if (!CheckSDK(hsReq))
                 {
                     ErrorInfo();
+                    if (hsmessage != null)
+                        hsmessage.Dispose();
                     if (hsReq != null)
                         hsReq.Dispose();
                     return "";
@@ -42,6 +44,8 @@ namespace AddIns_Global_View
                 }
                 return "";
             }
+            if (hsmessage != null)
+                hsmessage.Dispose();
             string clientip = hsReq.GetItem(RequestNo.H5SDK_TAG_CLIENT_IP).GetString(0);
             return clientip;
         }
@@ -89,10 +93,9 @@ namespace AddIns_Global_View
                     fs.Read(ibuffer, 0, 181);//从info文件里读取181字节的内容
                     infoS = Encoding.GetEncoding("GBK").GetString(ibuffer);
                     sb = sb + " " + infoS;
-                    // Dictionary.Add throws ArgumentException on a repeated code, and only
-                    // IOException is caught here, so a duplicate code ends the whole call with an
-                    // exception.
-                    list.Add(codeS, infoS);
+                    // A repeated code keeps the first record read for it.
+                    if (!list.ContainsKey(codeS))
+                        list.Add(codeS, infoS);
                 }
             }
             catch (IOException e)
@@ -294,6 +297,8 @@ namespace AddIns_Global_View
                 if (!CheckSDK(hsReq))
                 {
                     ErrorInfo();
+                    if (hsmessage != null)
+                        hsmessage.Dispose();
                     if (hsReq != null)
                         hsReq.Dispose();
                     return false;
@@ -311,6 +316,8 @@ namespace AddIns_Global_View
                 }
                 return false;
             }
+            if (hsmessage != null)
+                hsmessage.Dispose();
             byte[] content = hsReq.GetItem(RequestNo.H5SDK_TAG_ORGINAL_DATA).GetRawData(0);
             // An empty first chunk counts as failure, and no file is created.
             if (Encoding.Default.GetString(content) == "")
@@ -347,6 +354,8 @@ namespace AddIns_Global_View
                     // An exception thrown by a follow-up call goes to the outer catch, which logs
                     // it and returns false without closing fs.
                     hsReq = updateSession.SyncCall(hsmessage, (uint)5000);
+                    if (hsmessage != null)
+                        hsmessage.Dispose();
                     if (!CheckSDK(hsReq))
                     {
                         ErrorInfo();
@@ -398,6 +407,8 @@ namespace AddIns_Global_View
                 if (!CheckSDK(hsReq))
                 {
                     ErrorInfo();
+                    if (hsmessage != null)
+                        hsmessage.Dispose();
                     if (hsReq != null)
                         hsReq.Dispose();
                     return false;
@@ -420,6 +431,8 @@ namespace AddIns_Global_View
             // file.
             if (content == null)
             {
+                if (hsmessage != null)
+                    hsmessage.Dispose();
                 return false;
             }
             string d = Encoding.Default.GetString(content);
@@ -443,6 +456,8 @@ namespace AddIns_Global_View
                     if (!CheckSDK(hsReq))
                     {
                         ErrorInfo();
+                        if (hsmessage != null)
+                            hsmessage.Dispose();
                         if (hsReq != null)
                             hsReq.Dispose();
                         return false;
@@ -452,6 +467,8 @@ namespace AddIns_Global_View
                     offset = hsReq.GetItem(RequestNo.H5SDK_TAG_FILE_OFFSET).GetInt64(0);
                     fs.Write(content, 0, content.Length);
                 }
+                if (hsmessage != null)
+                    hsmessage.Dispose();
                 sw.Close();
                 fs.Close();
                 if (hsReq != null)
