@@ -19,17 +19,22 @@ namespace AddIns_Global_View
         public string otc_prop { get; set; }              //场外属性
 
         /// <summary>
-        /// Casts without checking, so null or a different type throws instead of returning false.
-        /// GetHashCode is not overridden to match, so hash-based collections do not group rows by
+        /// Rows are equal when entrust_no matches; null or a different type is not equal.
+        /// GetHashCode follows entrust_no, so hash-based collections group rows by
         /// entrust_no.
         /// </summary>
         public override bool Equals(object obj)
         {
-            RevokeDeal revok = (RevokeDeal)obj;
-            if (entrust_no == revok.entrust_no)
+            RevokeDeal revok = obj as RevokeDeal;
+            if (revok != null && entrust_no == revok.entrust_no)
                 return true;
             else
                 return false;
+        }
+
+        public override int GetHashCode()
+        {
+            return entrust_no.GetHashCode();
         }
     }
 }
