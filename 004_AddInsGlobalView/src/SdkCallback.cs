@@ -101,10 +101,9 @@ namespace AddIns_Global_View
              //暂时定为刷新行情数据的时间
              TimeSpan ts1 = DateTime.Now - GlobalData.lastDataReTime;
              GlobalData.WriteLogToWakeUp("最后一次请求时间" + GlobalData.lastDataReTime.ToString("HH:mm:ss") + " 时间数" + ts1.Hours);
-             // Uses TimeSpan.Hours, the hours component from 0 to 23, not total hours. For
-             // example, a gap of 1 day 2 hours gives 2, so gaps of a day or more can skip the
-             // refresh.
-             if (ts1.Hours >= GlobalData.initTime)
+             // Uses TimeSpan.TotalHours, so a gap of a day or more counts in full and triggers
+             // the refresh.
+             if (ts1.TotalHours >= GlobalData.initTime)
              {
                  GlobalData.WriteLogToWakeUp(DateTime.Now.ToString("HH:mm:ss") + "初始化请求 时间数" + ts1.Hours);
                  //插入市场列表
