@@ -16,16 +16,21 @@ namespace AddIns_Global_View
         public int TradeDate { get; set; }
 
         /// <summary>
-        /// Equality uses StockID only. It throws if StockID is null or obj is not a
-        /// StockInitInformation, and GetHashCode is not overridden to match.
+        /// Equality uses StockID only. It returns false if StockID is null or obj is not a
+        /// StockInitInformation, and GetHashCode is overridden to match.
         /// </summary>
         public override bool Equals(object obj)
         {
-            StockInitInformation stockInfo = (StockInitInformation)obj;
-            if (StockID.Equals(stockInfo.StockID))
+            StockInitInformation stockInfo = obj as StockInitInformation;
+            if (stockInfo != null && StockID != null && StockID.Equals(stockInfo.StockID))
                 return true;
             else
                 return false;
+        }
+
+        public override int GetHashCode()
+        {
+            return StockID == null ? 0 : StockID.GetHashCode();
         }
     }
 }
