@@ -442,11 +442,18 @@ namespace AddIns_Global_View
                             {
                                 foreach (Action<QuoteData> dele in CallBackEventKLine.GetInvocationList())
                                 {
-                                    // Unlike the other pooled callbacks, this one has no catch, so
-                                    // a throwing K-line listener is not shielded here.
+                                    // Like the other pooled callbacks, a throwing K-line listener
+                                    // is caught here.
                                     ThreadPool.QueueUserWorkItem((o) =>
                                     {
-                                        dele(dataTrade);
+                                        try
+                                        {
+                                            dele(dataTrade);
+                                        }
+                                        catch (Exception e1)
+                                        {
+
+                                        }
                                     });
 
                                 }
