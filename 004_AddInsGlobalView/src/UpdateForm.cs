@@ -198,17 +198,23 @@ namespace AddIns_Global_View
                              
                                 try
                                 {
+                                    downTimes = 3;
                                     session.AsyncSend(reqM);
-                                    // Waits at most ten seconds for AsynFile_SendSuccess to
-                                    // signal. On timeout the loop goes on and, if fileLenth is
-                                    // unchanged, sends the same request again.
-                                    AnswerProcess.downFileEvent.WaitOne(10000);
+                                    // Waits up to downTimes periods of ten seconds for
+                                    // AsynFile_SendSuccess to signal, without sending the same
+                                    // request again, so a late answer is still written only once.
+                                    while (!AnswerProcess.downFileEvent.WaitOne(10000) && --downTimes > 0)
+                                    {
+                                    }
                                 }
                                 catch (H5SessionException de)
                                 {
                                     H5sdkLog.h5log.WriteLogFile(String.Format("异步下载文件失败!,({0})", de.ToShortString()));                                    
+                                    downTimes = 0;
                                 }
                                 Update_Alldata(i, null);
+                                if (downTimes <= 0)
+                                    break;
                             }
                             else if (fileLenth != 0)
                             {
@@ -221,15 +227,21 @@ namespace AddIns_Global_View
                                 {
                                     try
                                     {
+                                        piecedownTimes = 3;
                                         session.AsyncSend(reqM);
-                                        AnswerProcess.downFileEvent.WaitOne(10000);
+                                        while (!AnswerProcess.downFileEvent.WaitOne(10000) && --piecedownTimes > 0)
+                                        {
+                                        }
                                     }
                                     catch (H5SessionException de)
                                     {
                                         H5sdkLog.h5log.WriteLogFile(String.Format("异步分片下载文件失败!,({0})", de.ToShortString()));                                    
+                                        piecedownTimes = 0;
                                     }
                                 }
                                 Update_Alldata(i, null);
+                                if (piecedownTimes <= 0)
+                                    break;
                             }
                         }
                         if (fileLenth == 0)
@@ -246,13 +258,16 @@ namespace AddIns_Global_View
                         {
                             if (MessageBox.Show(Filename + "下载失败，是否重新下载？", "下载提示", MessageBoxButtons.OKCancel) == DialogResult.OK)
                             {
-                                // This checks only the bare file name, relative to the current
-                                // working directory, not the save path.
-                                if (File.Exists(Filename))
+                                // The file's received pieces are dropped and the same file is
+                                // downloaded again from its start.
+                                if (File.Exists(AllSavepath))
                                 {
-                                    File.Delete(Filename);
+                                    Haddownsize -= new FileInfo(AllSavepath).Length;
+                                    File.Delete(AllSavepath);
                                 }
-                                Haddownsize = 0;
+                                AnswerProcess.downFileEvent.Reset();
+                                fileLenth = -1;
+                                i--;
                             }
                             else
                             {
@@ -464,7 +479,7 @@ namespace AddIns_Global_View
                     Curvalue = (Haddownsize * 100) / UpdateData.AllSize;
                 }
                // Set is reached only after the piece is written. If anything above throws, the
-               // sending thread waits out its ten-second timeout instead.
+               // sending thread waits out its timeout instead.
                AnswerProcess.downFileEvent.Set();
             }
             catch (Exception ex)
@@ -639,6 +654,10 @@ namespace AddIns_Global_View
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                AnswerProcess.AnswerDownFile -= AsynFile_SendSuccess;
+            }
             if (disposing && (components != null))
             {
                 components.Dispose();
