@@ -2145,7 +2145,7 @@ namespace AddIns_Global_View
                     attr.Value = System.DateTime.Now.ToString("yyyy-MM-dd");
                 }
             }
-            xdoc.Save("isTodayLook.xml");
+            xdoc.Save(filename);
 
         }
         /// <summary>
@@ -2169,7 +2169,7 @@ namespace AddIns_Global_View
                     attr.Value = tradeBizUnity.changeBoolToStr(tradeSystemPara.isShowUnit);
                 }
             }
-            xdoc.Save("isTodayLook.xml");
+            xdoc.Save(filename);
 
         }
         /// <summary>
@@ -2490,7 +2490,7 @@ namespace AddIns_Global_View
                     attr.Value = tradeBizUnity.changeBoolToStr(tradeSystemPara.isShowTradeDetail);
                 }
             }
-            xdoc.Save("SysTemParam.xml");
+            xdoc.Save(filename);
 
         }
         /// <summary>
@@ -2518,7 +2518,7 @@ namespace AddIns_Global_View
                     attr.Value = Convert.ToString(valueHide);
                 }
             }
-            xdoc.Save("SysTemParam.xml");
+            xdoc.Save(filename);
 
         }
         /// <summary>
@@ -2778,7 +2778,7 @@ namespace AddIns_Global_View
                         #endregion
                     }
 
-                    xdoc2.Save("fileCRC.xml");
+                    xdoc2.Save(weclomeFileAddress);
                 }
                 catch
                 {
@@ -2826,7 +2826,7 @@ namespace AddIns_Global_View
                 xe1.AppendChild(xe5);
 
                 root.AppendChild(xe1);
-                xdoc.Save("accountInfo.xml");
+                xdoc.Save(filename);
 
             }));
         }
@@ -2888,7 +2888,7 @@ namespace AddIns_Global_View
                     }
                 }
                 #endregion
-                xdoc.Save("accountInfo.xml");
+                xdoc.Save(filename);
 
             }));
         }
@@ -2950,7 +2950,7 @@ namespace AddIns_Global_View
                     }
                 }
                 #endregion
-                xdoc.Save("accountInfo.xml");
+                xdoc.Save(filename);
 
             }));
         }
@@ -2982,7 +2982,7 @@ namespace AddIns_Global_View
                     }
                 }
                 #endregion
-                xdoc.Save("accountInfo.xml");
+                xdoc.Save(filename);
 
             }));
         }

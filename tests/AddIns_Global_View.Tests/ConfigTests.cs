@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 namespace AddIns_Global_View.Tests
@@ -32,6 +33,30 @@ namespace AddIns_Global_View.Tests
             Assert.Equal("399001", GlobalData.indexZHCode);
             Assert.Equal(3000, GlobalData.T2ConnectTime);
             Assert.Equal("http://127.0.0.1:9102/register", GlobalData.xinYongHuZhuCeURL);
+        }
+
+        // SysTemParam.xml is loaded from beside the executable; an edit is saved back there, not to the current directory.
+        [Fact]
+        public void SystemParamEditIsSavedToTheFileItLoaded()
+        {
+            string dir = TestEnv.NewTempDir(), oldDir = Environment.CurrentDirectory;
+            using (TestEnv.BesideExecutable("SysTemParam.xml"))
+            {
+                try
+                {
+                    Environment.CurrentDirectory = dir;
+                    tradeBizUnity.editSystemParamXML(0, 1);
+                    XmlDocument doc = new XmlDocument();
+                    doc.Load(Path.Combine(Application.StartupPath, "SysTemParam.xml"));
+                    Assert.Equal("0", doc.DocumentElement.GetAttribute("isExitTip"));
+                    Assert.Equal("1", doc.DocumentElement.GetAttribute("isMinHide"));
+                }
+                finally
+                {
+                    Environment.CurrentDirectory = oldDir;
+                    Directory.Delete(dir, true);
+                }
+            }
         }
 
         // tradeKuaiJie.xml (trade shortcut keys) under tradeBizUnity.rootDirectory: edit, then read back.
