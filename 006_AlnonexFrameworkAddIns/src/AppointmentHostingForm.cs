@@ -54,6 +54,7 @@ namespace Alnonex.Framework.AddIns
             hsLabel4.Text = string.Format("{0}代码", GlobalData.productName);
             hsLabel16.Text = string.Format("{0}名称", GlobalData.productName);
             initPackType();
+            base.OnLoad(e);
         }
         /// <summary>
         /// The sender carries a bool rather than the control that raised the event. True shows the
@@ -132,9 +133,9 @@ namespace Alnonex.Framework.AddIns
             if (apply_count.Text == "")
             {
                 trustee_fare.Text = "0";
+            } else if (!decimal.TryParse(apply_count.Text, out apply_count1)) {
+                apply_count.Text = "";
             } else {
-                apply_count1 = Convert.ToDecimal(apply_count.Text);
-
                 trustee_fare.Text = Convert.ToString(trustee_fare_unit * apply_count1);                 
 
             }

@@ -88,5 +88,18 @@ namespace Trade.Services.Tests
                 }
             }
         }
+
+        [Fact]
+        public void Appointment_PastedNonDigitQuantity_IsClearedWithoutError()
+        {
+            using (AppointmentHostingForm form = new AppointmentHostingForm())
+            {
+                form.trustee_fare_unit = 2m;
+                // text pasted through the context menu does not pass the key filter
+                Assert.Null(Record.Exception(() => form.apply_count.Text = "12a"));
+                Assert.Equal("", form.apply_count.Text);
+                Assert.Equal("0", form.trustee_fare.Text);
+            }
+        }
     }
 }
