@@ -26,6 +26,8 @@ namespace Alnonex.Framework.AddIns
             hsLabel16.Text = string.Format("{0}名称", GlobalData.productName);
 
             initPackType();
+
+            base.OnLoad(e);
         }
 
         private void initPackType()
@@ -79,7 +81,11 @@ namespace Alnonex.Framework.AddIns
             }
             else
             {
-                count = System.Convert .ToDecimal(apply_count.Text);
+                if (!decimal.TryParse(apply_count.Text, out count))
+                {
+                    showTip("申请数量格式不正确！");
+                    return;
+                }
                 if (low_amount.Text != "")
                 {
                     // When low_amount is empty the minimum stays 0, so any quantity passes this
@@ -102,9 +108,12 @@ namespace Alnonex.Framework.AddIns
                 // sees empty text from this path.
                 trustee_fare.Text = "0";
             }
+            else if (!decimal.TryParse(apply_count.Text, out apCount))
+            {
+                trustee_fare.Text = "";
+            }
             else
             {
-                apCount = System.Convert.ToDecimal(apply_count.Text);
                 // The fee is the per-unit appraisal_fare times the quantity, e.g. 2.5 × 40 gives
                 // "100.0". appraisal_fare has to be set before the user types, because the fee is
                 // only recomputed when the quantity text changes.
