@@ -45,9 +45,11 @@ namespace Alnonex.Framework.AddIns
                                 // empty or null reply still lets the next order go out.
                                 isBuyReturnEvent.Set(); //可以发新单
                                 // A null table means no reply arrived, so the only reason
-                                // available is the last error text kept in T2errorInfo.
-                                if (dt == null)
+                                // available is the last error text kept in T2errorInfo. An empty
+                                // table carries no reason, so no earlier error text is shown.
+                                if (dt == null || dt.Rows.Count == 0)
                                 {
+                                    if (dt != null) T2errorInfo = "";
                                     // 619020 is the function number that picks the pre-purchase
                                     // wording; any other number is reported as a listing.
                                     if (functionID == 619020)
@@ -63,8 +65,8 @@ namespace Alnonex.Framework.AddIns
                                     setBuyFoucs();
                                     return;
                                 }
-                                // A table with zero rows matches neither branch, so no message is
-                                // shown and the buy button is not enabled again here.
+                                // A table with zero rows is handled together with the null case
+                                // above.
                                 if (dt != null && dt.Rows.Count > 0)
                                 {
                                     DataRow dr = dt.Rows[0];
@@ -641,11 +643,11 @@ namespace Alnonex.Framework.AddIns
                                 if (dt == null)
                                 {
                                     // With one order or fewer in the batch, a failure just reports
-                                    // the error and stops; the button is not enabled again on this
-                                    // path.
+                                    // the error, enables the button again and stops.
                                     if (GlobalData.maiDanRequestCount <= 1)
                                     {
                                         MessageBox.Show("委托失败！" + T2errorInfo, "委托失败", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                        ucTrade1.UcPreBuy1.PreBuy.BtnBuy.Enabled = true;
                                         return;
                                     }
                                     else

@@ -352,5 +352,100 @@ namespace Trade.Orders.Tests
                 Assert.True(byDay != null && byDay.Rows.Count > 0, "no roll-up by day");
             }
         }
+
+        /// <summary>机构卖出: Down in the amount box below one lot stops at 0 (it set a negative value, which the box refuses by throwing).</summary>
+        [Fact]
+        public void InvestorSellAmountDownBelowOneLotStopsAtZero()
+        {
+            using (F f = new F())
+            {
+                F.Call(f.View, "btnLeftInvestorSell_LinkClicked", null, null);
+                decimal lot = GlobalData.sellPrice;
+                GlobalData.sellPrice = 100m;
+                try
+                {
+                    object amount = F.Get(f.View, "nudInvestorSellAmount");
+                    SetNup(amount, 50m);
+                    F.Call(f.View, "nudInvestorSellAmount_KeyDown", amount, new KeyEventArgs(Keys.Down));
+                    Assert.Equal(0m, Nup(amount));
+                }
+                finally { GlobalData.sellPrice = lot; }
+            }
+        }
+
+        /// <summary>预卖 sends an imported row whose price cell reads "¥33" (converting that text threw, and nothing was sent).</summary>
+        [Fact]
+        public void PreSellSendsAnImportedPriceWithTheCurrencySign()
+        {
+            using (F f = new F())
+            {
+                F.Call(f.View, "btnLeftMaiDanSell_LinkClicked", null, null);
+                F.Pump(500);
+                object pre = F.Get(f.UcTrade, "UcPreSell1");
+                string sheet = f.FileToOpen = PreOrderSheet("600001", "青花瓷瓶", 33m, 4m, "0S0");
+                NPOI.XSSF.UserModel.XSSFWorkbook wb;
+                using (System.IO.FileStream fs = System.IO.File.OpenRead(sheet)) wb = new NPOI.XSSF.UserModel.XSSFWorkbook(fs);
+                wb.GetSheetAt(0).GetRow(1).GetCell(6).SetCellValue("¥33");   // 下单价格
+                using (System.IO.FileStream fs = System.IO.File.Create(sheet)) wb.Write(fs);
+                F.Call(pre, "btnExcelImport_Click", null, EventArgs.Empty);
+                Assert.True(F.PumpUntil(() => HasCode(Grid(pre, "dgvMaiDanSell"), "600001"), 3000), "import did not fill the grid; dialogs: " + NoDialogs(f));
+                F.Call(pre, "btnSellAllCheck_Click", null, EventArgs.Empty);
+                F.Call(pre, "btnMaiDanHuiXieSell_Click", null, EventArgs.Empty);
+                Assert.True(F.PumpUntil(() => f.Query(619005).Rows.Cast<DataRow>().Any(r => Convert.ToString(r["otc_code"]) == "600001" && Convert.ToDecimal(r["entrust_price"]) == 33m), 5000),
+                    "pre-sell not sent; dialogs: " + NoDialogs(f));
+                System.IO.File.Delete(sheet);
+            }
+        }
+
+        [Fact]
+        public void BuyAmountBelowOneUnitGoesToZeroOnDownKey()
+        {
+            using (F f = new F())
+            {
+                F.Call(f.View, "btnBuy_Click", null, EventArgs.Empty);
+                object buy = F.Get(f.UcTrade, "PanelBuy");
+                GlobalData.buyPrice = 100m;
+                try
+                {
+                    SetNup(F.Get(buy, "NupBuyAmount"), 50m);
+                    F.Call(buy, "nupBuyAmount_KeyDown", null, new KeyEventArgs(Keys.Down));
+                    Assert.Equal(0m, Nup(F.Get(buy, "NupBuyAmount")));
+                }
+                finally { GlobalData.buyPrice = 0; }
+            }
+        }
+
+        [Fact]
+        public void EmptyBuyReplyEnablesTheBuyButtonAgain()
+        {
+            using (F f = new F())
+            {
+                F.Call(f.View, "btnBuy_Click", null, EventArgs.Empty);
+                Control button = (Control)F.Get(F.Get(f.UcTrade, "PanelBuy"), "BtnBuy");
+                button.Enabled = false;   // as placing the order leaves it
+                F.Call(f.View, "DealBuyOptData", new DataTable());
+                Assert.True(F.PumpUntil(() => button.Enabled, 5000), "buy button still disabled; " + NoDialogs(f));
+            }
+        }
+
+        [Fact]
+        public void DownOnASellAmountBelowOneUnitGoesToZero()
+        {
+            using (F f = new F())
+            {
+                F.Call(f.View, "btnSell_Click", null, EventArgs.Empty);
+                object sell = F.Get(f.UcTrade, "PanelSell");
+                NumericUpDown amount = (NumericUpDown)F.Get(sell, "SellAmount");
+                decimal unit = GlobalData.sellPrice;
+                GlobalData.sellPrice = 100;
+                try
+                {
+                    amount.Value = 50;
+                    F.Call(sell, "sellAmount_KeyDown", amount, new KeyEventArgs(Keys.Down));
+                    Assert.Equal(0m, amount.Value);
+                }
+                finally { GlobalData.sellPrice = unit; }
+            }
+        }
     }
 }
