@@ -177,6 +177,7 @@ namespace Alnonex.Framework.AddIns
 
             changeInfoSuc -= new EventHandler(infoFrom.changeCodeInfoSuc);
             changeInfoSuc += new EventHandler(infoFrom.changeCodeInfoSuc);
+            infoFrom.FormClosed += delegate { changeInfoSuc -= new EventHandler(infoFrom.changeCodeInfoSuc); };
 
             // clearInfoEvent runs before the GlobalData info events are wired to this new window,
             // so these events reach only the newest one.
