@@ -44,6 +44,7 @@ namespace Alnonex.Framework.AddIns
             // Replaces the designer maximum so typed amounts are not clamped; the real upper bound
             // is checked against maxAmount on commit.
             numericUpDown1.Maximum = decimal.MaxValue;
+            base.OnLoad(e);
         }
 
         /// <summary>
