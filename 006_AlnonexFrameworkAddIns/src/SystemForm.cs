@@ -135,6 +135,7 @@ namespace Alnonex.Framework.AddIns
                     }
                 }
             }
+            base.OnLoad(e);
         }
 
         /// <summary>
@@ -292,7 +293,10 @@ namespace Alnonex.Framework.AddIns
 
             // The columns are added before the data source is bound, so the grid uses these
             // columns rather than generating its own.
-            initDataGridView();
+            if (dgvFunctionView.Columns.Count == 0)
+            {
+                initDataGridView();
+            }
             this.dgvFunction.DataSource = function;
         }
 

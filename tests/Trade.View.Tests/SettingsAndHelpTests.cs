@@ -254,5 +254,20 @@ namespace Trade.View.Tests
                 Assert.Equal("200", row.Get("entrust_amount"));
             }
         }
+
+        [Fact]
+        public void ShortcutPageOpenedTwiceKeepsItsThreeColumns()
+        {
+            using (ViewFixture f = new ViewFixture())
+            {
+                f.Login("10001", "123456");
+                WithDialog<SystemForm>(() => ViewFixture.Call(f.View, "btnSystem_Click", null, EventArgs.Empty), sf =>
+                {
+                    ViewFixture.Call(sf, "hsLabel2_Click", null, EventArgs.Empty);
+                    ViewFixture.Call(sf, "hsLabel2_Click", null, EventArgs.Empty);
+                    Assert.Equal(3, ((DevExpress.XtraGrid.Views.Grid.GridView)ViewFixture.Get(sf, "dgvFunctionView")).Columns.Count);
+                });
+            }
+        }
     }
 }
