@@ -60,6 +60,7 @@ namespace Alnonex.Framework.AddIns
             AddIns_Global_View.GlobalData.isShowFenBi = true;
             // Opens on the tick tab and sets the paging buttons and label for it.
             this.btnFenBi_Click(null, null);
+            base.OnLoad(e);
         }
         public void changeLocation(object sender, System.EventArgs e)
         {
@@ -160,9 +161,14 @@ namespace Alnonex.Framework.AddIns
             // Message layout, comma-separated: time, price, volume, direction, code. Anything
             // beyond the fifth field is ignored.
             string getNowDateTime = values[0];
-            // Any exception here, such as a price or volume that does not parse, is swallowed by
-            // the empty catch below. The tick is then dropped without notice.
-            decimal nowPriceData = System.Convert.ToDecimal(values[1]);
+            // A price that does not parse drops the tick here. Any later exception, such as a
+            // volume that does not parse, is swallowed by the empty catch below. The tick is then
+            // dropped without notice.
+            decimal nowPriceData;
+            if (!decimal.TryParse(values[1], out nowPriceData))
+            {
+                return;
+            }
             // The price is stored as text with two decimals. For example, 10.5 becomes "10.50", so
             // all rows show the same precision.
             string nowPrice = string.Format("{0:0.00}", nowPriceData);
@@ -244,11 +250,12 @@ namespace Alnonex.Framework.AddIns
                     if (listDT.Count >= 4)
                     {
                         // Every column is full, so the tick is dropped from the grid. The earlier
-                        // return also skips addCount and fenJiaDataAnsy, so this trade is not
-                        // counted in the per-price table either.
+                        // return skips addCount, but the trade is still added to the per-price
+                        // table first.
                         if (dgvFourth.RowCount >= maxNum)
                         {
                             AddIns_Global_View.GlobalData.dataCunt--;
+                            this.fenJiaDataAnsy(nowPriceData, System.Convert.ToDecimal(volumn));
                             return;
                         }
                         else
@@ -257,6 +264,7 @@ namespace Alnonex.Framework.AddIns
                             // tick is skipped instead of indexing Rows[-1].
                             if (listDT[0].Rows.Count <= 0)
                             {
+                                AddIns_Global_View.GlobalData.dataCunt--;
                                 return;
                             }
                             // The arrow compares against the last row of the newest table, which
@@ -359,6 +367,7 @@ namespace Alnonex.Framework.AddIns
                             {
                                 if (listDT[0].Rows.Count <= 0)
                                 {
+                                    AddIns_Global_View.GlobalData.dataCunt--;
                                     return;
                                 }
                                 DataRow beforRow = listDT[0].Rows[listDT[0].Rows.Count - 1];
@@ -408,10 +417,13 @@ namespace Alnonex.Framework.AddIns
                                 if (dgvSecond.RowCount >= maxNum)
                                 {
                                     // When isFullOrNormal is 1, a full second column ends the live
-                                    // list at two columns. Ticks stop being appended, and the
-                                    // return also skips the count label and the per-price update.
+                                    // list at two columns. Ticks stop being appended and the
+                                    // return skips the count label, but the trade still goes to
+                                    // the per-price table.
                                     if (AddIns_Global_View.GlobalData.isFullOrNormal == 1)
                                     {
+                                        AddIns_Global_View.GlobalData.dataCunt--;
+                                        this.fenJiaDataAnsy(nowPriceData, System.Convert.ToDecimal(volumn));
                                         return;
                                     }
                                     DataTable temp_dt = listDT[0].Clone();
@@ -459,6 +471,7 @@ namespace Alnonex.Framework.AddIns
                                 {
                                     if (listDT[0].Rows.Count <= 0)
                                     {
+                                        AddIns_Global_View.GlobalData.dataCunt--;
                                         return;
                                     }
                                     DataRow beforRow = listDT[0].Rows[listDT[0].Rows.Count - 1];
@@ -552,6 +565,7 @@ namespace Alnonex.Framework.AddIns
                                     {
                                         if (listDT[0].Rows.Count <= 0)
                                         {
+                                            AddIns_Global_View.GlobalData.dataCunt--;
                                             return;
                                         }
                                         DataRow beforRow = listDT[0].Rows[listDT[0].Rows.Count - 1];
@@ -673,15 +687,21 @@ namespace Alnonex.Framework.AddIns
             }
 
 		//分价表刷新
-            if (panelIndex == 1)
+            if (panelIndex == 1 && this.IsHandleCreated && !this.IsDisposed)
             {
-                this.initOtherControlFenJia();
-                listDTFenJia = null;
-                // getFenJiaDT takes a zero-based page index, while nowPageCountFenJia is
-                // one-based.
-                listDTFenJia = AddIns_Global_View.GlobalData.getFenJiaDT(nowPageCountFenJia - 1);
-                this.initDataTableFenJia();
-
+                this.BeginInvoke(new System.Action(delegate()
+                {
+                    if (panelIndex == 1 && this.IsHandleCreated && !this.IsDisposed)
+                    {
+                        this.initOtherControlFenJia();
+                        listDTFenJia = null;
+                        // getFenJiaDT takes a zero-based page index, while nowPageCountFenJia is
+                        // one-based.
+                        listDTFenJia = AddIns_Global_View.GlobalData.getFenJiaDT(nowPageCountFenJia - 1);
+                        this.initDataTableFenJia();
+                    }
+                }
+               ));
             }
         }
         /// <summary>

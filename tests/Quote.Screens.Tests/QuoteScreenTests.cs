@@ -350,5 +350,38 @@ namespace Quote.Screens.Tests
                 GlobalData.isFullOrNormal = 0;
             }
         }
+
+        [Fact]
+        public void TickOnAFullPageStillGoesToThePriceTable()
+        {
+            GlobalData.quoteHeight = 58 + 23; // one row a column
+            GlobalData.quoteWeight = 800;
+            GlobalData.pageCount = 1;
+            // a page whose four columns are full
+            List<DataTable> pages = new List<DataTable>();
+            for (int i = 0; i < 4; i++)
+            {
+                DataTable t = new DataTable();
+                foreach (string c in new[] { "time", "price", "xiaosanjiao", "direction", "amount" }) t.Columns.Add(c, typeof(string));
+                t.Rows.Add("09:30:0" + i, "20.00", "", "B", "100");
+                pages.Add(t);
+            }
+            TickDirecForm form = new TickDirecForm(pages, 20m, Code);
+            try
+            {
+                form.Show();
+                Pump(200);
+                decimal price = 98.76m;
+                decimal before = GlobalData.tickDirectionFenJiaDic.ContainsKey(price) ? GlobalData.tickDirectionFenJiaDic[price].businessAmount : 0;
+                form.AsynTime_SendSuccess("09:31:00,98.76,700,B," + Code, null);
+                Assert.True(GlobalData.tickDirectionFenJiaDic.ContainsKey(price), "trade not in the price table");
+                Assert.Equal(before + 700, GlobalData.tickDirectionFenJiaDic[price].businessAmount);
+            }
+            finally
+            {
+                form.Close();
+                GlobalData.isShowFenBi = false;
+            }
+        }
     }
 }
