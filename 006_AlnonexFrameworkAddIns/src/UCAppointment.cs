@@ -293,8 +293,9 @@ namespace Alnonex.Framework.AddIns
                             Convert.ToString(row["cancel_operator"]), Convert.ToDecimal(row["cancel_date"]), Convert.ToString(row["apply_type"]), Convert.ToString(row["apply_no"]));
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    GlobalData.showTip(ex.Message);
                 }
             }
         }
