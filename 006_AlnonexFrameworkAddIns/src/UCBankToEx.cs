@@ -54,13 +54,14 @@ namespace Alnonex.Framework.AddIns
                 // An empty value keeps the grid's default text, so it never reaches
                 // Convert.ToDecimal.
                 if (Convert.ToString(e.Value) == "") return;
+                string occurText = Convert.ToString(e.Value);
                 if (Convert.ToString(e.Value).Contains("¥"))
                 {
-                    // This stripped text is overwritten by the next line, which formats the raw
-                    // value with two decimals, e.g. 12.5 shows as "12.50".
-                    e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
+                    // The stripped text is then formatted by the next line with two decimals,
+                    // e.g. 12.5 shows as "12.50".
+                    occurText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText  =   string.Format(@"{0:0.00}",Convert.ToDecimal(e.Value)).ToString();
+                e.DisplayText  =   string.Format(@"{0:0.00}",Convert.ToDecimal(occurText)).ToString();
             }
         }
         private void btnInQuery_Click(object sender, EventArgs e)
@@ -304,7 +305,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     string payType = cmbInBankName.GetValueToString("bank_no");
                     // IsOKInMoney must be assigned by the host; a null delegate throws here and
-                    // the catch block re-enables the button without telling the user.
+                    // the catch block re-enables the button and shows the error.
                     bool oGInMoney= IsOKInMoney(payType);
                     if (!oGInMoney)
                     {
@@ -358,9 +359,10 @@ namespace Alnonex.Framework.AddIns
                 tbInFundPassword.Text = "";
                 btnInOpr.Enabled = true;
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
                 btnInOpr.Enabled = true;
+                AddIns_Global_View.GlobalData.showTip("入金操作失败：" + ex.Message);
                 return;
             }
         }
@@ -384,12 +386,7 @@ namespace Alnonex.Framework.AddIns
         private void tbInApplyAmount_KeyPress(object sender, KeyPressEventArgs e)
         {
             int sI = e.KeyChar;
-            // Enter submits the transfer here as well as in KeyDown, so the same Enter press can
-            // run btnInOpr_Click twice.
-            if (sI == 13)
-            {
-                this.btnInOpr_Click(null, null);
-            }
+            // Enter submits from KeyDown only; here it is swallowed by the filter below.
             // Allows only digits 0-9 (48-57), backspace (8) and the dot (46); every other key is
             // swallowed here.
             if (((sI < 48) || (sI > 57)) && (sI != 8) && (sI != 46))
@@ -432,7 +429,7 @@ namespace Alnonex.Framework.AddIns
             if (tbInApplyAmount.Text != "" && !tbInApplyAmount.Text.StartsWith("."))
             {
                
-                dAmount = Convert.ToDecimal(tbInApplyAmount.Text);
+                if (!decimal.TryParse(tbInApplyAmount.Text, out dAmount)) { tbInAmount.Text = ""; return; }
                 // Money type "0" is taken as already in the account currency; any other type is
                 // divided by the global rate. Example: with a rate of 0.82, an applied 82 becomes
                 // 100. A zero rate leaves the amount unconverted rather than dividing by zero.

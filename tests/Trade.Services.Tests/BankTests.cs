@@ -212,5 +212,48 @@ namespace Trade.Services.Tests
                 log.WriteLine(string.Join("\n", h.Boxes));
             }
         }
+
+        /// <summary>Enter in 转账金额 submits once: the KeyPress, which the key's character reaches while the first submit's box is open, submitted a second time.</summary>
+        [Fact]
+        public void ExchangeToBank_EnterInTheAmountSubmitsOnce()
+        {
+            using (Harness h = new Harness())
+            {
+                decimal funds = Funds(h);
+                h.Menu("btnLeftExToBank");
+                object uc = h.Screen("UcExToBank1");
+                hsLabelComboBox banks = Harness.Get<hsLabelComboBox>(uc, "cmbOutBnakName");
+                Assert.True(Harness.PumpUntil(() => banks.GetValueToString("bank_no") != ""), "bank list (331157) not filled");
+                Harness.Get<Control>(uc, "tbOutFundPassword").Text = "654321";
+                Control amount = Harness.Get<Control>(uc, "tbOutAmount");
+                amount.Text = "500";
+                amount.BeginInvoke(new Action(() => Harness.Call(amount, "ProcessKeyMessage", Message.Create(amount.Handle, 0x102 /* WM_CHAR */, (IntPtr)13, IntPtr.Zero))));
+                Harness.Call(amount, "ProcessKeyMessage", Message.Create(amount.Handle, 0x100 /* WM_KEYDOWN */, (IntPtr)(int)Keys.Enter, IntPtr.Zero));
+                Assert.True(Harness.PumpUntil(() => Funds(h) == funds - 500m), "funds did not drop by 500");
+                Harness.Pump(300);
+                log.WriteLine(string.Join("\n", h.Boxes));
+                Assert.Equal(1, h.Boxes.Count(b => b.Contains("Yes No")));
+                // the second submit found the amount cleared and warned (警告: 转账金额不能为空)
+                Assert.DoesNotContain(h.Boxes, b => b.Contains("警告"));
+            }
+        }
+
+        [Fact]
+        public void BankToExchange_EnterInTheAmountSubmitsOnce()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Menu("btnLeftBankToEx");
+                Control amount = Harness.Get<Control>(h.Screen("UcBankToEx1"), "tbInApplyAmount");
+                System.Reflection.MethodInfo wndProc = typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                Action<int> send = msg => wndProc.Invoke(amount, new object[] { Message.Create(amount.Handle, msg, (IntPtr)13, IntPtr.Zero) });
+                h.Boxes.Clear();
+                // Enter: the key's character message is queued behind it, so it comes while the first box is open
+                amount.BeginInvoke(new Action(() => send(0x102)));
+                send(0x100);
+                Harness.Pump(500);
+                Assert.True(h.Boxes.Count == 1, string.Join(" | ", h.Boxes));
+            }
+        }
     }
 }
