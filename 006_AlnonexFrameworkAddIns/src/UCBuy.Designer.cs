@@ -677,8 +677,9 @@ namespace Alnonex.Framework.AddIns
                         }
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    AddIns_Global_View.GlobalData.showTip("挂牌失败：" + ex.Message);
                     btnbuyOp.Enabled = true;
                 }
             }
@@ -771,7 +772,7 @@ namespace Alnonex.Framework.AddIns
             {
                 if (this.nupBuyAmount.Value > 0)
                 {
-                    this.nupBuyAmount.Value = this.nupBuyAmount.Value - AddIns_Global_View.GlobalData.buyPrice;
+                    this.nupBuyAmount.Value = Math.Max(0m, this.nupBuyAmount.Value - AddIns_Global_View.GlobalData.buyPrice);
                 }
             }
         }
