@@ -184,7 +184,7 @@ namespace Alnonex.Framework.AddIns
                 btnDeliveryCommit.Enabled = true;
                 return;
             }
-            if (System.Convert.ToInt64(this.hsLabelTextBox3.Value) > System.Convert.ToInt64(this.hsLabelTextBox2.Value))
+            if (!this.hsLabelTextBox2.Value.Equals("") && System.Convert.ToInt64(this.hsLabelTextBox3.Value) > System.Convert.ToInt64(this.hsLabelTextBox2.Value))
             {
                 AddIns_Global_View.GlobalData.showTip("提货数量不能大于存货量，请重新输入！");
                 btnDeliveryCommit.Enabled = true;
@@ -437,7 +437,7 @@ namespace Alnonex.Framework.AddIns
 
         private void hsLabelTextBox3_Leave(object sender, EventArgs e)
         {
-            if (this.hsLabelTextBox2.Text == "")
+            if (this.hsLabelTextBox2.Text == "" || this.hsLabelTextBox3.Text == "")
             {
                 return;
             }
