@@ -393,15 +393,30 @@ namespace Alnonex.Framework.AddIns
                                 }
                                 else
                                 {
-                                    btnDeCom.Enabled = true;
+                                    if (this.IsHandleCreated && !this.IsDisposed)
+                                    {
+                                        this.BeginInvoke(new Action(delegate()
+                                        {
+                                            btnDeCom.Enabled = true;
+                                        }));
+                                    }
                                     break;
                                 }
                             }
                         }
                     }
                 }
-                catch
-                { }
+                catch (Exception ex)
+                {
+                    if (this.IsHandleCreated && !this.IsDisposed)
+                    {
+                        this.BeginInvoke(new Action(delegate()
+                        {
+                            MessageBox.Show("提货申请失败！" + ex.Message, "提货申请失败", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            btnDeCom.Enabled = true;
+                        }));
+                    }
+                }
 
             }
             );
