@@ -206,12 +206,8 @@ namespace Alnonex.Framework.AddIns
         {
             int code = e.KeyChar;
 
-            if (code == 13)
-            {
-               btnInOprHK_Click(null, null);
-            }
             // Only digits (48-57), backspace (8) and "." (46) get through; every other key is
-            // swallowed, including Enter after it has already triggered a submit above.
+            // swallowed, including Enter, which submits from KeyDown.
             if ((code < 48 || code > 57) && code != 8 && !(code == 46))
             {
                 e.Handled = true;

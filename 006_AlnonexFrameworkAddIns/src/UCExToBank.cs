@@ -272,11 +272,7 @@ namespace Alnonex.Framework.AddIns
         {
 
             int ikey = (int)e.KeyChar;
-            // Enter submits the transfer from here as well as from the KeyDown handler.
-            if (ikey == (int)Keys.Enter)
-            {
-                btnOutOpr_Click(null, null);
-            }
+            // Enter submits from KeyDown only; here it is swallowed by the filter below.
             // Only digits (48 to 57), backspace (8) and the decimal point (46) get through; every
             // other character is swallowed by setting Handled.
             if ((ikey < 48 || ikey > 57) && ikey != 8 && ikey != 46)

@@ -273,12 +273,7 @@ namespace Alnonex.Framework.AddIns
         private void tbOutAmountHK_KeyPress(object sender, KeyPressEventArgs e)
         {
             int keyChar = e.KeyChar;
-            // A KeyDown handler for Enter also calls submit; if both events fire for one press,
-            // the submit runs twice, guarded only by the disabled button and the Yes/No dialog.
-            if (keyChar == 13)
-            {
-                btnOutOprHK_Click(null, null);
-            }
+            // Enter submits from KeyDown only; here it is swallowed by the filter below.
             // Only digits (48-57), backspace (8) and '.' (46) are accepted. Pasted text bypasses
             // this filter.
             if (((keyChar < 48) || (keyChar > 57)) && (keyChar != 8) && (keyChar != 46))
