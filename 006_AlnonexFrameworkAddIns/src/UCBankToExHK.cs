@@ -326,9 +326,10 @@ namespace Alnonex.Framework.AddIns
                 }
                 btnInOprHK.Enabled = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 btnInOprHK.Enabled = true;
+                GlobalData.showTip("入金失败：" + ex.Message);
             }
         }
 

@@ -208,8 +208,8 @@ namespace Alnonex.Framework.AddIns
                     // request is passed on.
                     GlobalData.payMentTrade = "out";
                     // The amount passes the digit filter but can still fail to parse, as "." alone
-                    // does. The exception goes to the catch, which re-enables the button and keeps
-                    // the entered text.
+                    // does. The exception goes to the catch, which re-enables the button, keeps
+                    // the entered text and shows a tip.
                     PaymentInOperateBF(cmbOutBnakName.GetValueToString("bank_no"), cmbOutMoneyType.GetValueToString("money_type"), Convert.ToDecimal(tbOutAmount.Text), "2", tbOutFundPassword.Text);
                 }
                 // The amount and password are cleared whether the user confirmed or declined.
@@ -217,9 +217,10 @@ namespace Alnonex.Framework.AddIns
                 tbOutAmount.Text = "";
                 tbOutFundPassword.Text = "";
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 btnOutOpr.Enabled = true;
+                GlobalData.showTip("出金失败：" + ex.Message);
                 return;
             }
 

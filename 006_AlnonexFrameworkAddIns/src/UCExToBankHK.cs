@@ -234,15 +234,16 @@ namespace Alnonex.Framework.AddIns
                     if (MessageUtility.ShowTipsYesNo(opttext) == DialogResult.Yes)
                     {
                         // Convert.ToDecimal can still throw here (for example on "." alone or an
-                        // overflowing value); the catch below only restores the button and shows
-                        // nothing to the user.
+                        // overflowing value); the catch below restores the button and shows
+                        // a tip to the user.
                         PaymentInOperateHK1(cmbOutBnakNameHK.GetValueToString("bank_no"), cmbOutBnakAccountHK.GetValueToString("bank_account"), System.Convert.ToDecimal(this.tbOutAmountHK.Text), "02");
 					}
                     this.btnOutOprHK.Enabled = true;
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
                     this.btnOutOprHK.Enabled = true;
+                    GlobalData.showTip("出金失败：" + ex.Message);
                     return;
                 }
             }
