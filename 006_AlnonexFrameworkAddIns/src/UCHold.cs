@@ -286,10 +286,9 @@ namespace Alnonex.Framework.AddIns
             GridHitInfo info = this.dgvHoldAmountView2.CalcHitInfo(new Point(e.X, e.Y));
             if ((e.Button == MouseButtons.Left) && ((e.Clicks == 2) && info.InRow))
             {
-                // Invoked directly without a null check, so a double-click throws if no handler
-                // has subscribed; subscribers receive null sender and args and must read the
-                // focused row from the view themselves.
-                this.dgvHoldAmountView2_DoubleClickEventHandler(null, null);
+                // Invoked only when a handler has subscribed; subscribers receive null sender and
+                // args and must read the focused row from the view themselves.
+                this.dgvHoldAmountView2_DoubleClickEventHandler?.Invoke(null, null);
             }
         }
 
