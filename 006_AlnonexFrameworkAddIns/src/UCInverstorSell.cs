@@ -175,10 +175,10 @@ namespace Alnonex.Framework.AddIns
             else if (e.KeyCode == Keys.Down)
             {
                 // This guard only checks for a positive value before subtracting. A value below
-                // one step can still go below zero, unless the control's own minimum clamps it.
+                // one step is clamped to the control's own minimum.
                 if (nudInvestorSellAmount.Value > 0)
                 {
-                    nudInvestorSellAmount.Value -= GlobalData.sellPrice;
+                    nudInvestorSellAmount.Value = Math.Max(nudInvestorSellAmount.Minimum, nudInvestorSellAmount.Value - GlobalData.sellPrice);
                 }
             }
         }
@@ -311,7 +311,7 @@ namespace Alnonex.Framework.AddIns
             }
 
             // Exceptions thrown by the host's doInvestorSell handler, or by an unset delegate, are
-            // swallowed here so that the button is always re-enabled.
+            // reported to the user here and the button is always re-enabled.
             try
             {
                 String stockCode = getStockText();
@@ -325,8 +325,9 @@ namespace Alnonex.Framework.AddIns
                 btnInvestorSell.Enabled = true;
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                GlobalData.showTip("下单失败：" + ex.Message);
 
                 btnInvestorSell.Enabled = true;
             }

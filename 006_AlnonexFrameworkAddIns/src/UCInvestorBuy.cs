@@ -316,8 +316,9 @@ namespace Alnonex.Framework.AddIns
                     decimal tempDoPrice = nudInvestorBuyPrice.Value;
                     doInvestorBuy(tempStockCode, tempDoCount, tempDoPrice);   //调买入
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    GlobalData.showTip("下单失败：" + ex.Message);
                     btnInvestorBuy.Enabled = true;
                     return;
                 }

@@ -195,7 +195,7 @@ namespace Alnonex.Framework.AddIns
             {
                 if (nudInvestorSellAmount.Value > 0)
                 {
-                    nudInvestorSellAmount.Value -= GlobalData.sellPrice;
+                    nudInvestorSellAmount.Value = Math.Max(nudInvestorSellAmount.Minimum, nudInvestorSellAmount.Value - GlobalData.sellPrice);
                 }
             }
         }
