@@ -171,9 +171,9 @@ namespace Alnonex.Framework.AddIns
             }
             else if (e.KeyCode == Keys.Down)
             {
-                // The check compares against 0, not against the step, so a value below one unit
-                // can still be reduced past zero.
-                if (nudInvestorBuyAmount.Value > 0)
+                // The check requires at least one whole unit, so the value is never reduced past
+                // zero.
+                if (nudInvestorBuyAmount.Value > 0 && nudInvestorBuyAmount.Value >= GlobalData.buyPrice)
                 {
                     nudInvestorBuyAmount.Value = nudInvestorBuyAmount.Value - GlobalData.buyPrice;
                 }
