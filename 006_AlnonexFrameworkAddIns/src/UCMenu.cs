@@ -44,6 +44,8 @@ namespace Alnonex.Framework.AddIns
 
         private List<float> dicPaoMaDengLength = null;	//滚动公告		
 
+        private readonly object paoMaDengLock = new object();
+
         // 当前选中按钮
         public int buttonFlag = 4;
         #endregion
@@ -58,7 +60,13 @@ namespace Alnonex.Framework.AddIns
             try
             {
                 //公告初始化
-                bool isPMD = requestGongGao();
+                bool isPMD;
+                string text;
+                lock (paoMaDengLock)
+                {
+                    isPMD = requestGongGao();
+                    text = isPMD ? paoMaDengStr() : "";
+                }
                 // When true, the announcement lists have just been rebuilt from the downloaded
                 // DYNNEWS.INI. The banner text is then rebuilt from them.
                 if (isPMD)
@@ -70,7 +78,7 @@ namespace Alnonex.Framework.AddIns
                     {
                         if (this.IsHandleCreated && !this.IsDisposed)
                         {
-                            lbzixun.Text = paoMaDengStr();  // 公告滚动横幅
+                            lbzixun.Text = text;  // 公告滚动横幅
                         }
                     }));
                 }
@@ -220,7 +228,7 @@ namespace Alnonex.Framework.AddIns
             if (dicPaoMaDengStr == null || dicPaoMaDengStr.Count <= 0)
                 return "";
 
-            // Order follows the Dictionary's enumeration. With only adds after a Clear, that
+            // Order follows the Dictionary's enumeration. With only adds to a new dictionary, that
             // matches the file's section order.
             foreach (KeyValuePair<String, String> kv in dicPaoMaDengStr)
             {
@@ -302,8 +310,16 @@ namespace Alnonex.Framework.AddIns
                 // Only the final visibility and text changes run on the UI thread.
                 System.Threading.ThreadPool.QueueUserWorkItem((o) =>
                 {
+                    try
+                    {
                     //公告初始化
-                    bool isPMD = requestGongGao();
+                    bool isPMD;
+                    string text;
+                    lock (paoMaDengLock)
+                    {
+                        isPMD = requestGongGao();
+                        text = isPMD ? paoMaDengStr() : "";
+                    }
 
                     if (this.IsHandleCreated && !this.IsDisposed)//如果已经经过句柄
                     {
@@ -317,7 +333,7 @@ namespace Alnonex.Framework.AddIns
                                 // default text.
                                 flowLayoutPanel3.Visible = false;
                                 flowLayoutPanel2.Visible = true;
-                                lbzixun.Text = paoMaDengStr();  // 公告滚动横幅
+                                lbzixun.Text = text;  // 公告滚动横幅
                             }
                             else
                             {
@@ -334,6 +350,8 @@ namespace Alnonex.Framework.AddIns
 
                         }));//label6中设置文本的值
                     }
+                    }
+                    catch { }
 
                 });
             }
@@ -428,10 +446,9 @@ namespace Alnonex.Framework.AddIns
             if (dicPaoMaDengInt.Count > 0)
                 dicPaoMaDengInt.Clear();
 
-            if (dicPaoMaDengStr == null)
-                dicPaoMaDengStr = new Dictionary<string, string>();
-            if (dicPaoMaDengStr.Count > 0)
-                dicPaoMaDengStr.Clear();
+            // The banner entries are filled into a new dictionary that replaces the old one at the
+            // end, so paoMaDengStr on the UI thread never enumerates one being cleared or filled.
+            Dictionary<string, string> str = new Dictionary<string, string>();
 
             if (dicPaoMaDengLength == null)
                 dicPaoMaDengLength = new List<float>();
@@ -456,8 +473,9 @@ namespace Alnonex.Framework.AddIns
                 dicPaoMaDengInt.Add(i, dicPaoMaDengContent[i]);
                 // Keyed by title, so two announcements with the same title share one entry and the
                 // later content wins. The banner then shows that title only once.
-                dicPaoMaDengStr[dicPaoMaDengTitle[i]] = dicPaoMaDengContent[i];
+                str[dicPaoMaDengTitle[i]] = dicPaoMaDengContent[i];
             }
+            dicPaoMaDengStr = str;
             // The Graphics object comes from CreateGraphics and must be disposed here. It is
             // released only if measuring does not throw.
             ctx.Dispose();
