@@ -83,9 +83,8 @@ namespace Alnonex.Framework.AddIns
             }
             if (e.Column.FieldName == "entrust_price")
             {
-                // Only an empty value is skipped here; a "-" entrust price still reaches
-                // Convert.ToDecimal.
-                if (Convert.ToString(e.Value) == "")
+                // Empty or "-" is left as the grid's default text, as for the deal price.
+                if (Convert.ToString(e.Value) == "" || Convert.ToString(e.Value) == "-")
                     return;
                 if (Convert.ToString(e.Value).Contains("¥"))
                 {
@@ -126,8 +125,9 @@ namespace Alnonex.Framework.AddIns
                 if (gridinfo.InRow)
                 {
                     // The event is raised with null sender and args, so handlers must not rely on
-                    // either; with no subscriber this call throws.
-                    this.dgvRevokeDealView1_DoubleClickEventHandler(null, null);
+                    // either; with no subscriber nothing is raised.
+                    if (this.dgvRevokeDealView1_DoubleClickEventHandler != null)
+                        this.dgvRevokeDealView1_DoubleClickEventHandler(null, null);
                 }
             }
         }

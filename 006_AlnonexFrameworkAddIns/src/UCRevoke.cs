@@ -79,7 +79,7 @@ namespace Alnonex.Framework.AddIns
             }
             if (e.Column.FieldName == "entrust_price")
             {
-                if (Convert.ToString(e.Value) == "")
+                if (Convert.ToString(e.Value) == "" || Convert.ToString(e.Value) == "-")
                     return;
                 // Only a leading "¥" is handled by the Substring. The Replace below also removes
                 // the symbol if it appears anywhere else in the value.
@@ -94,8 +94,7 @@ namespace Alnonex.Framework.AddIns
             }
             if (e.Column.FieldName == "business_price")
             {
-                // "-" is passed through unformatted here, while entrust_price above only skips "".
-                // A "-" in entrust_price would reach Convert.ToDecimal and throw.
+                // "-" is passed through unformatted here, as for entrust_price above.
                 if (Convert.ToString(e.Value) == "" || Convert.ToString(e.Value) == "-")
                     return;
                 if (Convert.ToString(e.Value).Contains("¥"))
