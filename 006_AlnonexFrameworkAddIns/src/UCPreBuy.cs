@@ -206,13 +206,14 @@ namespace Alnonex.Framework.AddIns
             {
                 // An empty price keeps the grid's default text.
                 if (Convert.ToString(e.Value) == "") return;
-                if (Convert.ToString(e.Value).Contains("¥"))
+                string priceText = Convert.ToString(e.Value);
+                if (priceText.Contains("¥"))
                 {
-                    e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
+                    priceText = priceText.Substring(1, priceText.Length - 1);
                 }
                 // Prices are shown with two decimals; for example, 12.5 shows as "12.50". The
-                // value must parse as a decimal or this throws.
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                // text after any currency sign must parse as a decimal or this throws.
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(priceText));
             }
         }
 
@@ -477,8 +478,9 @@ namespace Alnonex.Framework.AddIns
                 temEntrust_no = dr["entrust_no"].ToString();
                 // 获取交易品种类型
                 temOtc_exch_type = getOtcexchType.Invoke(temOtc_code);
-                // A blank amount or price cell does not reset the value. It keeps whatever the
-                // previous selected row set, or 0 for the first row.
+                // A blank amount or price cell leaves the value at 0 for this row.
+                temEntrust_amount = 0;
+                temEntrust_price = 0;
                 if (Convert.ToString(dr["entrust_amount"]) != "")
                 {
                     temEntrust_amount = Convert.ToDecimal(dr["entrust_amount"]);
