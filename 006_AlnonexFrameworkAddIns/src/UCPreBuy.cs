@@ -487,7 +487,7 @@ namespace Alnonex.Framework.AddIns
                 }
                 if (Convert.ToString(dr["entrust_price"]) != "")
                 {
-                    temEntrust_price = Convert.ToDecimal(dr["entrust_price"]);
+                    temEntrust_price = Convert.ToDecimal(Convert.ToString(dr["entrust_price"]).TrimStart('¥'));
                 }
 
                 // Each order is sent as one comma-joined string: code, exchange type, amount,

@@ -529,7 +529,7 @@ namespace Alnonex.Framework.AddIns
 
                     if (Convert.ToString(maiDan_row["entrust_price"]) != "")
                     {
-                        entrust_price = Convert.ToDecimal(maiDan_row["entrust_price"]);
+                        entrust_price = Convert.ToDecimal(Convert.ToString(maiDan_row["entrust_price"]).TrimStart('¥'));
                     }
 
                     // Each entry is comma-joined in a fixed order: code, exchange type, amount,
