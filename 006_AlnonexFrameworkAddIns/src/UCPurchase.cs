@@ -106,7 +106,8 @@ namespace Alnonex.Framework.AddIns
                 if (Convert.ToString(e.DisplayText) == "") return;
                 if (Convert.ToString(e.DisplayText).Contains("¥"))
                 {
-                    e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
+                    e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1)));
+                    return;
                 }
                 e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
 
