@@ -93,7 +93,7 @@ namespace Alnonex.Framework.AddIns
                 }
                 // Two decimals are always shown, e.g. 12.5 becomes "12.50" and 3.456 becomes
                 // "3.46".
-                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).Replace("¥", "")));
 
             }
             if (e.Column.FieldName == "lucky_balance") //盈亏金额
@@ -103,7 +103,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).Replace("¥", "")));
 
             }
 
@@ -114,7 +114,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).Replace("¥", "")));
 
             }
             #endregion
