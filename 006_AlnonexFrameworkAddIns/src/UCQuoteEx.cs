@@ -1144,37 +1144,6 @@ namespace Alnonex.Framework.AddIns
 
                     timeLineChart.StockCode = stockCode;    //初始化股票代码
 
-                    //添加测试成交委托
-                    #region 委托测试数据
-                    //添加测试委托
-                    //创建委托
-                    OrderInfo orderInfo = new OrderInfo();
-                    orderInfo.StockCode = stockCode;//委托股票代码
-                    orderInfo.ContractNO = 1;//合同号
-                    orderInfo.OrderOperator = "SK";//操作员
-                    orderInfo.OrderTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 10, 0, 0);
-                    orderInfo.OrderPrice = 10;//委托价格
-                    orderInfo.OrderVolume = 1000;//委托数量
-                    orderInfo.OrderDirection = OrderDirectionCategory.Buy;//委托方向，买入
-                    orderInfo.DealAveragePrice = 0;//成交均价
-                    orderInfo.DealVolume = 100;//成交数量
-                    orderInfo.OrderState = OrderStateCategory.Part;
-
-                    timeLineChart.AddOrderInfo(orderInfo);
-
-                    DealInfo dealInfo = new DealInfo();
-                    dealInfo.StockCode = stockCode;
-                    dealInfo.DealOperator = "SK";
-                    dealInfo.ContractNO = 100;
-                    dealInfo.DealTime = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 11, 10, 0);
-                    dealInfo.DealVolume = 100;
-                    dealInfo.OrderDirection = OrderDirectionCategory.Sell;
-                    dealInfo.DealAveragePrice = 10;
-
-                    timeLineChart.AddDealInfo(dealInfo);
-                    #endregion
-
-
                     timeLineChart.LoadQuoteData();
                 }
                 timeLineChart.Refresh();
@@ -1311,10 +1280,10 @@ namespace Alnonex.Framework.AddIns
         /// <param name="stockCode">股票代码</param>
         public void ShowTimeLineAndStockInfo(string stockCode)
         {
-            // The code is set before InitStockInfo, so its comparison sees no change. It then
-            // reloads only for "1A0001".
-            stockInfoPanel.StockCode = stockCode;
+            // InitStockInfo compares against the panel's previous code before the code is set
+            // again here.
             InitStockInfo(stockCode);	        //初始化右侧盘口窗口
+            stockInfoPanel.StockCode = stockCode;
             InitTimeLine(stockCode);            //初始化分时图
 
             //显示分时图和盘口，分时图填充显示

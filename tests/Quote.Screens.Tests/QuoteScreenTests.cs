@@ -383,5 +383,23 @@ namespace Quote.Screens.Tests
                 GlobalData.isShowFenBi = false;
             }
         }
+
+        public void AdapterAloneLoadsTheBookAndDrawsNoMadeUpOrder()
+        {
+            System.Reflection.BindingFlags f = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            using (Form host = new Form())
+            {
+                UCQuoteEx uc = new UCQuoteEx();
+                host.Controls.Add(uc);
+                host.Show();
+                uc.H5 = GlobalData.H5; // no code set: the first stock is shown
+                GlobalData.H5.ChangeMarketTypeEvent = null;
+                Assert.True(uc.stockInfoPanel.LastPrice > 0, "no snapshot in the stock info panel");
+                // no order or deal that nobody placed is drawn on the time line
+                Assert.Empty((System.Collections.IList)typeof(Alnonex.Framework.Quote.TimeLineChart).GetField("orders", f).GetValue(uc.timeLineChart));
+                Assert.Empty((System.Collections.IList)typeof(Alnonex.Framework.Quote.TimeLineChart).GetField("deals", f).GetValue(uc.timeLineChart));
+                host.Close();
+            }
+        }
     }
 }
