@@ -463,8 +463,8 @@ namespace Alnonex.Framework.AddIns
                             }
                         }
                     }
-                    // Any exception on the order path only re-enables the button. No message is
-                    // shown.
+                    // Any exception on the order path re-enables the button and shows the error
+                    // message.
                     try
                     {
                         //如果界面是预约挂牌
@@ -569,8 +569,9 @@ namespace Alnonex.Framework.AddIns
                             }
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        GlobalData.showTip("挂牌失败：" + ex.Message);
                         this.btnSellDeal.Enabled = true;
                         return;
                     }
@@ -688,7 +689,7 @@ namespace Alnonex.Framework.AddIns
                 // Down steps only while the value is above zero.
                 if (sellAmount.Value > 0)
                 {
-                    sellAmount.Value = sellAmount.Value - GlobalData.sellPrice;
+                    sellAmount.Value = Math.Max(sellAmount.Value - GlobalData.sellPrice, 0);
                 }
             }
         }
