@@ -207,7 +207,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     // The event is raised with null sender and null args, so handlers must not
                     // read either. The host identifies the holding from the grid's focused row.
-                    dgvHoldAmountView1_DoubleClick(null, null);
+                    if (dgvHoldAmountView1_DoubleClick != null) dgvHoldAmountView1_DoubleClick(null, null);
                 }
             }
         }        
