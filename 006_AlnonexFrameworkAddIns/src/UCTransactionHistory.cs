@@ -140,7 +140,8 @@ namespace Alnonex.Framework.AddIns
                 }
                 if (Convert.ToString(e.Value).Contains("¥"))
                 {
-                    e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
+                    e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1)));
+                    return;
                 }
                 e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
             }
@@ -160,7 +161,8 @@ namespace Alnonex.Framework.AddIns
                 }
                 if (Convert.ToString(e.Value).Contains("¥"))
                 {
-                    e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
+                    e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1)));
+                    return;
                 }
                 e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
             }
@@ -172,7 +174,8 @@ namespace Alnonex.Framework.AddIns
                 }
                 if (Convert.ToString(e.Value).Contains("¥"))
                 {
-                    e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
+                    e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1)));
+                    return;
                 }
                 e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
             }
