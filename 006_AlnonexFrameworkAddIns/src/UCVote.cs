@@ -122,14 +122,15 @@ namespace Alnonex.Framework.AddIns
                 return;
             }
             string code = Convert.ToString(dr["otc_code"]);
-            // Any exception from codeVote is swallowed, so a failed vote gives the user no
-            // feedback. An unassigned codeVote ends the same way.
+            // Any exception from codeVote is shown to the user as a tip. An unassigned codeVote
+            // ends the same way.
             try
             {
                 codeVote(code, flag);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                GlobalData.showTip("表决失败：" + ex.Message);
             }
         }
 

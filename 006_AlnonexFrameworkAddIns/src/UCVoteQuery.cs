@@ -180,8 +180,9 @@ namespace Alnonex.Framework.AddIns
                 // state the row showed.
                 codeVoteCancle.Invoke(apply_no,status);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                AddIns_Global_View.GlobalData.showTip("撤销失败：" + ex.Message);
             }
 
         }
