@@ -29,6 +29,7 @@ namespace Alnonex.Framework.AddIns
         private int countWelcome = -1;
         public string weilcomeFileStr = "";
         private int nowWelcomeCount = 1;
+        private string shownWelcomeFileStr = "none";
         private IContainer components = null;
         public WelcomeAnnouncement()
         {
@@ -117,12 +118,13 @@ namespace Alnonex.Framework.AddIns
                 {
                     // If nothing can be downloaded and the user did not open notices by hand,
                     // nothing is shown. If the user did open them, the code steps back to the
-                    // newest archived notice, but the return value is still the failed reply.
+                    // newest archived notice and returns its path, or "none" if none could be shown.
                     if (!AddIns_Global_View.GlobalData.isClickGongGaoBtn)
                     {
                         return "none";
                     }
                     btnBefore_Click(null, null);
+                    return shownWelcomeFileStr;
                 }                
             }           
             return welcomeStr;
@@ -199,6 +201,7 @@ namespace Alnonex.Framework.AddIns
                         return;
                     }
                 }
+                shownWelcomeFileStr = welcomeFileStr;
                 webBrowser.Url = new Uri(welcomeFileStr);
                 
                 if (countWelcome >= AddIns_Global_View.tradeBizUnity.welcomeFileNameList.Count - 1)
