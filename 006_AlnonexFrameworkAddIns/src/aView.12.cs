@@ -655,12 +655,12 @@ namespace Alnonex.Framework.AddIns
                         AddIns_Global_View.GlobalData.loginBtnLockStartTime = DateTime.Now;
                     }
                     AddIns_Global_View.GlobalData.loginClickCount++;
-                    // Minutes is the minute part of the elapsed span. With unLockTime 10 and 3
+                    // The whole minutes of the elapsed span are used. With unLockTime 10 and 3
                     // minutes elapsed, the message says 7 minutes.
                     TimeSpan ts = DateTime.Now - AddIns_Global_View.GlobalData.loginBtnLockStartTime;
-                    if (ts.Minutes < AddIns_Global_View.tradeSystemPara.unLockTime)
+                    if ((int)ts.TotalMinutes < AddIns_Global_View.tradeSystemPara.unLockTime)
                     {
-                        int minute = (AddIns_Global_View.tradeSystemPara.unLockTime - ts.Minutes);
+                        int minute = (AddIns_Global_View.tradeSystemPara.unLockTime - (int)ts.TotalMinutes);
                         hsLabel40.Text = "密码错误次数超过5次，系统已被锁定，请" + minute + "分钟后再登录！";
                         return;
                     }

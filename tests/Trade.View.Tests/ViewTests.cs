@@ -189,5 +189,40 @@ namespace Trade.View.Tests
                 Assert.True(background.Value);
             }
         }
+
+        [Fact]
+        public void BackWhileTheTradeDetailPopUpIsOpen_ClosesIt_AndKeepsBackForTheNextPress()
+        {
+            using (ViewFixture f = new ViewFixture())
+            {
+                // one history entry (a time chart), and the trade-detail pop-up open over it
+                ViewFixture.Call(f.View, "AddHisBack", "Time", "600001");
+                Control back = (Control)ViewFixture.Get(ViewFixture.Get(f.View, "ucMenu1"), "btnBackCD");
+                GlobalData.isShowFenBi = true;
+                try
+                {
+                    // this press only closes the pop-up: the entry stays for the next press
+                    ViewFixture.Call(f.View, "hsPictureBoxBack_Click", null, EventArgs.Empty);
+                    Assert.Single((System.Collections.IList)ViewFixture.Get(f.View, "historyBackList"));
+                    Assert.True(back.Enabled);
+                }
+                finally { GlobalData.isShowFenBi = false; }
+            }
+        }
+
+        public void LockoutEndsOverAnHourAfterItStarted()
+        {
+            using (ViewFixture f = new ViewFixture())
+            {
+                f.Login("10001", "123456");
+                ViewFixture.Call(f.View, "btnLock_Click", null, EventArgs.Empty);
+                // five wrong passwords locked the button 65 minutes ago (the wait is tradeSystemPara.unLockTime, 30)
+                GlobalData.loginClickCount = 6;
+                GlobalData.loginBtnLockStartTime = DateTime.Now.AddMinutes(-65);
+                ((Control)ViewFixture.Get(f.View, "tbPassword")).Text = "123456";
+                ViewFixture.CallWithoutQuote(f.View, "btnLogin_Click", null, EventArgs.Empty);
+                Assert.False((bool)ViewFixture.Get(f.View, "isLock"));
+            }
+        }
     }
 }
