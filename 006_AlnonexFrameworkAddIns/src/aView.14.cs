@@ -609,7 +609,7 @@ namespace Alnonex.Framework.AddIns
             {
                 if (this.nudInvestorBuyAmount.Value > 0)
                 {
-                    this.nudInvestorBuyAmount.Value -= GlobalData.buyPrice;
+                    this.nudInvestorBuyAmount.Value = Math.Max(this.nudInvestorBuyAmount.Minimum, this.nudInvestorBuyAmount.Value - GlobalData.buyPrice);
                 }
             }
         }
@@ -629,7 +629,7 @@ namespace Alnonex.Framework.AddIns
         private void btnInvestorBuy_Click(object sender, EventArgs e)
         {
             // The button is disabled first to block a second submit. It is turned back on only on
-            // a failed check, a failed market lookup or an exception.
+            // a failed check, a declined confirmation, a failed market lookup or an exception.
             btnInvestorBuy.Enabled = false;
             #region 非空判断
             if (getStockText() == "")
@@ -706,6 +706,10 @@ namespace Alnonex.Framework.AddIns
                         // The order is sent, then waitIsQuickBuyReturn runs.
                         buyInvestorQuery(stock, buyAmount, buyPrice, otcexchType);
                         waitIsQuickBuyReturn();
+                    }
+                    else
+                    {
+                        this.btnInvestorBuy.Enabled = true;
                     }
                 }
                 else
