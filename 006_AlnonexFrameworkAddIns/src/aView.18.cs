@@ -81,9 +81,19 @@ namespace Alnonex.Framework.AddIns
                     }
                     else
                     {
-                        gg.hsRichTextBox1.Visible = false;
-                        gg.webBrowser.Visible = true;
-                        gg.webBrowser.Url = new Uri(zixunClick);
+                        Uri pageUri;
+                        if (Uri.TryCreate(zixunClick.Trim(), UriKind.Absolute, out pageUri))
+                        {
+                            gg.hsRichTextBox1.Visible = false;
+                            gg.webBrowser.Visible = true;
+                            gg.webBrowser.Url = pageUri;
+                        }
+                        else
+                        {
+                            gg.hsRichTextBox1.Visible = true;
+                            gg.webBrowser.Visible = false;
+                            gg.hsRichTextBox1.Text = zixunClick;
+                        }
                     }
                     
                 }
@@ -697,8 +707,7 @@ namespace Alnonex.Framework.AddIns
                 ahf.trustee_fare_unit = Convert.ToDecimal(dr["issue_price"]) * Convert.ToDecimal(dr["trustee_fare"]);
             }
 
-            // appraisal_fare is only set when present. The request below converts it again without
-            // checking, so an empty value makes that call throw.
+            // appraisal_fare is only set when present; an empty value is sent as 0.
             if (Convert.ToString(dr["appraisal_fare"]) != "")
             {
                 ahf.appraisal_fare = Convert.ToDecimal(dr["appraisal_fare"]);
@@ -726,7 +735,7 @@ namespace Alnonex.Framework.AddIns
                     Convert.ToDecimal(dr["issue_price"]),
                     Convert.ToDecimal(ahf.apply_count.Text),
                     Convert.ToDecimal(DateTime.Now.ToString("yyyyMMdd")),
-                    Convert.ToDecimal(dr["appraisal_fare"]),
+                    ahf.appraisal_fare,
                     Convert.ToDecimal(dr["trustee_fare"]),
                     Convert.ToDecimal(dr["storage_fare"]),
                     ahf.picking_address.GetValueToString("picking_address"),
@@ -736,11 +745,15 @@ namespace Alnonex.Framework.AddIns
                     " ",
                     " ");
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     if (!this.T2.Connected)
                     {
                         sstUserInfo("交易通讯断开，请重新连接！");
+                    }
+                    else
+                    {
+                        showTip(ex.Message);
                     }
 
                 }

@@ -101,5 +101,27 @@ namespace Trade.Services.Tests
                 Assert.Equal("0", form.trustee_fare.Text);
             }
         }
+
+        [Fact]
+        public void Appointment_OfAProductWithoutAppraisalFee_IsBooked()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Server.Engine["custody_products"].Rows[0]["appraisal_fare"] = "";
+                int before = h.Query(619511).Rows.Count;
+                h.Menu("btnLeftProductInfo");
+                GridView products = (GridView)Harness.Get(h.Screen("UcProductInfo1"), "DgvProductInfoView");
+                Assert.True(Harness.PumpUntil(() => products.RowCount > 0), "products (619510) not shown");
+                h.OnDialog = f =>
+                {
+                    AppointmentHostingForm form = (AppointmentHostingForm)f;
+                    form.apply_count.Text = "20";
+                    if (form.trustee_fare.Text == "") form.trustee_fare.Text = "20";
+                    Harness.Call(form, "btnCommit_Click", null, EventArgs.Empty);
+                };
+                Harness.Call(h.View, "dgvProductInfoView_DoubleClick", null, EventArgs.Empty);
+                Assert.True(Harness.PumpUntil(() => h.Query(619511).Rows.Count == before + 1), "appointment (619512) not booked: " + string.Join(" | ", h.Boxes));
+            }
+        }
     }
 }
