@@ -663,20 +663,12 @@ namespace Alnonex.Framework.AddIns
                                 // throws.
                                 if (this.IsHandleCreated && !this.IsDisposed)
                                 {
-                                    // The wait below runs on a pool thread so the callback thread
-                                    // is not held while the host window is minimized.
+                                    // The update is queued to the pool and applied at once, also
+                                    // while the host window is minimized, so no pool thread waits
+                                    // for a restore and the restored window shows the last batch.
                                     ThreadPool.QueueUserWorkItem(o =>
                                     {
                                         if (addInContainer == null) return;
-                                        Form frm = (Form)addInContainer;
-                                        // Polls every 100 ms until the host form is Normal or
-                                        // Maximized. A minimized window therefore delays the
-                                        // status bar update until it is restored, and the pool
-                                        // thread stays busy until then.
-                                        while (frm.WindowState != FormWindowState.Maximized && frm.WindowState != FormWindowState.Normal)
-                                        {
-                                            System.Threading.Thread.Sleep(100);
-                                        }
                                         if (this.IsHandleCreated && !this.IsDisposed)
                                         {
                                             // Label changes must run on the UI thread, so the
