@@ -199,7 +199,7 @@ namespace Alnonex.Framework.AddIns
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
                 // Two decimals, so 12.5 shows as "12.50".
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value)); ;
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).Contains("¥") ? e.DisplayText : e.Value)); ;
             }
 
         }
@@ -375,7 +375,6 @@ namespace Alnonex.Framework.AddIns
                                     {
                                         this.BeginInvoke(new Action(() => btnAllFresh_Click(null, null)));
                                     }
-                                    btnAllFresh_Click(null, null);
                                     break;
                                 }
                             }
@@ -582,7 +581,7 @@ namespace Alnonex.Framework.AddIns
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
                 // Shown with two decimals, e.g. 3.1 as "3.10".
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "business_balance")//成交金额
             {
@@ -591,7 +590,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "business_date")//成交日期
             {
