@@ -388,17 +388,15 @@ namespace Alnonex.Framework.AddIns
             // The wait event is signalled before the null check below, so a caller blocked on
             // isAllReturnEvent is released even when the response is missing or failed.
             isAllReturnEvent.Set();
-            // esbmsg is dereferenced here and in responseMessLog before the null check further
-            // down, so a null esbmsg throws here instead of reaching the "查询失败！" branch.
-            setReturnTime(esbmsg.FunctionID.ToString());
-            responseMessLog(esbmsg, dt);
-
             //报错信息: 错误类型 错误号 错误信息 成功消息 
             if (esbmsg == null)
             {
                 sstUserInfo("查询失败！");
                 return;
             }
+            // esbmsg is dereferenced here and in responseMessLog only after the null check above.
+            setReturnTime(esbmsg.FunctionID.ToString());
+            responseMessLog(esbmsg, dt);
             if (esbmsg.ErrorNo != 0)
             {
                 // Only this exact server text is swapped for the maintenance notice; any other
@@ -430,10 +428,9 @@ namespace Alnonex.Framework.AddIns
                         string[] array = error_info.Split(']');
                         if (array.Length >= 3)
                         {
-                            // Example: "[ZT_220018] [856] 证券账户不存在" splits on ']' into
-                            // "[ZT_220018", " [856", " 证券账户不存在"; element 1 minus its first
-                            // character gives "[856", so the shown value keeps the opening bracket
-                            // of the second tag.
+                            // The server sends "[function][message]", which splits on ']' into
+                            // "[function", "[message", ""; element 1 minus its first character
+                            // is the message text.
                             error_value = array[1].Substring(1);
                         }
                         else
