@@ -610,6 +610,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 showTip("交易通讯已断开！");
+                if (T2 == null) return;
             }
 
             sstUserInfo("正在进行撤单操作，请稍后...");
@@ -688,6 +689,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 showTip("交易通讯已断开！");
+                if (T2 == null) return;
             }
 
             sstUserInfo("正在进行申购撤单操作，请稍后...");
@@ -1000,6 +1002,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 showTip("交易通讯已断开！");
+                if (T2 == null) return;
             }
 
 
