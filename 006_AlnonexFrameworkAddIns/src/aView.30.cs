@@ -18,6 +18,7 @@ namespace Alnonex.Framework.AddIns {
             //交易通讯已断开，提示
             if (this.T2 == null || !this.T2.Connected) {
                 showTip("交易通讯已断开！");
+                if (this.T2 == null) return;
             }
             IT2ESBMessage esbmsg = this.T2.GetT2Esbmsg(0, 319215);
             // Every request in this file sets SystemNo to 2 before any fields are added.
@@ -98,6 +99,7 @@ namespace Alnonex.Framework.AddIns {
             //交易通讯已断开，提示
             if (this.T2 == null || !this.T2.Connected) {
                 showTip("交易通讯已断开！");
+                if (this.T2 == null) return;
             }
             // The status bar shows this text before the request is built, so it stays visible
             // while the reply is awaited.
@@ -261,6 +263,7 @@ namespace Alnonex.Framework.AddIns {
             //交易通讯已断开，提示
             if (this.T2 == null || !this.T2.Connected) {
                 showTip("交易通讯已断开！");
+                if (this.T2 == null) return;
             }
             this.sstUserInfo("正在进行退市申请，请稍后...");
             IT2ESBMessage esbmsg = this.T2.GetT2Esbmsg(0, 619528);
@@ -402,6 +405,7 @@ namespace Alnonex.Framework.AddIns {
             //交易通讯已断开，提示
             if (this.T2 == null || !this.T2.Connected) {
                 showTip("交易通讯已断开！");
+                if (this.T2 == null) return;
             }
             this.sstUserInfo("正在进行提货申请，请稍后...");
             // Columns and values are matched by position: the n-th name in cols carries the n-th

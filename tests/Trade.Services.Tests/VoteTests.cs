@@ -74,6 +74,31 @@ namespace Trade.Services.Tests
             }
         }
 
+        /// <summary>
+        /// After the trade server went away and came back, the link is down until the next request,
+        /// which reconnects: a vote then still goes out (the tip about the broken link is shown first).
+        /// </summary>
+        [Fact]
+        public void Vote_AfterTheServerCameBack_Reconnects_AndIsBooked()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Menu("btnLeftTouPiaoBiaoJue");
+                object vote = h.Screen("UcVote1");
+                Assert.True(Harness.PumpUntil(() => Harness.Get<GridView>(vote, "dgvTouPiaoBiaoJueView").RowCount > 0), "vote list (619515) not shown");
+                int port = int.Parse(h.Server.Address.Split(':')[1]);
+                h.Server.Dispose();
+                Assert.ThrowsAny<Exception>(() => h.Query(619516));
+                Assert.False(h.T2.Connected);
+                using (T2Server.TradeServer again = new T2Server.TradeServer(h.Server.Engine))
+                {
+                    again.Start("127.0.0.1", port);
+                    Harness.Call(vote, "repositoryItemButtonEdit7_ButtonClick", null, null);
+                    Assert.True(Harness.PumpUntil(() => h.Query(619516).Rows.Cast<DataRow>().Any(r => Convert.ToString(r["otc_code"]) == "600002")), "vote not sent: " + string.Join(" | ", h.Boxes));
+                }
+            }
+        }
+
         /// <summary>A left click in the middle of the first row's cell of the column picked: the mouse-down, then the content click.</summary>
         internal static void Click(Control grid, Func<DevExpress.XtraGrid.Columns.GridColumn, bool> column)
         {
