@@ -101,12 +101,13 @@ namespace Alnonex.Framework.AddIns
         private void CancleDeliveryApply(decimal serialNo, string code, decimal date)
         {
 
-            // If T2 is null or disconnected this only shows a tip and carries on, so the following
-            // GetT2Esbmsg call runs on the same T2 regardless of the connection state.
+            // A null T2 shows a tip and returns. A disconnected one shows the tip and the request
+            // still goes out, since the next request reconnects T2 first.
             if ((T2 == null) || !(T2.Connected))
             {
 
                 showTip("交易通讯已断开！");
+                if (T2 == null) return;
             }
             // Every request in this region follows the same sequence: take an ESB message for the
             // function number, set SystemNo 2, send it through requestMessLog with parallel key
@@ -321,12 +322,13 @@ namespace Alnonex.Framework.AddIns
         /// </summary>
         private void getBankMoney(string password, string bankNo, string moneyType)
         {
-            // As with the cancel request, a disconnected or null T2 only shows a tip and does not
-            // stop the request.
+            // As with the cancel request, a null T2 shows a tip and stops the request; a
+            // disconnected one only shows the tip.
             if ((T2 == null) || !(T2.Connected))
             {
 
                 showTip("交易通讯已断开！");
+                if (T2 == null) return;
             }
             sstUserInfo("正在获取银行余额，请稍后...");
             IT2ESBMessage m1 = null;
@@ -714,12 +716,13 @@ namespace Alnonex.Framework.AddIns
         /// </summary>
         private void bankInfoQuery()
         {
-            // A disconnected T2 only sets the status text; the checks below do not stop a request
-            // on a dead connection.
+            // A null T2 sets the status text and stops the request; a disconnected one only sets
+            // the text, and the request reconnects.
             if ((T2 == null) || !(T2.Connected))
             {
 
                 sstUserInfo("交易通讯断开，请重新连接！");
+                if (T2 == null) return;
             }
             if (GlobalData.account == "") return;
             if (this.payMentFlag == 0) return;
