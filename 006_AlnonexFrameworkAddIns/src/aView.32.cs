@@ -105,11 +105,12 @@ namespace Alnonex.Framework.AddIns
         /// </summary>
         private void accountInfoQuery()
         {
-            // After a disconnect the message is shown, but execution still continues to the
-            // request below.
+            // After a disconnect the message is shown and the request below still reconnects; a
+            // null T2 stops here.
             if (T2 == null || !T2.Connected)
             {
                 sstUserInfo("交易通讯断开，请重新连接！");
+                if (T2 == null) return;
             }
             // With no logged-in account there is nothing to query.
             if (AddIns_Global_View.GlobalData.account == "")
@@ -200,6 +201,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 sstUserInfo("交易通讯断开，请重新连接！");
+                if (T2 == null) return;
             }
             if (AddIns_Global_View.GlobalData.account == "")
                 return;
@@ -263,6 +265,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 sstUserInfo("交易通讯断开，请重新连接！");
+                if (T2 == null) return;
             }
             // setQueryTime can refuse the query, and then the method returns without sending. The
             // sell query uses the key "619008sellMax", not the bare function ID.
@@ -458,6 +461,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 sstUserInfo("交易通讯断开，请重新连接！");
+                if (T2 == null) return;
             }
             // This throttle uses the bare function ID as its key, unlike the sell query.
             if (!setQueryTime(619001.ToString()))
@@ -623,6 +627,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 sstUserInfo("交易通讯断开，请重新连接！");
+                if (T2 == null) return;
             }
             sstUserInfo(string.Format("正在获取所有{0}信息，请稍后...", AddIns_Global_View.GlobalData.productName));
             IT2ESBMessage request = T2.GetT2Esbmsg(0, 619000);
@@ -708,6 +713,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 sstUserInfo("交易通讯断开，请重新连接！");
+                if (T2 == null) return;
             }
             sstUserInfo("正在获取权益市场，请稍后...");
             IT2ESBMessage request = T2.GetT2Esbmsg(0, 610203);
