@@ -25,6 +25,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 sstUserInfo("交易通讯断开，请重新连接！");
+                if (T2 == null) return;
             }
             sstUserInfo("正在获取股东账号，请稍后...");
 
@@ -43,9 +44,9 @@ namespace Alnonex.Framework.AddIns
                 },
                 new List<Object>()
                 {
-                        "100501",
-                        "YOUR_PASSWORD",
-                        "100501",
+                        GlobalData.account,
+                        GlobalData.password,
+                        GlobalData.fundAccount,
                         11,
                         GlobalData.branchNo
                 });
@@ -123,6 +124,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 sstUserInfo("交易通讯断开，请重新连接！");
+                if (T2 == null) return;
             }
             // Without a logged-in account nothing is requested and no message is shown.
             if (GlobalData.account == "")
@@ -288,6 +290,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 sstUserInfo("交易通讯断开，请重新连接！");
+                if (T2 == null) return;
             }
             if (GlobalData.account == "")
                 return;
@@ -416,6 +419,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 sstUserInfo("交易通讯断开，请重新连接！");
+                if (T2 == null) return;
             }
             // The same account guard as the address queries. Without it the request would carry an
             // empty client_id.
@@ -560,6 +564,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 sstUserInfo("交易通讯断开，请重新连接！");
+                if (T2 == null) return;
             }
             // setQueryTime is keyed by the function number as a string. When it returns false no
             // request is sent and no status message is shown.
@@ -728,6 +733,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 sstUserInfo("交易通讯断开，请重新连接！");
+                if (T2 == null) return;
             }
             if (!setQueryTime(619039.ToString()))
             {
@@ -822,6 +828,7 @@ namespace Alnonex.Framework.AddIns
             if (T2 == null || !T2.Connected)
             {
                 sstUserInfo("交易通讯断开，请重新连接！");
+                if (T2 == null) return;
             }
             if (!setQueryTime(619511.ToString()))
             {
