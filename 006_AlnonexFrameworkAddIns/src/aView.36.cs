@@ -575,12 +575,16 @@ namespace Alnonex.Framework.AddIns
             }
             catch (Exception)
             {
-                // The borrowed message is not released on this path. The release in the listing
-                // and cancel methods has no counterpart here.
+                // The borrowed message is released in the finally below, as in the listing
+                // and cancel methods.
                 if (this.T2 == null || !this.T2.Connected)
                 {
                     this.sstUserInfo("交易通讯断开，请重新连接！");
                 }
+            }
+            finally
+            {
+                this.T2.ReleaseT2Esbmsg(esbmsg);
             }
         }
 
@@ -758,11 +762,15 @@ namespace Alnonex.Framework.AddIns
             }
             catch (Exception)
             {
-                // As on the buy side, the borrowed message is not released when the send fails.
+                // As on the buy side, the borrowed message is released in the finally below.
                 if (this.T2 == null || !this.T2.Connected)
                 {
                     this.sstUserInfo("交易通讯断开，请重新连接！");
                 }
+            }
+            finally
+            {
+                this.T2.ReleaseT2Esbmsg(esbmsg);
             }
         }
 
