@@ -88,14 +88,14 @@ namespace Alnonex.Framework.AddIns
                 {
                     if (!IsHandleCreated || IsDisposed) return;
                     // A null table means the request failed at bus level, so T2errorInfo carries
-                    // the text. The buttons are re-enabled on every exit path except the
-                    // empty-rows case.
+                    // the text. The buttons are re-enabled on every exit path.
                     if (dt == null)
                     {
                         MessageBox.Show("出入金失败！" + T2errorInfo, "出入金失败", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         setHKMoneyBtn();
                         return;
                     }
+                    if (dt.Rows.Count <= 0) setHKMoneyBtn();
                     if (dt.Rows.Count > 0)
                     {
                         DataRow row = dt.Rows[0];
