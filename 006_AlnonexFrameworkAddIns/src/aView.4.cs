@@ -300,7 +300,7 @@ namespace Alnonex.Framework.AddIns
             // When GetLastInputInfo fails, the idle time is reported as 0, so a failed call never
             // triggers the lock.
             if (!GetLastInputInfo(ref vLastInputInfo)) return 0;
-            else return Environment.TickCount - (long)vLastInputInfo.dwTime;
+            else return unchecked((long)(uint)((uint)Environment.TickCount - (uint)vLastInputInfo.dwTime));
         }
 
         /// <summary>
