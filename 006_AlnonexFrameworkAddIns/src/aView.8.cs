@@ -492,7 +492,9 @@ namespace Alnonex.Framework.AddIns
             {
                 // When the last entry is about to be used, the button is disabled and its image is
                 // set back to the idle picture.
-                if (historyTemp == 1)
+                if (historyTemp == 1 &&
+                    !((historyBackList[0].backName.Equals("Time") || historyBackList[0].backName.Equals("KLine")) &&
+                      (GlobalData.isShowFenBi || GlobalData.isShowInfoForm)))
                 {
                     ucMenu1.btnBackCD.BackgroundImage = VersionUtility.GetPicture<Image>("F返回1.png");
                     if (ucMenu1.btnBackCD.BackgroundImage == null)
