@@ -138,6 +138,26 @@ namespace Alnonex.Framework.Office.Tests
         }
 
         [Fact]
+        public void OfficeWordExport_HiddenRowLeavesNoBlankRowBeforeTheTotals()
+        {
+            string file = Path.Combine(this.dir, "filtered.doc");
+            using (DataGridView dgv = MakeGrid())
+            {
+                dgv.Rows[1].Visible = false;
+                WordExportProvider provider = new WordExportProvider(dgv, file, Headers(), Footers());
+                provider.StatRow = new Dictionary<string, object> { { "price", "1705.75" } };
+                provider.Export();
+            }
+            using (FileStream fs = File.OpenRead(file))
+            {
+                XWPFTable table = new XWPFDocument(fs).Tables[0];
+                Assert.Equal(4, table.Rows.Count);
+                Assert.Equal("银行", table.GetRow(2).GetCell(1).GetText());
+                Assert.Equal("1705.75", table.GetRow(3).GetCell(2).GetText());
+            }
+        }
+
+        [Fact]
         public void OfficeXlsxExport_WritesWorkbook()
         {
             string file = Path.Combine(this.dir, "grid.xlsx");

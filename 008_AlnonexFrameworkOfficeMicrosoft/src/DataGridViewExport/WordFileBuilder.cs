@@ -93,9 +93,9 @@ namespace Alnonex.Framework.Office.Microsoft.DataGridViewExport
                 para = wDoc.Paragraphs.Add(); //this is the useful code
                 object defaultTableBehavior = System.Reflection.Missing.Value;
                 object autoFitBehavior = System.Reflection.Missing.Value;
-                // The table has the grid's row count plus one header row; hidden grid rows are
-                // skipped later, leaving empty rows at the end.
-                this.wTable = wDoc.Tables.Add(para.Range, this.dgv.RowCount + 1, this.visibleColIndexs.Count, ref defaultTableBehavior, ref autoFitBehavior);
+                // The table has the grid's visible row count plus one header row; hidden grid rows
+                // are skipped later.
+                this.wTable = wDoc.Tables.Add(para.Range, this.dgv.Rows.GetRowCount(DataGridViewElementStates.Visible) + 1, this.visibleColIndexs.Count, ref defaultTableBehavior, ref autoFitBehavior);
                 wTable.Rows[1].Cells.Shading.BackgroundPatternColorIndex = word::WdColorIndex.wdGray25;
                 wTable.Borders.Enable = 1; //enable the table border
                 wTable.Rows[1].Cells.VerticalAlignment = word::WdCellVerticalAlignment.wdCellAlignVerticalCenter;//vertical align center.
