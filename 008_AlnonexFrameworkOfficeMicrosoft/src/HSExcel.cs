@@ -39,8 +39,18 @@ namespace Alnonex.Framework.Office.Microsoft
             object missing = Type.Missing;
             this.Application = new Excel::Application();
             this.Application.Visible = false;
-            this.WorkBook = this.Application.Workbooks.Open(templateName, missing, missing, missing, missing, missing, missing,
-                missing, missing, missing, missing, missing, missing, missing, missing);
+            try
+            {
+                this.WorkBook = this.Application.Workbooks.Open(templateName, missing, missing, missing, missing, missing, missing,
+                    missing, missing, missing, missing, missing, missing, missing, missing);
+            }
+            catch
+            {
+                // A failed Open quits the started Excel instance, so no hidden Excel stays running.
+                this.Application.Quit();
+                this.Application = null;
+                throw;
+            }
         }
 
         /// <summary>

@@ -84,7 +84,7 @@ namespace Alnonex.Framework.Office.Microsoft
         public static bool CreateNewWordDocument(string templateName, ref global::Microsoft.Office.Interop.Word.Document wDoc, ref global::Microsoft.Office.Interop.Word.Application WApp)
         {
             // Word is started through its COM class ID, so each call launches a separate instance
-            // that only CloseDocument ends.
+            // that CloseDocument ends.
             global::Microsoft.Office.Interop.Word.Application wordApp = (global::Microsoft.Office.Interop.Word.Application)Activator.CreateInstance(typeof(global::Microsoft.Office.Interop.Word.Application));
             // The instance is hidden and spelling and grammar checks are off, so no window appears
             // and no background checking runs while text is filled.
@@ -110,9 +110,11 @@ namespace Alnonex.Framework.Office.Microsoft
             {
                 string errStr = string.Format("创建Word文档出错，错误原因：{0}", ex.Message);
 
-                // The original exception is kept as the inner exception. A failed Add leaves the
-                // started Word instance running, because it is not yet stored in the out
-                // parameters.
+                // The original exception is kept as the inner exception. A failed Add quits the
+                // started Word instance, because it is not yet stored in the out parameters.
+                object doNotSave = WdSaveOptions.wdDoNotSaveChanges;
+                object missingValue = System.Type.Missing;
+                wordApp.Quit(ref doNotSave, ref missingValue, ref missingValue);
                 throw new Exception(errStr, ex);
             }
         }
@@ -294,7 +296,7 @@ namespace Alnonex.Framework.Office.Microsoft
                     oldString = BeginStr + oldString + EndStr;
 
                     //搜索到的字符串位置集合
-                    MatchCollection findMc = Regex.Matches(par.Range.Text, oldString.Trim(), RegexOptions.IgnoreCase);
+                    MatchCollection findMc = Regex.Matches(par.Range.Text, Regex.Escape(oldString.Trim()), RegexOptions.IgnoreCase);
 
                     //如果匹配的字符串个数大于0
                     if (findMc.Count > 0)
