@@ -22,7 +22,7 @@ namespace Trade.Services.Tests
             {
                 using (Harness h = new Harness())
                 {
-                    // the login hooks the trading screen's buttons to the view (aView.2: initTradeDelegate)
+                    // the login hooks the trading screen's buttons to the view (aView.Load: initTradeDelegate)
                     Harness.Call(h.View, "initTradeDelegate");
                     h.Menu("btnLeftHold");
                     GridView hold = (GridView)Harness.Get(h.Screen("UcHold1"), "DgvHoldAmountView2");
