@@ -355,7 +355,7 @@ namespace Alnonex.Client
                 if (dot < 0 || eq < dot || !int.TryParse(pair.Substring(0, dot), out index) || index >= parts.Count) continue;
                 Utilities.SetPropertyValue(pair.Substring(dot + 1, eq - dot - 1), pair.Substring(eq + 1), parts[index]);
             }
-            // 行情插件 (001 NewQuoteViewInterface 的 StockCode + LoadQuoteData) 按新代码取数据并订阅推送。
+            // 行情插件 (Alnonex.Framework.AddIns 的 NewQuoteViewInterface 的 StockCode + LoadQuoteData) 按新代码取数据并订阅推送。
             foreach (Control part in parts)
             {
                 System.Reflection.MethodInfo load = part.GetType().GetMethod("LoadQuoteData", Type.EmptyTypes);
@@ -374,7 +374,7 @@ namespace Alnonex.Client
         }
 
         /// <summary>
-        /// 关闭当前文档。HomePage 不关闭：其中的交易视图每个进程只能完整建立一次 (006 aView)。
+        /// 关闭当前文档。HomePage 不关闭：其中的交易视图每个进程只能完整建立一次 (Alnonex.Framework.AddIns.Trade 的 aView)。
         /// </summary>
         public void CloseDocument()
         {
