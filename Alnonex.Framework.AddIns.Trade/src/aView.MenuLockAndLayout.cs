@@ -10,7 +10,7 @@ namespace Alnonex.Framework.AddIns
     /// <summary>
     /// aView 中由各处调用、但原文件里没有的成员：左侧菜单的港币出入金与互报买卖、“提货申请”菜单项、
     /// 登录（锁定）面板的退出/取消/软键盘标签、状态栏连接标签、行情代码切换与列设置、键盘精灵选码、
-    /// 尺寸变化时的布局（fa / aView_SizeChanged）、交易主题图片（initImage）与主窗口标题（addFormCaption）。
+    /// 尺寸变化时的布局（resizeKeepingTradeAreaRatio / aView_SizeChanged）、交易主题图片（initImage）与主窗口标题（addFormCaption）。
     /// </summary>
     public partial class aView : AddInPartBase
     {
@@ -218,7 +218,7 @@ namespace Alnonex.Framework.AddIns
         /// 尺寸变化（OnSizeChanged 在 UI 线程调用）：先做基类处理（引发 SizeChanged），
         /// 再让交易区保持打开或收起时的比例（见 hsButtonOpen_Click / hsButton22_Click）。
         /// </summary>
-        private void fa(EventArgs e)
+        private void resizeKeepingTradeAreaRatio(EventArgs e)
         {
             base.OnSizeChanged(e);
             if (hsSplitContainer2.Panel1Collapsed || hsSplitContainer2.Panel2Collapsed) return;

@@ -761,10 +761,10 @@ namespace Alnonex.Framework.AddIns
 
         protected override void OnSizeChanged(EventArgs e)
         {
-            // The resize handler fa runs synchronously on the UI thread once a handle exists;
+            // The resize handler resizeKeepingTradeAreaRatio runs synchronously on the UI thread once a handle exists;
             // before that, or in the designer, only the base handling runs.
             if (this.IsHandleCreated && !this.DesignMode)
-                this.Invoke(new MethodInvoker(() => { fa(e); }));
+                this.Invoke(new MethodInvoker(() => { resizeKeepingTradeAreaRatio(e); }));
             else base.OnSizeChanged(e);
 
         }
