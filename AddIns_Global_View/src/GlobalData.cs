@@ -32,8 +32,8 @@ namespace AddIns_Global_View
         public static String curListingCode;
         public static String curListingName;
         public static LeftBtnNameEnum curItemID;
-        public static decimal sellPrice = 0;//卖价
-        public static decimal buyPrice = 0;//买价
+        public static decimal sellUnit = 0;//卖出交易单位
+        public static decimal buyUnit = 0;//买入交易单位
         public static decimal buyFloatnum = 0;//买入浮点数
         public static decimal sellFloatnum = 0;//卖出浮点数
         public static QuoteData marketIndexTypeQuoteData;

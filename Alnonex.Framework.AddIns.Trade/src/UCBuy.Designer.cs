@@ -251,8 +251,8 @@ namespace Alnonex.Framework.AddIns
                 initSCOtherInfoBuy(cmbShenGouText.Value, "shenGou");
                 reInitCodeInfo();
                 //设置交易单位
-                AddIns_Global_View.GlobalData.buyPrice = AddIns_Global_View.tradeBizUnity.getBuyUnit(cmbShenGouText.Value);
-                this.nupBuyAmount.Increment = AddIns_Global_View.GlobalData.buyPrice;
+                AddIns_Global_View.GlobalData.buyUnit = AddIns_Global_View.tradeBizUnity.getBuyUnit(cmbShenGouText.Value);
+                this.nupBuyAmount.Increment = AddIns_Global_View.GlobalData.buyUnit;
 
                 //设置交易精度
                 AddIns_Global_View.GlobalData.buyFloatnum = AddIns_Global_View.tradeBizUnity.getFloatnum(cmbShenGouText.Value);
@@ -363,8 +363,8 @@ namespace Alnonex.Framework.AddIns
                 this.lbStockName.Text = nameMostLeng(stockStr);
 
                 //设置交易单位
-                AddIns_Global_View.GlobalData.buyPrice = AddIns_Global_View.tradeBizUnity.getBuyUnit(curStockCode);
-                this.nupBuyAmount.Increment = AddIns_Global_View.GlobalData.buyPrice;
+                AddIns_Global_View.GlobalData.buyUnit = AddIns_Global_View.tradeBizUnity.getBuyUnit(curStockCode);
+                this.nupBuyAmount.Increment = AddIns_Global_View.GlobalData.buyUnit;
 
                 //设置交易精度
                 AddIns_Global_View.GlobalData.buyFloatnum = AddIns_Global_View.tradeBizUnity.getFloatnum(curStockCode);
@@ -441,7 +441,7 @@ namespace Alnonex.Framework.AddIns
             if (tbMaxbuy.Text != "")
             {
                 decimal maxbuy = (Convert.ToDecimal(tbMaxbuy.Text) / 5);
-                nupBuyAmount.Value = (decimal)Convert.ToInt32(maxbuy - maxbuy % AddIns_Global_View.GlobalData.buyPrice);
+                nupBuyAmount.Value = (decimal)Convert.ToInt32(maxbuy - maxbuy % AddIns_Global_View.GlobalData.buyUnit);
             }
         }
 
@@ -452,7 +452,7 @@ namespace Alnonex.Framework.AddIns
             if (tbMaxbuy.Text != "")
             {
                 decimal maxbuy = (Convert.ToDecimal(tbMaxbuy.Text) / 4);
-                nupBuyAmount.Value = (decimal)Convert.ToInt32(maxbuy - maxbuy % AddIns_Global_View.GlobalData.buyPrice);
+                nupBuyAmount.Value = (decimal)Convert.ToInt32(maxbuy - maxbuy % AddIns_Global_View.GlobalData.buyUnit);
             }
         }
 
@@ -463,7 +463,7 @@ namespace Alnonex.Framework.AddIns
             if (tbMaxbuy.Text != "")
             {
                 decimal maxbuy = (Convert.ToDecimal(tbMaxbuy.Text) / 3);
-                nupBuyAmount.Value = (decimal)Convert.ToInt32(maxbuy - maxbuy % AddIns_Global_View.GlobalData.buyPrice);
+                nupBuyAmount.Value = (decimal)Convert.ToInt32(maxbuy - maxbuy % AddIns_Global_View.GlobalData.buyUnit);
             }
         }
 
@@ -474,7 +474,7 @@ namespace Alnonex.Framework.AddIns
             if (tbMaxbuy.Text != "")
             {
                 decimal maxbuy = (Convert.ToDecimal(tbMaxbuy.Text) / 2);
-                nupBuyAmount.Value = (decimal)Convert.ToInt32(maxbuy - maxbuy % AddIns_Global_View.GlobalData.buyPrice);
+                nupBuyAmount.Value = (decimal)Convert.ToInt32(maxbuy - maxbuy % AddIns_Global_View.GlobalData.buyUnit);
             }
         }
         #endregion
@@ -766,13 +766,13 @@ namespace Alnonex.Framework.AddIns
             //如上下键则改变采购数量
             else if (e.KeyCode == Keys.Up)
             {
-                this.nupBuyAmount.Value = this.nupBuyAmount.Value + AddIns_Global_View.GlobalData.buyPrice;
+                this.nupBuyAmount.Value = this.nupBuyAmount.Value + AddIns_Global_View.GlobalData.buyUnit;
             }
             else if (e.KeyCode == Keys.Down)
             {
                 if (this.nupBuyAmount.Value > 0)
                 {
-                    this.nupBuyAmount.Value = Math.Max(0m, this.nupBuyAmount.Value - AddIns_Global_View.GlobalData.buyPrice);
+                    this.nupBuyAmount.Value = Math.Max(0m, this.nupBuyAmount.Value - AddIns_Global_View.GlobalData.buyUnit);
                 }
             }
         }
@@ -783,13 +783,13 @@ namespace Alnonex.Framework.AddIns
         /// <param name="e"></param>
         private void nupBuyAmount_Leave(object sender, EventArgs e)
         {
-            if (AddIns_Global_View.GlobalData.buyPrice == 0)
+            if (AddIns_Global_View.GlobalData.buyUnit == 0)
             {
                 return;
             }
-            else if (this.nupBuyAmount.Value % AddIns_Global_View.GlobalData.buyPrice != 0)
+            else if (this.nupBuyAmount.Value % AddIns_Global_View.GlobalData.buyUnit != 0)
             {
-                AddIns_Global_View.GlobalData.showTip(AddIns_Global_View.GlobalData.buyAmountText + "必须是" + AddIns_Global_View.GlobalData.buyPrice + "的整数倍，请重新输入！");
+                AddIns_Global_View.GlobalData.showTip(AddIns_Global_View.GlobalData.buyAmountText + "必须是" + AddIns_Global_View.GlobalData.buyUnit + "的整数倍，请重新输入！");
             }
         }
 
@@ -840,7 +840,7 @@ namespace Alnonex.Framework.AddIns
             if (tbMaxbuy.Text != "")
             {
                 decimal max = Convert.ToDecimal(tbMaxbuy.Text);
-                nupBuyAmount.Value = (decimal)Convert.ToInt32(max - max % AddIns_Global_View.GlobalData.buyPrice);
+                nupBuyAmount.Value = (decimal)Convert.ToInt32(max - max % AddIns_Global_View.GlobalData.buyUnit);
             }
         }
         #endregion
@@ -902,7 +902,7 @@ namespace Alnonex.Framework.AddIns
             {
                 buyAccount = max;//按最大的可买量交易
             }
-            nupBuyAmount.Value = buyAccount - buyAccount % AddIns_Global_View.GlobalData.buyPrice;
+            nupBuyAmount.Value = buyAccount - buyAccount % AddIns_Global_View.GlobalData.buyUnit;
             (sender as Alnonex.Framework.HSControls.hsLabel).Focus();
             nupBuyAmount.Focus();
         }

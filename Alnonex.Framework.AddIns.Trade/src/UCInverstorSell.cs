@@ -78,11 +78,11 @@ namespace Alnonex.Framework.AddIns
             {
                 //卖出基金占比20%
                 temp = Convert.ToDecimal(tbInvestorSellMax.Text)/5;
-                // Rounds the share down to a whole multiple of GlobalData.buyPrice, used here as
+                // Rounds the share down to a whole multiple of GlobalData.buyUnit, used here as
                 // the lot size. Example: a max of 1234 gives 1234/5 = 246.8, and with a lot of 100
-                // that becomes 246.8 - 46.8 = 200. A buyPrice of zero makes the remainder throw a
+                // that becomes 246.8 - 46.8 = 200. A buyUnit of zero makes the remainder throw a
                 // DivideByZeroException.
-                nudInvestorSellAmount.Value = temp - temp % GlobalData.buyPrice;
+                nudInvestorSellAmount.Value = temp - temp % GlobalData.buyUnit;
             }
         }
 
@@ -114,7 +114,7 @@ namespace Alnonex.Framework.AddIns
             {
                 //卖出基金占比25%
                 temp = Convert.ToDecimal(tbInvestorSellMax.Text)/4;
-                nudInvestorSellAmount.Value = temp - temp % GlobalData.buyPrice;
+                nudInvestorSellAmount.Value = temp - temp % GlobalData.buyUnit;
             }
         }
 
@@ -129,7 +129,7 @@ namespace Alnonex.Framework.AddIns
             {
                 //卖出基金占比33.33%
                 temp = Convert.ToDecimal(tbInvestorSellMax.Text)/3;
-                nudInvestorSellAmount.Value = temp - temp % GlobalData.buyPrice;
+                nudInvestorSellAmount.Value = temp - temp % GlobalData.buyUnit;
             }
         }
 
@@ -144,7 +144,7 @@ namespace Alnonex.Framework.AddIns
             {
                 //卖出基金占比50%
                 temp = Convert.ToDecimal(tbInvestorSellMax.Text)/2;
-                nudInvestorSellAmount.Value = temp - temp % GlobalData.buyPrice;
+                nudInvestorSellAmount.Value = temp - temp % GlobalData.buyUnit;
             }
         }
 
@@ -167,10 +167,10 @@ namespace Alnonex.Framework.AddIns
             }
             else if (e.KeyCode == Keys.Up)
             {
-                // The amount arrow keys step by GlobalData.sellPrice, the same step the Leave
-                // check uses. The quick buttons round by buyPrice, so the two only agree when both
+                // The amount arrow keys step by GlobalData.sellUnit, the same step the Leave
+                // check uses. The quick buttons round by buyUnit, so the two only agree when both
                 // globals hold the same lot size.
-                nudInvestorSellAmount.Value += GlobalData.sellPrice;
+                nudInvestorSellAmount.Value += GlobalData.sellUnit;
             }
             else if (e.KeyCode == Keys.Down)
             {
@@ -178,7 +178,7 @@ namespace Alnonex.Framework.AddIns
                 // one step is clamped to the control's own minimum.
                 if (nudInvestorSellAmount.Value > 0)
                 {
-                    nudInvestorSellAmount.Value = Math.Max(nudInvestorSellAmount.Minimum, nudInvestorSellAmount.Value - GlobalData.sellPrice);
+                    nudInvestorSellAmount.Value = Math.Max(nudInvestorSellAmount.Minimum, nudInvestorSellAmount.Value - GlobalData.sellUnit);
                 }
             }
         }
@@ -194,16 +194,16 @@ namespace Alnonex.Framework.AddIns
         private void nudInvestorSellAmount_Leave(object sender, EventArgs e)
         {
             // A zero step would make the remainder below throw, so the lot check is skipped.
-            if (GlobalData.sellPrice == 0)
+            if (GlobalData.sellUnit == 0)
             {
                 return;
             }
 
-            // Only whole multiples of sellPrice are accepted. The tip is informational only: the
+            // Only whole multiples of sellUnit are accepted. The tip is informational only: the
             // value stays in the box and focus still leaves the field.
-            if (nudInvestorSellAmount.Value % GlobalData.sellPrice != 0)
+            if (nudInvestorSellAmount.Value % GlobalData.sellUnit != 0)
             {
-                GlobalData.showTip(GlobalData.sellAmountText + "必须是" + GlobalData.sellPrice + "的整数倍，请重新输入！");
+                GlobalData.showTip(GlobalData.sellAmountText + "必须是" + GlobalData.sellUnit + "的整数倍，请重新输入！");
                 return;
             }
             decimal maxValue = 0;
@@ -230,7 +230,7 @@ namespace Alnonex.Framework.AddIns
                 decimal temp = Convert.ToDecimal(tbInvestorSellMax.Text);
                 // The "all" button still rounds down to a whole lot, so an odd remainder below one
                 // lot is never offered for sale.
-                nudInvestorSellAmount.Value = temp - temp % GlobalData.buyPrice;
+                nudInvestorSellAmount.Value = temp - temp % GlobalData.buyUnit;
             }
         }
 

@@ -50,10 +50,8 @@ namespace Alnonex.Framework.AddIns
                 initSCOtherInfoBuy(getStockText(), "investorBuy");
                 reInitCodeInfo();
                 lbInvestorBuyName.Text = nameMostLeng(tradeBizUnity.getOtcName(getStockText()));
-                GlobalData.buyPrice = tradeBizUnity.getBuyUnit(getStockText());
-                // GlobalData.buyPrice is the trading unit, not a price: it is the step of the
-                // amount box and the value every amount is rounded down to a multiple of.
-                nudInvestorBuyAmount.Increment = GlobalData.buyPrice;
+                GlobalData.buyUnit = tradeBizUnity.getBuyUnit(getStockText());
+                nudInvestorBuyAmount.Increment = GlobalData.buyUnit;
                 GlobalData.buyFloatnum = tradeBizUnity.getFloatnum(getStockText());
                 nudInvestorBuyPrice.Increment = GlobalData.buyFloatnum;
             }
@@ -112,7 +110,7 @@ namespace Alnonex.Framework.AddIns
                 // Rounds the fraction down to a whole trading unit. With a maximum of 2300 and a
                 // unit of 100: 2300 / 5 = 460, 460 % 100 = 60, giving 400. A unit of 0 makes the %
                 // throw a DivideByZeroException.
-                nudInvestorBuyAmount.Value = tempAmount - tempAmount % GlobalData.buyPrice;
+                nudInvestorBuyAmount.Value = tempAmount - tempAmount % GlobalData.buyUnit;
             }
         }
 
@@ -123,7 +121,7 @@ namespace Alnonex.Framework.AddIns
             if (tbInvestorBuyMax.Text != "")
             {
                 decimal tempAmount = Convert.ToDecimal(tbInvestorBuyMax.Text) / 4;
-                nudInvestorBuyAmount.Value = tempAmount - tempAmount % GlobalData.buyPrice;
+                nudInvestorBuyAmount.Value = tempAmount - tempAmount % GlobalData.buyUnit;
             }
         }
 
@@ -134,7 +132,7 @@ namespace Alnonex.Framework.AddIns
             if (tbInvestorBuyMax.Text != "")
             {
                 decimal tempAmount = Convert.ToDecimal(tbInvestorBuyMax.Text) / 3;
-                nudInvestorBuyAmount.Value = tempAmount - tempAmount % GlobalData.buyPrice;
+                nudInvestorBuyAmount.Value = tempAmount - tempAmount % GlobalData.buyUnit;
             }
         }
 
@@ -145,7 +143,7 @@ namespace Alnonex.Framework.AddIns
             if (tbInvestorBuyMax.Text != "")
             {
                 decimal tempAmount = Convert.ToDecimal(tbInvestorBuyMax.Text) / 2;
-                nudInvestorBuyAmount.Value = tempAmount - tempAmount % GlobalData.buyPrice;
+                nudInvestorBuyAmount.Value = tempAmount - tempAmount % GlobalData.buyUnit;
             }
         }
         private void nudInvestorBuyAmount_KeyDown(object sender, KeyEventArgs e)
@@ -165,7 +163,7 @@ namespace Alnonex.Framework.AddIns
             }
             else if (e.KeyCode == Keys.Up)
             {
-                nudInvestorBuyAmount.Value = nudInvestorBuyAmount.Value + GlobalData.buyPrice;
+                nudInvestorBuyAmount.Value = nudInvestorBuyAmount.Value + GlobalData.buyUnit;
                 return;
 
             }
@@ -173,9 +171,9 @@ namespace Alnonex.Framework.AddIns
             {
                 // The check requires at least one whole unit, so the value is never reduced past
                 // zero.
-                if (nudInvestorBuyAmount.Value > 0 && nudInvestorBuyAmount.Value >= GlobalData.buyPrice)
+                if (nudInvestorBuyAmount.Value > 0 && nudInvestorBuyAmount.Value >= GlobalData.buyUnit)
                 {
-                    nudInvestorBuyAmount.Value = nudInvestorBuyAmount.Value - GlobalData.buyPrice;
+                    nudInvestorBuyAmount.Value = nudInvestorBuyAmount.Value - GlobalData.buyUnit;
                 }
                 return;
             }
@@ -184,16 +182,16 @@ namespace Alnonex.Framework.AddIns
         private void nudInvestorBuyAmount_Leave(object sender, EventArgs e)
         {
             // With no unit loaded the multiple check is skipped, because % by zero would throw.
-            if (GlobalData.buyPrice == 0)
+            if (GlobalData.buyUnit == 0)
             {
                 return;
             }
 
             // Only shows a tip. The amount is not changed and the order button is not blocked, so
             // an amount that is not a multiple of the unit can still be submitted.
-            if (nudInvestorBuyAmount.Value % GlobalData.buyPrice != 0)
+            if (nudInvestorBuyAmount.Value % GlobalData.buyUnit != 0)
             {
-                GlobalData.showTip(GlobalData.buyAmountText + "必须是" + GlobalData.buyPrice + "的整数倍，请重新输入！");
+                GlobalData.showTip(GlobalData.buyAmountText + "必须是" + GlobalData.buyUnit + "的整数倍，请重新输入！");
             }
         }
 
@@ -206,7 +204,7 @@ namespace Alnonex.Framework.AddIns
                 decimal tempAmount = Convert.ToDecimal(tbInvestorBuyMax.Text);
                 // The whole maximum, rounded down to the trading unit in the same way as the
                 // fraction buttons, e.g. 2350 with a unit of 100 gives 2300.
-                nudInvestorBuyAmount.Value = tempAmount - tempAmount % GlobalData.buyPrice;
+                nudInvestorBuyAmount.Value = tempAmount - tempAmount % GlobalData.buyUnit;
             }
         }
 

@@ -280,12 +280,9 @@ namespace Alnonex.Framework.AddIns
                 reInitCodeInfo();
                 string strOtcName = AddIns_Global_View.tradeBizUnity.getOtcName(getStockText());
                 this.hsLabel32.Text = nameMostLeng(strOtcName);
-                // The value stored in GlobalData.sellPrice is the order quantity unit, not a
-                // price. The fraction buttons, the arrow keys and the Leave check all step or
-                // round by it.
-                AddIns_Global_View.GlobalData.sellPrice = AddIns_Global_View.tradeBizUnity.getBuyUnit(getStockText());
+                AddIns_Global_View.GlobalData.sellUnit = AddIns_Global_View.tradeBizUnity.getBuyUnit(getStockText());
                 //** 数量按委托单位递增
-                this.sellAmount.Increment = AddIns_Global_View.GlobalData.sellPrice;
+                this.sellAmount.Increment = AddIns_Global_View.GlobalData.sellUnit;
 
                 // sellFloatnum is the price step that the Up and Down keys on the price box use.
                 AddIns_Global_View.GlobalData.sellFloatnum = AddIns_Global_View.tradeBizUnity.getFloatnum(getStockText());
@@ -347,7 +344,7 @@ namespace Alnonex.Framework.AddIns
             {
                 decimal tempSellAmount = Convert.ToDecimal(this.tbMaxAmountS.Text) / 5;
                 // ** 委托转让类按转让数量单位取整
-                this.sellAmount.Value = Convert.ToInt32(tempSellAmount - tempSellAmount % AddIns_Global_View.GlobalData.sellPrice);
+                this.sellAmount.Value = Convert.ToInt32(tempSellAmount - tempSellAmount % AddIns_Global_View.GlobalData.sellUnit);
             }
         }
 
@@ -359,7 +356,7 @@ namespace Alnonex.Framework.AddIns
             {
                 decimal tempSellAmount = System.Convert.ToDecimal(this.tbMaxAmountS.Text) / 4;
                 // ** 委托转让类按转让数量单位取整
-                this.sellAmount.Value = Convert.ToInt32(tempSellAmount - tempSellAmount % AddIns_Global_View.GlobalData.sellPrice);
+                this.sellAmount.Value = Convert.ToInt32(tempSellAmount - tempSellAmount % AddIns_Global_View.GlobalData.sellUnit);
             }
         }
 
@@ -371,7 +368,7 @@ namespace Alnonex.Framework.AddIns
             {
                 decimal tempSellAmount = Convert.ToDecimal(this.tbMaxAmountS.Text) / 3;
                 // ** 委托转让类按转让数量单位取整
-                this.sellAmount.Value = Convert.ToInt32(tempSellAmount - tempSellAmount % AddIns_Global_View.GlobalData.sellPrice);
+                this.sellAmount.Value = Convert.ToInt32(tempSellAmount - tempSellAmount % AddIns_Global_View.GlobalData.sellUnit);
             }        
         }
 
@@ -383,7 +380,7 @@ namespace Alnonex.Framework.AddIns
             {
                 decimal tempSellAmount = Convert.ToDecimal(this.tbMaxAmountS.Text) / 2;
                 // ** 委托转让类按转让数量单位取整
-                this.sellAmount.Value = Convert.ToInt32(tempSellAmount - tempSellAmount % AddIns_Global_View.GlobalData.sellPrice);
+                this.sellAmount.Value = Convert.ToInt32(tempSellAmount - tempSellAmount % AddIns_Global_View.GlobalData.sellUnit);
             }
         }
 
@@ -682,14 +679,14 @@ namespace Alnonex.Framework.AddIns
             }
             else if (e.KeyCode == Keys.Up)//up
             {
-                sellAmount.Value = sellAmount.Value + GlobalData.sellPrice;
+                sellAmount.Value = sellAmount.Value + GlobalData.sellUnit;
             }
             else if (e.KeyCode == Keys.Down)//down
             {
                 // Down steps only while the value is above zero.
                 if (sellAmount.Value > 0)
                 {
-                    sellAmount.Value = Math.Max(sellAmount.Value - GlobalData.sellPrice, 0);
+                    sellAmount.Value = Math.Max(sellAmount.Value - GlobalData.sellUnit, 0);
                 }
             }
         }
@@ -701,15 +698,15 @@ namespace Alnonex.Framework.AddIns
         private void sellAmount_Leave(object sender, EventArgs e)
         {
             // With a zero unit the multiple check is skipped, which avoids dividing by zero.
-            if (GlobalData.sellPrice == 0)
+            if (GlobalData.sellUnit == 0)
             {
                 return;
             }
 
             // This only warns. The entered value is kept and the focus still moves on.
-            if (sellAmount.Value % GlobalData.sellPrice != 0)
+            if (sellAmount.Value % GlobalData.sellUnit != 0)
             {
-                AddIns_Global_View.GlobalData.showTip(AddIns_Global_View.GlobalData.sellAmountText+"必须是"+AddIns_Global_View.GlobalData.sellPrice+"的整数倍，请重新输入！");
+                AddIns_Global_View.GlobalData.showTip(AddIns_Global_View.GlobalData.sellAmountText+"必须是"+AddIns_Global_View.GlobalData.sellUnit+"的整数倍，请重新输入！");
                 return;
             }
         }
@@ -749,7 +746,7 @@ namespace Alnonex.Framework.AddIns
                 // gives 1000.
                 decimal tempSellAmount = Convert.ToDecimal(this.tbMaxAmountS.Text);
                 // ** 委托转让类按转让数量单位取整
-                this.sellAmount.Value = Convert.ToInt32(tempSellAmount - tempSellAmount % AddIns_Global_View.GlobalData.sellPrice);
+                this.sellAmount.Value = Convert.ToInt32(tempSellAmount - tempSellAmount % AddIns_Global_View.GlobalData.sellUnit);
             }
         }
 
@@ -785,7 +782,7 @@ namespace Alnonex.Framework.AddIns
             {
                 buyAccount = tempMaxCanBuyAccount;
             }
-            sellAmount.Value = buyAccount - buyAccount % AddIns_Global_View.GlobalData.sellPrice;
+            sellAmount.Value = buyAccount - buyAccount % AddIns_Global_View.GlobalData.sellUnit;
             (sender as Alnonex.Framework.HSControls.hsLabel).Focus();
             this.sellAmount.Focus();
         }

@@ -457,10 +457,8 @@ namespace Alnonex.Framework.AddIns
                     initSCOtherInfoBuy(getStockText(), "investorBuy");
                     reInitCodeInfo();
                     lbInvestorBuyName.Text = this.nameMostLeng(tradeBizUnity.getOtcName(getStockText()));
-                    // GlobalData.buyPrice holds the buy unit from getBuyUnit. It is the quantity
-                    // step here and the multiple checked when the amount field is left.
-                    GlobalData.buyPrice = tradeBizUnity.getBuyUnit(getStockText());
-                    this.nudInvestorBuyAmount.Increment = GlobalData.buyPrice;
+                    GlobalData.buyUnit = tradeBizUnity.getBuyUnit(getStockText());
+                    this.nudInvestorBuyAmount.Increment = GlobalData.buyUnit;
                     // GlobalData.buyFloatnum is the price tick. Up and Down on the price field
                     // step by this value.
                     GlobalData.buyFloatnum = tradeBizUnity.getFloatnum(getStockText());
@@ -571,15 +569,15 @@ namespace Alnonex.Framework.AddIns
         private void nudInvestorBuyAmount_Leave(object sender, EventArgs e)
         {
             // A zero unit skips the check, because decimal % 0 throws DivideByZeroException.
-            if (GlobalData.buyPrice == 0)
+            if (GlobalData.buyUnit == 0)
             {
                 return;
             }
             // For a unit of 100, an amount of 250 leaves 50, so the tip is shown. This only warns;
             // it does not change the value or keep focus.
-            if (this.nudInvestorBuyAmount.Value % GlobalData.buyPrice != 0)
+            if (this.nudInvestorBuyAmount.Value % GlobalData.buyUnit != 0)
             {
-                showTip(string.Concat(new object[] { GlobalData.buyAmountText, "必须是", GlobalData.buyPrice, "的整数倍，请重新输入！" }));
+                showTip(string.Concat(new object[] { GlobalData.buyAmountText, "必须是", GlobalData.buyUnit, "的整数倍，请重新输入！" }));
             }
         }
         /// <summary>
@@ -602,14 +600,14 @@ namespace Alnonex.Framework.AddIns
             }
             else if (e.KeyCode == Keys.Up)
             {
-                // Up and Down step the amount by the buy unit held in GlobalData.buyPrice.
-                this.nudInvestorBuyAmount.Value += GlobalData.buyPrice;
+                // Up and Down step the amount by GlobalData.buyUnit.
+                this.nudInvestorBuyAmount.Value += GlobalData.buyUnit;
             }
             else if (e.KeyCode == Keys.Down)
             {
                 if (this.nudInvestorBuyAmount.Value > 0)
                 {
-                    this.nudInvestorBuyAmount.Value = Math.Max(this.nudInvestorBuyAmount.Minimum, this.nudInvestorBuyAmount.Value - GlobalData.buyPrice);
+                    this.nudInvestorBuyAmount.Value = Math.Max(this.nudInvestorBuyAmount.Minimum, this.nudInvestorBuyAmount.Value - GlobalData.buyUnit);
                 }
             }
         }

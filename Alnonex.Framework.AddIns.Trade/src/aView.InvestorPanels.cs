@@ -30,63 +30,63 @@ namespace Alnonex.Framework.AddIns
         private void hsRadioButton9_Click(object sender, EventArgs e)
         {
             setBuyInvestorRadioButton(hsRadioButton9);
-            setInvestorAmountPart(nudInvestorBuyAmount, tbInvestorBuyMax, 5, GlobalData.buyPrice);
+            setInvestorAmountPart(nudInvestorBuyAmount, tbInvestorBuyMax, 5, GlobalData.buyUnit);
         }
 
         private void hsRadioButton10_Click(object sender, EventArgs e)
         {
             setBuyInvestorRadioButton(hsRadioButton10);
-            setInvestorAmountPart(nudInvestorBuyAmount, tbInvestorBuyMax, 4, GlobalData.buyPrice);
+            setInvestorAmountPart(nudInvestorBuyAmount, tbInvestorBuyMax, 4, GlobalData.buyUnit);
         }
 
         private void hsRadioButton11_Click(object sender, EventArgs e)
         {
             setBuyInvestorRadioButton(hsRadioButton11);
-            setInvestorAmountPart(nudInvestorBuyAmount, tbInvestorBuyMax, 3, GlobalData.buyPrice);
+            setInvestorAmountPart(nudInvestorBuyAmount, tbInvestorBuyMax, 3, GlobalData.buyUnit);
         }
 
         private void hsRadioButton12_Click(object sender, EventArgs e)
         {
             setBuyInvestorRadioButton(hsRadioButton12);
-            setInvestorAmountPart(nudInvestorBuyAmount, tbInvestorBuyMax, 2, GlobalData.buyPrice);
+            setInvestorAmountPart(nudInvestorBuyAmount, tbInvestorBuyMax, 2, GlobalData.buyUnit);
         }
 
         /// <summary>买入“全部”</summary>
         private void hsButton6_Click(object sender, EventArgs e)
         {
             setBuyInvestorRadioButton(null);
-            setInvestorAmountPart(nudInvestorBuyAmount, tbInvestorBuyMax, 1, GlobalData.buyPrice);
+            setInvestorAmountPart(nudInvestorBuyAmount, tbInvestorBuyMax, 1, GlobalData.buyUnit);
         }
 
         private void hsRadioButton13_Click(object sender, EventArgs e)
         {
             setSellInvestorRadioButton(hsRadioButton13);
-            setInvestorAmountPart(nudInvestorSellAmount, tbInvestorSellMax, 5, GlobalData.sellPrice);
+            setInvestorAmountPart(nudInvestorSellAmount, tbInvestorSellMax, 5, GlobalData.sellUnit);
         }
 
         private void hsRadioButton14_Click(object sender, EventArgs e)
         {
             setSellInvestorRadioButton(hsRadioButton14);
-            setInvestorAmountPart(nudInvestorSellAmount, tbInvestorSellMax, 4, GlobalData.sellPrice);
+            setInvestorAmountPart(nudInvestorSellAmount, tbInvestorSellMax, 4, GlobalData.sellUnit);
         }
 
         private void hsRadioButton15_Click(object sender, EventArgs e)
         {
             setSellInvestorRadioButton(hsRadioButton15);
-            setInvestorAmountPart(nudInvestorSellAmount, tbInvestorSellMax, 3, GlobalData.sellPrice);
+            setInvestorAmountPart(nudInvestorSellAmount, tbInvestorSellMax, 3, GlobalData.sellUnit);
         }
 
         private void hsRadioButton16_Click(object sender, EventArgs e)
         {
             setSellInvestorRadioButton(hsRadioButton16);
-            setInvestorAmountPart(nudInvestorSellAmount, tbInvestorSellMax, 2, GlobalData.sellPrice);
+            setInvestorAmountPart(nudInvestorSellAmount, tbInvestorSellMax, 2, GlobalData.sellUnit);
         }
 
         /// <summary>卖出“全部”</summary>
         private void hsButton7_Click(object sender, EventArgs e)
         {
             setSellInvestorRadioButton(null);
-            setInvestorAmountPart(nudInvestorSellAmount, tbInvestorSellMax, 1, GlobalData.sellPrice);
+            setInvestorAmountPart(nudInvestorSellAmount, tbInvestorSellMax, 1, GlobalData.sellUnit);
         }
         #endregion
 
@@ -122,9 +122,9 @@ namespace Alnonex.Framework.AddIns
             getCCAmount(getStockText());
             reInitCodeInfo();
             lbInvestorSellName.Text = this.nameMostLeng(tradeBizUnity.getOtcName(getStockText()));
-            // sellPrice 是卖出的交易单位（不是价格），sellFloatnum 是价格档位
-            GlobalData.sellPrice = tradeBizUnity.getBuyUnit(getStockText());
-            this.nudInvestorSellAmount.Increment = GlobalData.sellPrice;
+            // sellFloatnum 是价格档位
+            GlobalData.sellUnit = tradeBizUnity.getBuyUnit(getStockText());
+            this.nudInvestorSellAmount.Increment = GlobalData.sellUnit;
             GlobalData.sellFloatnum = tradeBizUnity.getFloatnum(getStockText());
             this.nudInvestorSellPrice.Increment = GlobalData.sellFloatnum;
         }
@@ -189,13 +189,13 @@ namespace Alnonex.Framework.AddIns
             }
             else if (e.KeyCode == Keys.Up)
             {
-                nudInvestorSellAmount.Value += GlobalData.sellPrice;
+                nudInvestorSellAmount.Value += GlobalData.sellUnit;
             }
             else if (e.KeyCode == Keys.Down)
             {
                 if (nudInvestorSellAmount.Value > 0)
                 {
-                    nudInvestorSellAmount.Value = Math.Max(nudInvestorSellAmount.Minimum, nudInvestorSellAmount.Value - GlobalData.sellPrice);
+                    nudInvestorSellAmount.Value = Math.Max(nudInvestorSellAmount.Minimum, nudInvestorSellAmount.Value - GlobalData.sellUnit);
                 }
             }
         }
@@ -209,13 +209,13 @@ namespace Alnonex.Framework.AddIns
         /// <summary>离开数量框：须为交易单位的整数倍且不超过可卖数量（只提示，不改数量）</summary>
         private void nudInvestorSellAmount_Leave(object sender, EventArgs e)
         {
-            if (GlobalData.sellPrice == 0)
+            if (GlobalData.sellUnit == 0)
             {
                 return;
             }
-            if (nudInvestorSellAmount.Value % GlobalData.sellPrice != 0)
+            if (nudInvestorSellAmount.Value % GlobalData.sellUnit != 0)
             {
-                showTip(GlobalData.sellAmountText + "必须是" + GlobalData.sellPrice + "的整数倍，请重新输入！");
+                showTip(GlobalData.sellAmountText + "必须是" + GlobalData.sellUnit + "的整数倍，请重新输入！");
                 return;
             }
             decimal maxValue = tbInvestorSellMax.Text != "" ? Convert.ToDecimal(tbInvestorSellMax.Text) : 0;

@@ -122,10 +122,10 @@ namespace Trade.Orders.Tests
             {
                 F.Call(f.View, "btnBuy_Click", null, EventArgs.Empty);
                 object buy = F.Get(f.UcTrade, "PanelBuy");
-                GlobalData.buyPrice = tradeBizUnity.getBuyUnit("600001");   // the trade unit, as picking the code sets it
+                GlobalData.buyUnit = tradeBizUnity.getBuyUnit("600001");   // as picking the code sets it
                 ((Control)F.Get(buy, "tbMaxbuy")).Text = "9718";
                 F.Call(buy, "hsButton2_Click", null, EventArgs.Empty);
-                GlobalData.buyPrice = 0;
+                GlobalData.buyUnit = 0;
                 Assert.Equal(9718m, Nup(F.Get(buy, "NupBuyAmount")));
             }
         }
@@ -360,8 +360,8 @@ namespace Trade.Orders.Tests
             using (F f = new F())
             {
                 F.Call(f.View, "btnLeftInvestorSell_LinkClicked", null, null);
-                decimal lot = GlobalData.sellPrice;
-                GlobalData.sellPrice = 100m;
+                decimal lot = GlobalData.sellUnit;
+                GlobalData.sellUnit = 100m;
                 try
                 {
                     object amount = F.Get(f.View, "nudInvestorSellAmount");
@@ -369,7 +369,7 @@ namespace Trade.Orders.Tests
                     F.Call(f.View, "nudInvestorSellAmount_KeyDown", amount, new KeyEventArgs(Keys.Down));
                     Assert.Equal(0m, Nup(amount));
                 }
-                finally { GlobalData.sellPrice = lot; }
+                finally { GlobalData.sellUnit = lot; }
             }
         }
 
@@ -404,14 +404,14 @@ namespace Trade.Orders.Tests
             {
                 F.Call(f.View, "btnBuy_Click", null, EventArgs.Empty);
                 object buy = F.Get(f.UcTrade, "PanelBuy");
-                GlobalData.buyPrice = 100m;
+                GlobalData.buyUnit = 100m;
                 try
                 {
                     SetNup(F.Get(buy, "NupBuyAmount"), 50m);
                     F.Call(buy, "nupBuyAmount_KeyDown", null, new KeyEventArgs(Keys.Down));
                     Assert.Equal(0m, Nup(F.Get(buy, "NupBuyAmount")));
                 }
-                finally { GlobalData.buyPrice = 0; }
+                finally { GlobalData.buyUnit = 0; }
             }
         }
 
@@ -436,15 +436,15 @@ namespace Trade.Orders.Tests
                 F.Call(f.View, "btnSell_Click", null, EventArgs.Empty);
                 object sell = F.Get(f.UcTrade, "PanelSell");
                 NumericUpDown amount = (NumericUpDown)F.Get(sell, "SellAmount");
-                decimal unit = GlobalData.sellPrice;
-                GlobalData.sellPrice = 100;
+                decimal unit = GlobalData.sellUnit;
+                GlobalData.sellUnit = 100;
                 try
                 {
                     amount.Value = 50;
                     F.Call(sell, "sellAmount_KeyDown", amount, new KeyEventArgs(Keys.Down));
                     Assert.Equal(0m, amount.Value);
                 }
-                finally { GlobalData.sellPrice = unit; }
+                finally { GlobalData.sellUnit = unit; }
             }
         }
     }
