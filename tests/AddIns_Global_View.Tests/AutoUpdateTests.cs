@@ -1,4 +1,4 @@
-// (c) AutoUpdate.JudgeVersion: the installed Versioninfo.xml against the update server's copy
+// AutoUpdate.JudgeVersion: the installed Versioninfo.xml against the update server's copy
 // (downloaded to ./UpdateTemp/Versioninfo.xml); false means an update is due.
 using System;
 using System.IO;

@@ -1,4 +1,4 @@
-// (a) config.xml loading by tradeBizUnity.initSystemConfig; (d) XML persistence round trips.
+// config.xml loading by tradeBizUnity.initSystemConfig; XML persistence round trips.
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -1,4 +1,4 @@
-// (f) tradeBizUnity.GetDataTable, the Excel import behind the pre-buy / pre-sell screens: a sheet
+// tradeBizUnity.GetDataTable, the Excel import behind the pre-buy / pre-sell screens: a sheet
 // written with NPOI is read back, first row as column names, columns picked and renamed by the caller.
 using System.Collections.Generic;
 using System.Data;

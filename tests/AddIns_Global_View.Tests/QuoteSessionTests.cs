@@ -1,6 +1,6 @@
-// (e) issue 7 through 004's own code: GlobalData's H5 session (set up as the start does it, see
+// The quote session through 004's own code: GlobalData's H5 session (set up as the start does it, see
 // QuoteStart) against the stand-in quote server: product list, snapshot, trend, K-lines, a pushed
-// change; (b) code/name lookup on the product list it loaded; the update session's download.
+// change; code/name lookup on the product list it loaded; the update session's download.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -75,7 +75,7 @@ namespace AddIns_Global_View.Tests
             Assert.Contains("XSHG.ESA", GlobalData.codeTypeCNameList.Keys);
         }
 
-        // (b) the lookups over GlobalData.stockInfoDataT
+        // The lookups over GlobalData.stockInfoDataT
         [Fact]
         public void LooksUpCodesAndNames()
         {
