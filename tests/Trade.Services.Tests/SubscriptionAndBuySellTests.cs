@@ -9,10 +9,10 @@ using Xunit.Abstractions;
 namespace Trade.Services.Tests
 {
     /// <summary>Subscription (place, query, cancel) and the buy half of buy-and-sell side by side.</summary>
-    public class JobTests
+    public class SubscriptionAndBuySellTests
     {
         readonly ITestOutputHelper log;
-        public JobTests(ITestOutputHelper log) { this.log = log; }
+        public SubscriptionAndBuySellTests(ITestOutputHelper log) { this.log = log; }
 
         static void SetNup(object nup, decimal v) { nup.GetType().GetProperty("Value").SetValue(nup, v, null); }
 

@@ -9,11 +9,11 @@ using Xunit.Abstractions;
 
 namespace Trade.Services.Tests
 {
-    /// <summary>Branches that compared curItemID with names the left menu never sets, now named as the menu sets them.</summary>
-    public class NameMendTests
+    /// <summary>Branches that compare GlobalData.curItemID with the ids the left menu sets.</summary>
+    public class LeftMenuItemIdTests
     {
         readonly ITestOutputHelper log;
-        public NameMendTests(ITestOutputHelper log) { this.log = log; }
+        public LeftMenuItemIdTests(ITestOutputHelper log) { this.log = log; }
 
         static void SetNup(object nup, decimal v) { nup.GetType().GetProperty("Value").SetValue(nup, v, null); }
 
