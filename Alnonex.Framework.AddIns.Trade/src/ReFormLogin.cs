@@ -149,14 +149,14 @@ namespace Alnonex.Framework.AddIns
                 }
 
                 // 校验账号密码
-                DataTable verify = request(331100,
+                DataTable verify = request(FunctionID.JIAO_YAN_ACCOUNT,
                     new List<string> { "account_content", "password", "input_content", "op_entrust_way" },
                     new List<object> { account, password, "1", "7" });
                 string error = errorOf(verify);
                 if (error != null) return error;
 
                 // 客户信息：资金账号、姓名、营业部、OTC 账号
-                DataTable info = request(331150,
+                DataTable info = request(FunctionID.ACCOUNT_ACCOUNT_QUERY,
                     new List<string> { "client_id", "password", "op_branch_no", "op_entrust_way" },
                     new List<object> { account, password, 11, "7" });
                 error = errorOf(info);
@@ -216,7 +216,7 @@ namespace Alnonex.Framework.AddIns
         private DataTable request(int functionID, List<string> fieldNames, List<object> fieldValues)
         {
             IT2ESBMessage esbmsg = t2.GetT2Esbmsg(0, functionID);
-            esbmsg.SystemNo = 2;
+            esbmsg.SystemNo = T2DataHandler.DefaultSystemNo;
             try
             {
                 DataTable dt = t2.GetDataTable(esbmsg, fieldNames, fieldValues, 5000);
