@@ -843,7 +843,7 @@ namespace AddIns_Global_View
                     NPOI.SS.UserModel.IRow head = sheet.GetRow(sheet.FirstRowNum);
                     int colCount = 0;
                     for (int r = sheet.FirstRowNum; r <= sheet.LastRowNum; r++)
-                        if (sheet.GetRow(r) != null) colCount = Math.Max(colCount, (int)sheet.GetRow(r).LastCellNum);
+                        if (sheet.GetRow(r) != null) colCount = Math.Max(colCount, sheet.GetRow(r).LastCellNum);
                     for (int c = 0; c < colCount; c++)
                     {
                         string name = head == null ? "" : getExcelCellText(head.GetCell(c));

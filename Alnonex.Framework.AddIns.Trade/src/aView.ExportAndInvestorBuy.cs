@@ -33,7 +33,7 @@ namespace Alnonex.Framework.AddIns
 
             // Each branch below opens ExportForm modally over one grid, with a file title and that
             // grid's view.
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftBuy)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuy)
             {
                 ExportForm exportFormBuy = new ExportForm("持仓记录", this.ucTrade1.dgvHoldViewBuy);
                 exportFormBuy.StartPosition = FormStartPosition.Manual;
@@ -43,7 +43,7 @@ namespace Alnonex.Framework.AddIns
                 exportFormBuy.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftSell)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSell)
             {
                 ExportForm exportFormSell = new ExportForm("持仓记录", this.ucTrade1.UcSellView1.dgvHoldView);
                 exportFormSell.StartPosition = FormStartPosition.Manual;
@@ -51,7 +51,7 @@ namespace Alnonex.Framework.AddIns
                 exportFormSell.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftJiaoGe)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftJiaoGe)
             {
                 ExportForm exportFormJioGe = new ExportForm("交割记录", this.ucTrade1.UcDeliveryQuery1.DgvJiaoGeView);
                 exportFormJioGe.StartPosition = FormStartPosition.Manual;
@@ -59,7 +59,7 @@ namespace Alnonex.Framework.AddIns
                 exportFormJioGe.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftAppointmentHosting)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftAppointmentHosting)
             {
                 ExportForm exportFormAppointment = new ExportForm("预约信息记录", this.ucTrade1.UcAppointment1.DgvAppointmentHostingView);
                 exportFormAppointment.StartPosition = FormStartPosition.Manual;
@@ -68,7 +68,7 @@ namespace Alnonex.Framework.AddIns
                 return;
             }
 
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftProductInfo)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftProductInfo)
             {
                 ExportForm exportFormProductInfo = new ExportForm(GlobalData.productName + "信息记录", this.ucTrade1.UcProductInfo1.DgvProductInfoView);
                 exportFormProductInfo.StartPosition = FormStartPosition.Manual;
@@ -76,7 +76,7 @@ namespace Alnonex.Framework.AddIns
                 exportFormProductInfo.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftSpaySkfare)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftSpaySkfare)
             {
                 ExportForm exportForm = new ExportForm("保管费明细记录", this.ucTrade1.ucSpayFare1.spaySkfareGridView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -84,7 +84,7 @@ namespace Alnonex.Framework.AddIns
                 exportForm.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftDelivery)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDelivery)
             {
                 ExportForm exportForm = new ExportForm("提货申请记录", this.ucTrade1.UcDelivery1.DgvViewDelivery);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -92,7 +92,7 @@ namespace Alnonex.Framework.AddIns
                 exportForm.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftTouPiaoBiaoJue)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftTouPiaoBiaoJue)
             {
                 ExportForm exportForm = new ExportForm("退市表决" + GlobalData.productName + "记录", this.ucTrade1.UcVote1.DgvTouPiaoBiaoJueView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -100,7 +100,7 @@ namespace Alnonex.Framework.AddIns
                 exportForm.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBuyAndSell)
             {
                 ExportForm exportForm = new ExportForm("持仓记录", this.ucTrade1.UcBuyAndSell1.DgvHoldAmountView9);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -108,7 +108,7 @@ namespace Alnonex.Framework.AddIns
                 exportForm.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanBuy)
             {
                 ExportForm exportForm = new ExportForm("埋买单记录", this.ucTrade1.UcPreBuy1.DgvMaiDanBuyView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -117,7 +117,7 @@ namespace Alnonex.Framework.AddIns
                 return;
             }
 
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftMaiDanSell)
             {
                 ExportForm exportForm = new ExportForm("埋卖单记录", this.ucTrade1.UcPreSell1.DgvMaiDanSellView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -127,27 +127,27 @@ namespace Alnonex.Framework.AddIns
             }
             // These four order-list items are exported through their own export-button handlers,
             // which are called with null sender and args.
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftCancle)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCancle)
             {
                 this.btnCDOut_Click(null, null);
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftHold)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHold)
             {
                 this.btnCCOut_Click(null, null);
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftOrder)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftOrder)
             {
                 this.btnDDOut_Click(null, null);
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftDeal)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftDeal)
             {
                 this.btnCJOut_Click(null, null);
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftHistoryOrder)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHistoryOrder)
             {
                 ExportForm exportForm = new ExportForm("历史委托记录", this.ucTrade1.UcOrderHistory1.DgvHistoryOrderView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -155,7 +155,7 @@ namespace Alnonex.Framework.AddIns
                 exportForm.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftHistoryDeal)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftHistoryDeal)
             {
                 ExportForm exportForm = new ExportForm("历史成交记录", this.ucTrade1.UcTransactionHistory1.DgvViewHistoryDeal);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -163,7 +163,7 @@ namespace Alnonex.Framework.AddIns
                 exportForm.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftBankToEx)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankToEx)
             {
                 ExportForm exportForm = new ExportForm("出入金记录", this.ucTrade1.UcBankToEx1.DgvPaymentQueryView1);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -172,7 +172,7 @@ namespace Alnonex.Framework.AddIns
                 return;
             }
 
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftExToBank)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftExToBank)
             {
                 ExportForm exportForm = new ExportForm("出金记录", this.ucTrade1.UcExToBank1.DgvPaymentQueryView2);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -180,7 +180,7 @@ namespace Alnonex.Framework.AddIns
                 exportForm.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftTransfer)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftTransfer)
             {
                 ExportForm exportForm = new ExportForm("出入金记录流水", this.ucTrade1.UcTransfer1.DgvPaymentHisToryQueryView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -188,7 +188,7 @@ namespace Alnonex.Framework.AddIns
                 exportForm.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftPeiHao)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftPeiHao)
             {
                 ExportForm exportForm = new ExportForm("配号信息", this.ucTrade1.UcDistribution1.DgvPeiHaoView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -196,7 +196,7 @@ namespace Alnonex.Framework.AddIns
                 exportForm.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftZhongQian)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftZhongQian)
             {
                 ExportForm exportForm = new ExportForm("中签信息", this.ucTrade1.UcLottery1.DgvZhongQianView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -205,7 +205,7 @@ namespace Alnonex.Framework.AddIns
                 return;
             }
             // This shares the lottery grid with 中签查询, so both items export the same view.
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftCGSZhongQian)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSZhongQian)
             {
                 ExportForm exportForm = new ExportForm("中签信息", this.ucTrade1.UcLottery1.DgvZhongQianView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -214,7 +214,7 @@ namespace Alnonex.Framework.AddIns
                 return;
             }
 
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftXNBCZ)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftXNBCZ)
             {
                 ExportForm exportForm = new ExportForm("可充币信息", this.ucTrade1.UcChongBi.dgvChongBiView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -222,7 +222,7 @@ namespace Alnonex.Framework.AddIns
                 exportForm.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftXNBCX)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftXNBCX)
             {
                 ExportForm exportForm = new ExportForm("充币记录", this.ucTrade1.UcChongBiRecord.dgvChongBiRecordView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -231,7 +231,7 @@ namespace Alnonex.Framework.AddIns
                 return;
             }
 
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftBankToExHK)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftBankToExHK)
             {
                 ExportForm exportForm = new ExportForm("入金记录", this.ucTrade1.UcBankToExHK1.DgvPaymentQueryHK1View);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -240,7 +240,7 @@ namespace Alnonex.Framework.AddIns
                 return;
             }
 
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftQuitInfo)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitInfo)
             {
                 ExportForm exportForm = new ExportForm("现金退市信息", this.ucTrade1.ucQuitFunc1.DgvQuitInfoView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -248,7 +248,7 @@ namespace Alnonex.Framework.AddIns
                 exportForm.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftQuitOprInfo)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitOprInfo)
             {
                 ExportForm exportForm = new ExportForm("现金退市记录", this.ucTrade1.ucQuitOprInfo1.DgvQuitOprInfoView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -257,7 +257,7 @@ namespace Alnonex.Framework.AddIns
                 return;
             }
 
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftQuitInfoQY)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitInfoQY)
             {
                 ExportForm exportForm = new ExportForm("权益退市信息", this.ucTrade1.ucQuitFuncQY1.DgvQuitInfoView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -265,7 +265,7 @@ namespace Alnonex.Framework.AddIns
                 exportForm.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftQuitOprInfoQY)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftQuitOprInfoQY)
             {
                 ExportForm exportForm = new ExportForm("权益退市记录", this.ucTrade1.ucQuitOprInfoQY1.DgvQuitOprInfoView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -274,7 +274,7 @@ namespace Alnonex.Framework.AddIns
                 return;
             }
 
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftExToBankHK)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftExToBankHK)
             {
                 ExportForm exportForm = new ExportForm("出金记录", this.ucTrade1.UcExToBankHK1.DgvPaymentQueryHK2View);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -282,7 +282,7 @@ namespace Alnonex.Framework.AddIns
                 exportForm.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftTransferHK)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftTransferHK)
             {
                 ExportForm exportForm = new ExportForm("出入金历史记录流水", this.ucTrade1.UcTransferHK1.DgvPaymentHisToryQueryHKView);
                 exportForm.StartPosition = FormStartPosition.Manual;
@@ -290,29 +290,29 @@ namespace Alnonex.Framework.AddIns
                 exportForm.ShowDialog();
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftShengGou)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGou)
             {
                 showOutForm("可申购代码记录", this.ucTrade1.UcPurchase1.DgvShenGouView);
                 return;
             }
             // The purchaser item exports the same grid as btnLeftShengGou.
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftCGSShengGou)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGou)
             {
                 showOutForm("可申购代码记录", this.ucTrade1.UcPurchase1.DgvShenGouView);
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftShengGouFund)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGouFund)
             {
                 showOutForm("申购记录", this.ucTrade1.UcPurchaseFund1.DgvShenGouFundView);
                 return;
             }
             // The qr variant exports the same grid as 认购申购_申购.
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftCGSShengGouFund)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftCGSShengGouFund)
             {
                 showOutForm("申购记录", this.ucTrade1.UcPurchaseFund1.DgvShenGouFundView);
                 return;
             }
-            if ((int)GlobalData.curItemID == (int)GlobalData.LeftBtnNameEnum.btnLeftShengGouFundHistory)
+            if (GlobalData.curItemID == GlobalData.LeftBtnNameEnum.btnLeftShengGouFundHistory)
             {
                 showOutForm("申购归档记录", this.ucTrade1.UcPurchaseFundHistory1.DgvShenGouFundViewHistory);
                 return;

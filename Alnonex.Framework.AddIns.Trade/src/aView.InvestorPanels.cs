@@ -107,7 +107,7 @@ namespace Alnonex.Framework.AddIns
                     keyBoardForm.keyBoardSendCode += new EventHandler(this.keyBoradSelect_InvestorSell);
                     keyBoardForm.StartPosition = FormStartPosition.Manual;
                     keyBoardForm.Size = new Size(140, 197);
-                    keyBoardForm.Location = new Point(Convert.ToInt32((this.Width - 231) / 2 + 73), Convert.ToInt32((this.Height - 249) / 2) + 30);
+                    keyBoardForm.Location = new Point((this.Width - 231) / 2 + 73, (this.Height - 249) / 2 + 30);
                     keyBoardForm.Show();
                 }
                 else

@@ -209,37 +209,37 @@ namespace Alnonex.Framework.Office.Excel.NPOI.DataGridViewExport
         {
             if (color == Color.Black)
             {
-                return (short)global::NPOI.HSSF.Util.HSSFColor.Black.Index;
+                return global::NPOI.HSSF.Util.HSSFColor.Black.Index;
             }
             if (color == Color.White)
             {
-                return (short)global::NPOI.HSSF.Util.HSSFColor.White.Index;
+                return global::NPOI.HSSF.Util.HSSFColor.White.Index;
             }
             if (color == Color.Red)
             {
-                return (short)global::NPOI.HSSF.Util.HSSFColor.Red.Index;
+                return global::NPOI.HSSF.Util.HSSFColor.Red.Index;
             }
             if (color == Color.Green)
             {
-                return (short)global::NPOI.HSSF.Util.HSSFColor.Green.Index;
+                return global::NPOI.HSSF.Util.HSSFColor.Green.Index;
             }
             if (color == Color.Blue)
             {
-                return (short)global::NPOI.HSSF.Util.HSSFColor.Blue.Index;
+                return global::NPOI.HSSF.Util.HSSFColor.Blue.Index;
             }
             if (color == Color.Yellow)
             {
-                return (short)global::NPOI.HSSF.Util.HSSFColor.Yellow.Index;
+                return global::NPOI.HSSF.Util.HSSFColor.Yellow.Index;
             }
             if (color == Color.Orange)
             {
-                return (short)global::NPOI.HSSF.Util.HSSFColor.Orange.Index;
+                return global::NPOI.HSSF.Util.HSSFColor.Orange.Index;
             }
             if (color == Color.Gray)
             {
-                return (short)global::NPOI.HSSF.Util.HSSFColor.Grey80Percent.Index;
+                return global::NPOI.HSSF.Util.HSSFColor.Grey80Percent.Index;
             }
-            return (short)global::NPOI.HSSF.Util.HSSFColor.Black.Index;
+            return global::NPOI.HSSF.Util.HSSFColor.Black.Index;
         }
 
         /// <summary>

@@ -395,7 +395,7 @@ namespace H5Server
                 case "business_balance": return p.Turnover;
                 case "circulation_amount": return p.CirculationShares;
                 case "current_amount": return p.Ticks.Count > 0 ? p.Ticks[p.Ticks.Count - 1].Amount : 0UL;
-                case "entrust_rate": return (long)p.BidQty.Sum(q => (long)q) - p.OfferQty.Sum(q => (long)q);
+                case "entrust_rate": return p.BidQty.Sum(q => (long)q) - p.OfferQty.Sum(q => (long)q);
                 case "high_px": return p.High;
                 case "low_px": return p.Low;
                 case "offer_price1": return p.OfferPx[0];
