@@ -30,11 +30,11 @@ namespace Alnonex.Framework.AddIns
             Label lblAddress = new Label { Location = new Point(15, 42), Size = new Size(430, 20), Text = "充币地址（请向此地址转入）：" };
             tbAddress = new TextBox { Location = new Point(15, 65), Size = new Size(430, 21), ReadOnly = true, Text = address };
             Button btnCopy = new Button { Text = "复制地址", Location = new Point(190, 108), Size = new Size(80, 28) };
-            Button btnReflash = new Button { Text = "刷新钱包", Location = new Point(278, 108), Size = new Size(80, 28) };
+            Button btnRefresh = new Button { Text = "刷新钱包", Location = new Point(278, 108), Size = new Size(80, 28) };
             Button btnClose = new Button { Text = "关闭", Location = new Point(366, 108), Size = new Size(80, 28), DialogResult = DialogResult.Cancel };
             btnCopy.Click += btnCopy_Click;
-            btnReflash.Click += btnReflash_Click;
-            this.Controls.AddRange(new Control[] { lblCoin, lblAddress, tbAddress, btnCopy, btnReflash, btnClose });
+            btnRefresh.Click += btnRefresh_Click;
+            this.Controls.AddRange(new Control[] { lblCoin, lblAddress, tbAddress, btnCopy, btnRefresh, btnClose });
             this.CancelButton = btnClose;
         }
 
@@ -46,7 +46,7 @@ namespace Alnonex.Framework.AddIns
             }
         }
 
-        private void btnReflash_Click(object sender, EventArgs e)
+        private void btnRefresh_Click(object sender, EventArgs e)
         {
             if (sendReflashWallet != null)
             {

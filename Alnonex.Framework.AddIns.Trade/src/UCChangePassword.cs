@@ -24,7 +24,7 @@ namespace Alnonex.Framework.AddIns
         private readonly hsLabelTextBox tbConfirmPassword;
         private readonly hsButton btnChangePasswordOK;
         private readonly hsButton btnChangePasswordCancel;
-        private WebBrowser passwordWebBrowers;
+        private WebBrowser passwordWebBrowser;
 
         public UCChangePassword()
         {
@@ -77,12 +77,12 @@ namespace Alnonex.Framework.AddIns
         {
             get
             {
-                if (passwordWebBrowers == null)
+                if (passwordWebBrowser == null)
                 {
-                    passwordWebBrowers = new WebBrowser { Dock = DockStyle.Fill, ScriptErrorsSuppressed = true };
-                    panelChangePasswordWeb.Controls.Add(passwordWebBrowers);
+                    passwordWebBrowser = new WebBrowser { Dock = DockStyle.Fill, ScriptErrorsSuppressed = true };
+                    panelChangePasswordWeb.Controls.Add(passwordWebBrowser);
                 }
-                return passwordWebBrowers;
+                return passwordWebBrowser;
             }
         }
 

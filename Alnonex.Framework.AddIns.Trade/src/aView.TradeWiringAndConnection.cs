@@ -339,9 +339,9 @@ namespace Alnonex.Framework.AddIns
         {
             // The key "ConnetStatusItem" must match the spelling used when the item was registered
             // in the WorkItem.
-            ConnectStatusItem cjc = (ConnectStatusItem)base.AddInController.WorkItem.Items.Get("ConnetStatusItem")
+            ConnectStatusItem statusItem = (ConnectStatusItem)base.AddInController.WorkItem.Items.Get("ConnetStatusItem")
                 ?? base.AddInController.WorkItem.Items.Add(new ConnectStatusItem(toolStripLabel5), "ConnetStatusItem");
-            cjc.changeConnectStatus(sender as String);
+            statusItem.changeConnectStatus(sender as String);
         }
 
 

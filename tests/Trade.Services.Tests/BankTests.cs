@@ -203,7 +203,7 @@ namespace Trade.Services.Tests
                 h.OnDialog = f =>
                 {
                     shown = f.Controls.OfType<TextBox>().Single().Text;
-                    Harness.Call(f, "btnReflash_Click", null, EventArgs.Empty);
+                    Harness.Call(f, "btnRefresh_Click", null, EventArgs.Empty);
                 };
                 Harness.Call(uc, "getAddress", usdt);
                 Assert.True(Harness.PumpUntil(() => shown != null && address() != before), "address dialog or wallet refresh missing: " + string.Join(" | ", h.Boxes));
