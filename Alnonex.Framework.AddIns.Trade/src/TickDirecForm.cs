@@ -3,7 +3,6 @@ using Alnonex.Framework.HSControls;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Alnonex.Framework.HSControls;
 using AddIns_Global_View;
 using Microsoft.VisualBasic.PowerPacks;
 using System.Collections.Generic;

@@ -47,11 +47,7 @@ namespace Alnonex.Framework.AddIns
             {
                 str = balance.ToString();
             }
-            if (str.Length < 4)
-            {
-                str = str;
-            }
-            else if (str.Length >= 4 && str.Length < 7)
+            if (str.Length >= 4 && str.Length < 7)
             {
                 // Each further Insert counts from the end of the string already lengthened by
                 // earlier commas, hence the offsets 3, 7, 11, 15 (three digits plus one comma per
