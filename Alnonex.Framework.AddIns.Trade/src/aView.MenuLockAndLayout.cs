@@ -8,7 +8,7 @@ using AddIns_Global_View;
 namespace Alnonex.Framework.AddIns
 {
     /// <summary>
-    /// aView 中由各处调用、但原文件里没有的成员：左侧菜单的港币出入金与互报买卖、“提货申请”菜单项、
+    /// aView 的这些成员：左侧菜单的港币出入金与互报买卖、“提货申请”菜单项、
     /// 登录（锁定）面板的退出/取消/软键盘标签、状态栏连接标签、行情代码切换与列设置、键盘精灵选码、
     /// 尺寸变化时的布局（resizeKeepingTradeAreaRatio / aView_SizeChanged）、交易主题图片（initImage）与主窗口标题（addFormCaption）。
     /// </summary>

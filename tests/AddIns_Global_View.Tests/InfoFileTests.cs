@@ -1,4 +1,4 @@
-// F10 资讯 through 004's own code against the stand-in quote server: the info config file
+// F10 资讯 through AddIns_Global_View's own code against the stand-in quote server: the info config file
 // (file type 3, infopath.txt) and its 深证F10资讯路径 line, the code's section index (info/<code>.CAP) and
 // content (info/<code>.TXT), and one section's text read back from its index/count.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// The quote session through 004's own code: GlobalData's H5 session (set up as the start does it, see
+// The quote session through AddIns_Global_View's own code: GlobalData's H5 session (set up as the start does it, see
 // QuoteStart) against the stand-in quote server: product list, snapshot, trend, K-lines, a pushed
 // change; code/name lookup on the product list it loaded; the update session's download.
 using System;

@@ -1,4 +1,4 @@
-// What the start program (Alnonex.Client/Program.cs, StartQuote and CheckUpdate) does to set up 004's
+// What the start program (Alnonex.Client/Program.cs, StartQuote and CheckUpdate) does to set up AddIns_Global_View's
 // GlobalData for quotes: the quote server list, the market table, the H5 session with SdkCallback's
 // handlers, the product list, IH5Adapter, and the update session. Not called from the Client: StartQuote
 // is private, reads config.xml beside Application.StartupPath (the test runner's folder here) instead of

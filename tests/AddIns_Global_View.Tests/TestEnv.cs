@@ -1,4 +1,4 @@
-// Shared helpers for the AddIns_Global_View (004) tests. The 004 code keeps its state in static
+// Shared helpers for the AddIns_Global_View tests. Its code keeps its state in static
 // fields (GlobalData, tradeBizUnity, UpdateData), so the tests run one at a time.
 using System;
 using System.Collections.Generic;
@@ -11,7 +11,7 @@ namespace AddIns_Global_View.Tests
 {
     internal static class TestEnv
     {
-        /// <summary>The test output folder, where the build puts 004's data files (config.xml, ...).</summary>
+        /// <summary>The test output folder, where the build puts AddIns_Global_View's data files (config.xml, ...).</summary>
         public static readonly string BinDir = AppDomain.CurrentDomain.BaseDirectory;
 
         public static string NewTempDir()
@@ -35,7 +35,7 @@ namespace AddIns_Global_View.Tests
         }
 
         /// <summary>
-        /// Some 004 readers take their file from Application.StartupPath, which under the xunit console
+        /// Some AddIns_Global_View readers take their file from Application.StartupPath, which under the xunit console
         /// is the runner's folder, not this one. Puts the shipped copies of the named data files there
         /// for the duration of a test and puts back whatever was there before.
         /// </summary>

@@ -11,7 +11,7 @@ namespace Alnonex.Framework.AddIns.Tests
 {
     /// <summary>
     /// One real main window for all tests (the first controller's work item is the global
-    /// AddInWorkItem). The 001 and quote types are indexed as the AddIns scan would index them.
+    /// AddInWorkItem). The Alnonex.Framework.AddIns and quote types are indexed as the AddIns scan would index them.
     /// </summary>
     [CollectionDefinition("MainWindow")]
     public class MainWindowCollection : ICollectionFixture<MainWindowCollection>, IDisposable
@@ -39,7 +39,7 @@ namespace Alnonex.Framework.AddIns.Tests
                             .Where(a => a is AddInPartAttribute || a is AddInToolStripItemAttribute))
                             if (!Utilities.IO.AddInObjectInfoList.Exists(i => i.Type == type && i.Attribute.GetType() == a.GetType()))
                                 Utilities.IO.AddInObjectInfoList.Add(new AddInObjectInfo<Attribute>("Alnonex.Framework.AddIns.dll", type, a));
-                    // The shipped home document holds the trading view (006), which these tests do not load.
+                    // The shipped home document holds the trading view (Alnonex.Framework.AddIns.Trade), which these tests do not load.
                     System.IO.File.Delete(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Documents", "HomePage.xml"));
                     form = new MainForm();
                     form.Show();

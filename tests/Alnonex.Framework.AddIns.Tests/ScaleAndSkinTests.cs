@@ -12,7 +12,7 @@ using Xunit;
 
 namespace Alnonex.Framework.AddIns.Tests
 {
-    /// <summary>A part with a placed child, which AddInPartBase scales (001's own views keep their size).</summary>
+    /// <summary>A part with a placed child, which AddInPartBase scales (Alnonex.Framework.AddIns's own views keep their size).</summary>
     [AddInPart("测试缩放插件", "Tests", "tests", "1.0", "缩放测试")]
     public class ScalablePart : Alnonex.Framework.UIFrame.AddInPartBase
     {

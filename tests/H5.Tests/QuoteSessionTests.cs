@@ -1,4 +1,4 @@
-// The H5 SDK stand-in against the stand-in quote server, used the way 004's GlobalData uses the SDK:
+// The H5 SDK stand-in against the stand-in quote server, used the way AddIns_Global_View's GlobalData uses the SDK:
 // connect, log in, product list (2002/2003), snapshot (3001), trend (6001), K-lines (6002/6003),
 // and a pushed change after a subscription (4001).
 using System;

@@ -1,5 +1,5 @@
-// The quote screens of 006 (UCQuoteEx, UCQuotationPanel, TickDirecForm) against the stand-in quote
-// server, started in-process on a free port and joined to 004's GlobalData as the start does it.
+// The quote screens of Alnonex.Framework.AddIns.Trade (UCQuoteEx, UCQuotationPanel, TickDirecForm) against the stand-in quote
+// server, started in-process on a free port and joined to AddIns_Global_View's GlobalData as the start does it.
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -45,7 +45,7 @@ namespace Trade.View.Tests
         }
 
         /// <summary>
-        /// Files that 004 reads from Application.StartupPath (the runner's folder here) and writes
+        /// Files that AddIns_Global_View reads from Application.StartupPath (the runner's folder here) and writes
         /// to the working folder: both are made the runner's folder, and the files are put back after.
         /// </summary>
         sealed class BesideRunner : IDisposable
