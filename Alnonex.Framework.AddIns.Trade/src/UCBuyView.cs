@@ -93,7 +93,7 @@ namespace Alnonex.Framework.AddIns
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
                 // Convert.ToDecimal throws if the value is not numeric.
-                e.DisplayText = String.Format("{0:0.000}", Convert.ToDecimal(e.Value));
+                e.DisplayText = String.Format("{0:0.000}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "income_balance_ratio")
             {
@@ -103,7 +103,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
 
             if (e.Column.FieldName == "last_price")
@@ -114,7 +114,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "market_value")
             {
@@ -124,7 +124,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
 
             if (e.Column.FieldName == "income_balance")
@@ -135,7 +135,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
 
             if (e.Column.FieldName == "YKBI")
@@ -146,7 +146,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = String.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
 
         }

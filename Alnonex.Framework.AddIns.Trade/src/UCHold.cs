@@ -91,15 +91,14 @@ namespace Alnonex.Framework.AddIns
                 }
                 if (Convert.ToString(e.DisplayText).Contains("¥"))
                 {
-                    // The stripped text is overwritten on the next line from e.Value, so only the
-                    // two-decimal format reaches the grid; if e.Value itself is a string starting
-                    // with the currency sign, Convert.ToDecimal would throw.
+                    // The stripped text is overwritten on the next line from e.Value, with the sign
+                    // trimmed, so only the two-decimal format reaches the grid.
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
                 // Formats to two decimals with truncating rounding rules of decimal formatting,
                 // e.g. 1234.5 shows as "1234.50"; an empty display text returns earlier so a null
                 // value is never converted here.
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "enable_balance")
             {
@@ -111,7 +110,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "asset_balance")
             {
@@ -123,7 +122,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "current_balance")
             {
@@ -135,7 +134,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "en_money_type")
             {
@@ -170,7 +169,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.000}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.000}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "income_balance_ratio")
             {
@@ -182,7 +181,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "last_price")
             {
@@ -194,7 +193,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "market_value")
             {
@@ -206,7 +205,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "income_balance")
             {
@@ -218,7 +217,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "YKBI")
             {
@@ -230,7 +229,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
         }
 

@@ -62,7 +62,7 @@ namespace Alnonex.Framework.AddIns
                 }
 
              
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
 
             if (e.Column.FieldName == "business_balance")
@@ -79,7 +79,7 @@ namespace Alnonex.Framework.AddIns
                     }
                 }
 
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "business_date")
             {

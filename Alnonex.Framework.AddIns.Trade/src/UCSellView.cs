@@ -144,7 +144,7 @@ namespace Alnonex.Framework.AddIns
                 }
                 // Cost price shows three decimals, for example 12.3456 becomes "12.346".
                 // Formatting uses e.Value, not the current display text.
-                e.DisplayText = string.Format("{0:0.000}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.000}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "income_balance_ratio")
             {
@@ -155,7 +155,7 @@ namespace Alnonex.Framework.AddIns
                 }
                 // The ratio, last price, market value, income and YKBI columns use two decimals,
                 // for example 3.14159 becomes "3.14".
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "last_price")
             {
@@ -164,7 +164,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "market_value")
             {
@@ -173,7 +173,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "income_balance")
             {
@@ -182,7 +182,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "YKBI")
             {
@@ -191,7 +191,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
         }
 

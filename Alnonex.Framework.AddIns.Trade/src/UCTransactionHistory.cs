@@ -109,7 +109,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "business_balance")
             {
@@ -121,7 +121,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "business_date")
             {
