@@ -305,6 +305,10 @@ namespace AddIns_Global_View
                 }
                 return null;
             }
+            if (requestMessage != null)
+            {
+                requestMessage.Dispose();
+            }
             //读取返回值
             string prodCode = returnMessage.GetItem(RequestNo.H5SDK_TAG_PROD_CODE).GetString(0);
             IGroup trendGroup = returnMessage.GetGroup(RequestNo.H5SDK_TAG_TREND_GRP);
@@ -312,10 +316,6 @@ namespace AddIns_Global_View
             if (trendGroup == null)
                 // 没有数据,返回
             {
-                if (requestMessage != null)
-                {
-                    requestMessage.Dispose();
-                }
                 if (returnMessage != null)
                 {
                     returnMessage.Dispose();
@@ -361,10 +361,6 @@ namespace AddIns_Global_View
                 unit.zhangDie = preClose == 0 ? 0 : Convert.ToDecimal((unit.LastPrice - preClose) / preClose) * 100;
                 list.Add(unit);
                 unit = null;
-            }
-            if (requestMessage != null)
-            {
-                requestMessage.Dispose();
             }
             if (returnMessage != null)
             {
@@ -421,16 +417,16 @@ namespace AddIns_Global_View
                 }
                 return null;
             }
+            if (requestMessage != null)
+            {
+                requestMessage.Dispose();
+            }
             //读取返回值
             string prodCode = returnMessage.GetItem(RequestNo.H5SDK_TAG_PROD_CODE).GetString(0);
             IGroup trendGroup = returnMessage.GetGroup(RequestNo.H5SDK_TAG_TREND_GRP);
             if (trendGroup == null)
                 // 没有数据,返回
             {
-                if (requestMessage != null)
-                {
-                    requestMessage.Dispose();
-                }
                 if (returnMessage != null)
                 {
                     returnMessage.Dispose();
@@ -467,10 +463,6 @@ namespace AddIns_Global_View
                 unit.DealVolume = prePoint;
                 list.Add(unit);
                 unit = null;
-            }
-            if (requestMessage != null)
-            {
-                requestMessage.Dispose();
             }
             if (returnMessage != null)
             {
@@ -554,16 +546,16 @@ namespace AddIns_Global_View
                 }
                 return null;
             }
+            if (requestMessage != null)
+            {
+                requestMessage.Dispose();
+            }
             //读取返回值
             string prodCode = returnMessage.GetItem(RequestNo.H5SDK_TAG_PROD_CODE).GetString(0);
             IGroup trendGroup = returnMessage.GetGroup(RequestNo.H5SDK_TAG_TREND_GRP);
             if (trendGroup == null)
                 // 没有数据,返回
             {
-                if (requestMessage != null)
-                {
-                    requestMessage.Dispose();
-                }
                 if (returnMessage != null)
                 {
                     returnMessage.Dispose();
@@ -592,10 +584,6 @@ namespace AddIns_Global_View
                 unit.DealVolume = record.GetItem(RequestNo.H5SDK_TAG_BUSINESS_AMOUNT).GetInt64(0) / shareCount;
                 list.Add(unit);
                 unit = null;
-            }
-            if (requestMessage != null)
-            {
-                requestMessage.Dispose();
             }
             if (returnMessage != null)
             {

@@ -287,15 +287,15 @@ namespace AddIns_Global_View
                 }
                 return null;
             }
+            if (requestMessage != null)
+            {
+                requestMessage.Dispose();
+            }
             //获取应答包中商品域的组对象
             IGroup outGroup = recvMessage.GetGroup(RequestNo.H5SDK_TAG_PROD_GRP);
             if (outGroup == null)
             {
                 recvMessage.Dispose();
-                if (requestMessage != null)
-                {
-                    requestMessage.Dispose();
-                }
                 return null;
             }
 
@@ -442,14 +442,10 @@ namespace AddIns_Global_View
                 }
             }
 
-            // recvMessage and requestMessage are disposed here on success.
+            // recvMessage is disposed here on success; requestMessage right after the call.
             if (recvMessage != null)
             {
                 recvMessage.Dispose();
-            }
-            if (requestMessage != null)
-            {
-                requestMessage.Dispose();
             }
             return box;
         }
@@ -508,15 +504,15 @@ namespace AddIns_Global_View
                 }
                 return null;
             }
+            if (requestMessage != null)
+            {
+                requestMessage.Dispose();
+            }
             //获取应答包中商品域的组对象
             IGroup outGroup = recvMessage.GetGroup(RequestNo.H5SDK_TAG_PROD_GRP);
             if (outGroup == null)
             {
                 recvMessage.Dispose();
-                if (requestMessage != null)
-                {
-                    requestMessage.Dispose();
-                }
                 return null;
             }
 
@@ -654,10 +650,6 @@ namespace AddIns_Global_View
             if (recvMessage != null)
             {
                 recvMessage.Dispose();
-            }
-            if (requestMessage != null)
-            {
-                requestMessage.Dispose();
             }
             return box;
         }
