@@ -54,14 +54,13 @@ namespace Alnonex.Framework.AddIns
                 // An empty value keeps the grid's default text, so it never reaches
                 // Convert.ToDecimal.
                 if (Convert.ToString(e.Value) == "") return;
-                string occurText = Convert.ToString(e.Value);
                 if (Convert.ToString(e.Value).Contains("¥"))
                 {
-                    // The stripped text is then formatted by the next line with two decimals,
-                    // e.g. 12.5 shows as "12.50".
-                    occurText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
+                    // This stripped text is overwritten by the next line, which formats the value
+                    // with its "¥" trimmed and two decimals, e.g. "¥12.5" shows as "12.50".
+                    e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText  =   string.Format(@"{0:0.00}",Convert.ToDecimal(occurText)).ToString();
+                e.DisplayText  =   string.Format(@"{0:0.00}",Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥'))).ToString();
             }
         }
         private void btnInQuery_Click(object sender, EventArgs e)

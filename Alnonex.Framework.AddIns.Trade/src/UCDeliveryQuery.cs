@@ -70,7 +70,7 @@ namespace Alnonex.Framework.AddIns
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
                 // Prices show with two decimals. For example, 12.5 displays as "12.50".
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToString(e.Value).Contains("¥") ? Convert.ToDecimal(e.DisplayText) : Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "occur_balance")
             {
@@ -80,7 +80,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToString(e.Value).Contains("¥") ? Convert.ToDecimal(e.DisplayText) : Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "fare0")
             {
@@ -90,7 +90,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToString(e.Value).Contains("¥") ? Convert.ToDecimal(e.DisplayText) : Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "fare1")
             {
@@ -100,7 +100,7 @@ namespace Alnonex.Framework.AddIns
                 {
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToString(e.Value).Contains("¥") ? Convert.ToDecimal(e.DisplayText) : Convert.ToDecimal(e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             // The report time uses the same time helper as business_time.
             if (e.Column.FieldName == "report_time")

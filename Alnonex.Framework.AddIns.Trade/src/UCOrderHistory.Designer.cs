@@ -120,7 +120,7 @@ namespace Alnonex.Framework.AddIns
                         e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                     }
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).Contains("¥") ? e.DisplayText : e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
 
             if (e.Column.FieldName == "business_price")
@@ -136,7 +136,7 @@ namespace Alnonex.Framework.AddIns
                         e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                     }
                 }
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).Contains("¥") ? e.DisplayText : e.Value));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
             if (e.Column.FieldName == "entrust_date")
             {

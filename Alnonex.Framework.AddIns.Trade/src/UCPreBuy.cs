@@ -206,14 +206,13 @@ namespace Alnonex.Framework.AddIns
             {
                 // An empty price keeps the grid's default text.
                 if (Convert.ToString(e.Value) == "") return;
-                string priceText = Convert.ToString(e.Value);
-                if (priceText.Contains("¥"))
+                if (Convert.ToString(e.Value).Contains("¥"))
                 {
-                    priceText = priceText.Substring(1, priceText.Length - 1);
+                    e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
                 // Prices are shown with two decimals; for example, 12.5 shows as "12.50". The
                 // text after any currency sign must parse as a decimal or this throws.
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(priceText));
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥')));
             }
         }
 

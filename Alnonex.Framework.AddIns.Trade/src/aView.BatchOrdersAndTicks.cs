@@ -199,7 +199,7 @@ namespace Alnonex.Framework.AddIns
                     e.DisplayText = Convert.ToString(e.Value).Substring(1, Convert.ToString(e.Value).Length - 1);
                 }
                 // Two decimals, so 12.5 shows as "12.50".
-                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).Contains("¥") ? e.DisplayText : e.Value)); ;
+                e.DisplayText = string.Format("{0:0.00}", Convert.ToDecimal(Convert.ToString(e.Value).TrimStart('¥'))); ;
             }
 
         }
