@@ -384,6 +384,7 @@ namespace Quote.Screens.Tests
             }
         }
 
+        [Fact]
         public void AdapterAloneLoadsTheBookAndDrawsNoMadeUpOrder()
         {
             System.Reflection.BindingFlags f = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;

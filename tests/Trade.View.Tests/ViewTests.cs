@@ -210,6 +210,7 @@ namespace Trade.View.Tests
             }
         }
 
+        [Fact]
         public void LockoutEndsOverAnHourAfterItStarted()
         {
             using (ViewFixture f = new ViewFixture())
