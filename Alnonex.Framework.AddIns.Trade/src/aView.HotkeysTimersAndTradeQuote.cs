@@ -300,7 +300,7 @@ namespace Alnonex.Framework.AddIns
             // When GetLastInputInfo fails, the idle time is reported as 0, so a failed call never
             // triggers the lock.
             if (!GetLastInputInfo(ref vLastInputInfo)) return 0;
-            else return unchecked((long)(uint)((uint)Environment.TickCount - (uint)vLastInputInfo.dwTime));
+            else return unchecked((uint)Environment.TickCount - vLastInputInfo.dwTime);
         }
 
         /// <summary>
