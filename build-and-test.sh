@@ -11,6 +11,10 @@ for proj in $(grep -o 'tests/[^"]*\.csproj' Alnonex.slnx); do
   name=$(basename "$proj" .csproj)
   # -noreset: the X server stays as it is when its last client (a program a test started) leaves; a reset then
   # refused the test runner's own first connection
-  timeout 900 xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" mono "$runner" "$(dirname "$proj")/bin/Debug/$name.dll" -noshadow -xml "out/test-results/$name.xml" || rc=1
+  xml="out/test-results/$name.xml"
+  run() { timeout 900 xvfb-run -a -s "-screen 0 1280x1024x24 -noreset" mono "$runner" "$(dirname "$proj")/bin/Debug/$name.dll" -noshadow -xml "$xml"; }
+  # Mono's timer thread can die while the runner unloads the test domain after the last test, and the runner
+  # then exits without writing its results. Only such a run, one that left no results, is run once more.
+  run || { [ ! -f "$xml" ] && run; } || rc=1
 done
 exit $rc
