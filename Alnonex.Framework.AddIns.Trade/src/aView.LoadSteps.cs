@@ -524,12 +524,10 @@ namespace Alnonex.Framework.AddIns
             String starttimes = dtStart.ToString("HH:mm:ss");
             string endtimes = dtEnd.ToString("HH:mm:ss");
             List<String> breaktimesss = new List<string>();
-            // With no break times configured the clock thread is never started, so the time and
-            // status labels stay unchanged.
-            if ("" == breaktimes || null == breaktimes) return;
             // Break times are "HHmm~HHmm" pairs separated by commas; breaktimesss stores them
-            // flattened as start, end, start, end.
-            string[] arTimes = breaktimes.Split(',');
+            // flattened as start, end, start, end. A market without a break has none, and the
+            // clock thread still starts.
+            string[] arTimes = ("" == breaktimes || null == breaktimes) ? new string[0] : breaktimes.Split(',');
             if (arTimes.Length != 0)
             {
                 foreach (string item in arTimes)

@@ -402,5 +402,32 @@ namespace Quote.Screens.Tests
                 host.Close();
             }
         }
+
+        /// <summary>A market without a lunch break (its trading-time row has no break time) still gets the status-bar clock.</summary>
+        [Fact]
+        public void ClockRunsForAMarketWithoutABreak()
+        {
+            System.Reflection.BindingFlags f = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            DataRow market = GlobalData.dtTradeTime.Select("MarketType = '" + GlobalData.marketTypes[0] + "'")[0];
+            object breakTime = market["BreakTime"];
+            market["BreakTime"] = "";
+            try
+            {
+                using (Form host = new Form())
+                {
+                    aView view = new aView();
+                    host.Controls.Add(view);
+                    IntPtr handle = view.Handle;
+                    ToolStripItem clock = (ToolStripItem)typeof(aView).GetField("toolStripLabel1", f).GetValue(view);
+                    typeof(aView).GetMethod("setSysTime", f).Invoke(view, null);
+                    DateTime end = DateTime.Now.AddSeconds(8);
+                    DateTime shown;
+                    while (!DateTime.TryParse(clock.Text, out shown) && DateTime.Now < end) Pump(100);
+                    Assert.True(DateTime.TryParse(clock.Text, out shown), "clock: " + clock.Text);
+                    host.Close();
+                }
+            }
+            finally { market["BreakTime"] = breakTime; }
+        }
     }
 }
