@@ -389,46 +389,51 @@ namespace Alnonex.Framework.AddIns
                             {
                                 if (DictionaryHold.ContainsKey(single.StockID))
                                 {
-                                    // DictionaryHold maps a stock ID to its row index in dataT, so
-                                    // it must be rebuilt whenever dataT rows are added, removed or
-                                    // reordered, or a quote updates the wrong row.
-                                    num = DictionaryHold[single.StockID];
-                                    decimal LastPrice = Convert.ToDecimal(dataT.Rows[num]["last_price"]);
-                                    // Skips unchanged prices so an identical tick neither
-                                    // recomputes the row nor rebinds the grid; a row whose stored
-                                    // last_price is DBNull throws here and the quote is dropped by
-                                    // the catch below.
-                                    if (LastPrice == single.last) continue;
-                                    dataT.Rows[num]["last_price"] = single.last;//报价
-                                    decimal CanUseAmount = 0;
-                                    // For "jres" the valuation uses the total holding
-                                    // (current_amount); otherwise it uses the sellable quantity
-                                    // (enable_amount), so value and profit differ between the two
-                                    // modes for the same row.
-                                    if (GlobalData.cresOrJres.Equals("jres"))
+                                    // The rows change on the UI thread: dataT may be bound to a
+                                    // holdings grid that paints or sorts them there.
+                                    Invoke(new Action(() =>
                                     {
-                                        CanUseAmount = Convert.ToDecimal(dataT.Rows[num]["current_amount"]);//总持仓数量
-                                    }
-                                    else
-                                    {
-                                        CanUseAmount = Convert.ToDecimal(dataT.Rows[num]["enable_amount"]);
-                                    }
+                                        // DictionaryHold maps a stock ID to its row index in dataT, so
+                                        // it must be rebuilt whenever dataT rows are added, removed or
+                                        // reordered, or a quote updates the wrong row.
+                                        num = DictionaryHold[single.StockID];
+                                        decimal LastPrice = Convert.ToDecimal(dataT.Rows[num]["last_price"]);
+                                        // Skips unchanged prices so an identical tick neither
+                                        // recomputes the row nor rebinds the grid; a row whose stored
+                                        // last_price is DBNull throws here and the quote is dropped by
+                                        // the catch below.
+                                        if (LastPrice == single.last) return;
+                                        dataT.Rows[num]["last_price"] = single.last;//报价
+                                        decimal CanUseAmount = 0;
+                                        // For "jres" the valuation uses the total holding
+                                        // (current_amount); otherwise it uses the sellable quantity
+                                        // (enable_amount), so value and profit differ between the two
+                                        // modes for the same row.
+                                        if (GlobalData.cresOrJres.Equals("jres"))
+                                        {
+                                            CanUseAmount = Convert.ToDecimal(dataT.Rows[num]["current_amount"]);//总持仓数量
+                                        }
+                                        else
+                                        {
+                                            CanUseAmount = Convert.ToDecimal(dataT.Rows[num]["enable_amount"]);
+                                        }
 
-                                    decimal CostPrice = Convert.ToDecimal(dataT.Rows[num]["cost_price"]);//成本价
-                                    decimal MarketValue = single.last * CanUseAmount;//市值
+                                        decimal CostPrice = Convert.ToDecimal(dataT.Rows[num]["cost_price"]);//成本价
+                                        decimal MarketValue = single.last * CanUseAmount;//市值
 
-                                    dataT.Rows[num]["market_value"] = MarketValue;//市值
-                                    decimal chenben = MarketValue - CostPrice * CanUseAmount;//盈亏余额=市值-成本价*可用数量
-                                    dataT.Rows[num]["income_balance"] = chenben;//盈亏余额
+                                        dataT.Rows[num]["market_value"] = MarketValue;//市值
+                                        decimal chenben = MarketValue - CostPrice * CanUseAmount;//盈亏余额=市值-成本价*可用数量
+                                        dataT.Rows[num]["income_balance"] = chenben;//盈亏余额
 
-                                    decimal chenbiao = CostPrice * CanUseAmount;//盈亏比例=盈亏余额/(成本价*可用数量)
-                                    // Guards the ratio against a zero cost basis (zero cost price
-                                    // or zero quantity): the ratio shows 0 then, and a
-                                    // DivideByZeroException never occurs. Example: cost 10,
-                                    // quantity 200, last 11 gives value 2200, profit 200, ratio
-                                    // 200 / 2000 * 100 = 10.
-                                    dataT.Rows[num]["income_balance_ratio"] = chenbiao == 0 ? 0m : chenben / chenbiao * 100;
-                                    isHadData = true;
+                                        decimal chenbiao = CostPrice * CanUseAmount;//盈亏比例=盈亏余额/(成本价*可用数量)
+                                        // Guards the ratio against a zero cost basis (zero cost price
+                                        // or zero quantity): the ratio shows 0 then, and a
+                                        // DivideByZeroException never occurs. Example: cost 10,
+                                        // quantity 200, last 11 gives value 2200, profit 200, ratio
+                                        // 200 / 2000 * 100 = 10.
+                                        dataT.Rows[num]["income_balance_ratio"] = chenbiao == 0 ? 0m : chenben / chenbiao * 100;
+                                        isHadData = true;
+                                    }));
                                 }
                             }
 

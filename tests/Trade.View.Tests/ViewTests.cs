@@ -169,8 +169,22 @@ namespace Trade.View.Tests
             }
         }
 
+        /// <summary>Notes whether a thread other than the UI thread that looks up a held code is a background one.</summary>
+        sealed class LoopThreadComparer : System.Collections.Generic.IEqualityComparer<string>
+        {
+            readonly int ui = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            public bool? Background;
+            public bool Equals(string a, string b) { return a == b; }
+            public int GetHashCode(string code)
+            {
+                if (System.Threading.Thread.CurrentThread.ManagedThreadId != ui)
+                    Background = System.Threading.Thread.CurrentThread.IsBackground;
+                return code.GetHashCode();
+            }
+        }
+
         [Fact]
-        public void TheHoldingsQuoteLoopDoesNotKeepTheProcessAliveAfterQuit()
+        public void TheHoldingsQuoteLoopRunsInTheBackground_AndChangesTheHeldRowOnTheUIThread()
         {
             using (ViewFixture f = new ViewFixture())
             {
@@ -178,15 +192,18 @@ namespace Trade.View.Tests
                 System.Data.DataTable held = new System.Data.DataTable();
                 held.Columns.Add("last_price", typeof(decimal));
                 held.Rows.Add(1m);
-                bool? background = null;
-                held.ColumnChanging += (s, e) => background = System.Threading.Thread.CurrentThread.IsBackground;
+                int? changedOn = null;
+                held.ColumnChanging += (s, e) => changedOn = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                LoopThreadComparer loop = new LoopThreadComparer();
                 ViewFixture.Set(f.View, "dataT", held);
-                ViewFixture.Set(f.View, "DictionaryHold", new System.Collections.Generic.Dictionary<string, int> { { "600001", 0 } });
+                ViewFixture.Set(f.View, "DictionaryHold", new System.Collections.Generic.Dictionary<string, int>(loop) { { "600001", 0 } });
                 ((System.Collections.Generic.Queue<QuoteData>)ViewFixture.Get(f.View, "queue")).Enqueue(new QuoteData { StockID = "600001", last = 2m });
                 ViewFixture.Call(f.View, "dealHoldTable");
-                Assert.True(ViewFixture.PumpUntil(() => background != null));
+                Assert.True(ViewFixture.PumpUntil(() => changedOn != null));
                 // a foreground thread would keep the process running after 退出 closes the window
-                Assert.True(background.Value);
+                Assert.True(loop.Background.Value);
+                // the row may be bound to a holdings grid, which paints and sorts it on the UI thread
+                Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, changedOn.Value);
             }
         }
 
