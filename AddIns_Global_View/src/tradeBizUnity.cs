@@ -818,7 +818,8 @@ namespace AddIns_Global_View
                 {
                     if (column == "check")
                     {
-                        myDT.Columns.Add(column, typeof(bool));
+                        // A blank 选择 cell in the sheet leaves the row unchecked.
+                        myDT.Columns.Add(column, typeof(bool)).DefaultValue = false;
                     }
                     else
                     {

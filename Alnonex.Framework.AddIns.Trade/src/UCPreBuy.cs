@@ -317,8 +317,8 @@ namespace Alnonex.Framework.AddIns
             for (int i = 0; i < dgvMaiDanBuyView.RowCount; i++)
             {
                 datarow = dgvMaiDanBuyView.GetDataRow(i);
-                // The cast requires every row's check cell to hold a bool. A DBNull, for example
-                // from an imported sheet with blank cells, throws here.
+                // The cast requires every row's check cell to hold a bool. An imported sheet's
+                // blank cell comes in as false (tradeBizUnity.GetDataTable).
                 bool bool_selected = (bool)datarow["check"];
                 if (bool_selected == true)
                 {

@@ -447,5 +447,27 @@ namespace Trade.Orders.Tests
                 finally { GlobalData.sellUnit = unit; }
             }
         }
+
+        /// <summary>预买: an imported row whose 选择 cell is blank comes in unticked, so 确认下单 asks for a tick (reading the blank tick threw).</summary>
+        [Fact]
+        public void PreBuyImportedRowWithABlankTickAsksForATick()
+        {
+            using (F f = new F())
+            {
+                F.Call(f.View, "btnLeftMaiDanBuy_LinkClicked", null, null);
+                F.Pump(500);
+                object pre = F.Get(f.UcTrade, "UcPreBuy1");
+                string sheet = f.FileToOpen = PreOrderSheet("600001", "青花瓷瓶", 12m, 3m, "0B0");
+                NPOI.XSSF.UserModel.XSSFWorkbook wb;
+                using (System.IO.FileStream fs = System.IO.File.OpenRead(sheet)) wb = new NPOI.XSSF.UserModel.XSSFWorkbook(fs);
+                wb.GetSheetAt(0).GetRow(1).GetCell(0).SetCellValue("");   // 选择
+                using (System.IO.FileStream fs = System.IO.File.Create(sheet)) wb.Write(fs);
+                F.Call(pre, "btnExcelImport_Click", null, EventArgs.Empty);
+                Assert.True(F.PumpUntil(() => HasCode(Grid(pre, "dgvMaiDanBuy"), "600001"), 3000), "import did not fill the grid; dialogs: " + NoDialogs(f));
+                F.Call(pre, "btnMaiDanHuiXieBuy_Click", null, EventArgs.Empty);
+                Assert.True(F.PumpUntil(() => f.Dialogs.Any(d => d.Contains("请先勾选待确认下单的记录")), 3000), "dialogs: " + NoDialogs(f));
+                System.IO.File.Delete(sheet);
+            }
+        }
     }
 }
