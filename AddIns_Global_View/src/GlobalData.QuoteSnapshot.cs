@@ -208,15 +208,20 @@ namespace AddIns_Global_View
             {
                 session.AsyncSend(requestMessage);
                 // Only the "stockInfo" and "TIMEINFO" flags are stored for timed resend, with view
-                // value 1; other flags are sent once and the message is not tracked here.
+                // value 1; other flags are sent once and the message is released here.
                 if (flag.Equals("stockInfo") || flag.Equals("TIMEINFO"))
                 {
                     setAsynSendDic(flag, 1, requestMessage);
+                }
+                else
+                {
+                    requestMessage.Dispose();
                 }
 
             }
             catch (H5SessionException e1)
             {
+                requestMessage.Dispose();
                 H5sdkLog.h5log.WriteLogFile(string.Format("异步发送单只行情快照失败!,({0})", e1.ToShortString()) + "行情请求接口为" + RequestNo.H5SDK_MSG_SNAPSHOT);
             }
             finally

@@ -58,13 +58,18 @@ namespace AddIns_Global_View
                 //异步发送，报错信息输出到日志文件
                 session.AsyncSend(msg);
                 // Only requests with the "quoteStockInfo" flag are recorded in the send dictionary
-                // together with the message. Other flags are fired and not tracked.
+                // together with the message. Other flags are fired and their message is released.
                 if (flag.Equals("quoteStockInfo"))
                 {
                     setAsynSendDic(flag, 1, msg);
                 }
+                else
+                {
+                    msg.Dispose();
+                }
             }catch(H5SessionException ex)
             {
+                msg.Dispose();
                 H5sdkLog.h5log.WriteLogFile(string.Format("异步发送分笔失败!,({0})", ex.ToShortString()) + "行情分笔请求接口为" +
                                                 RequestNo.H5SDK_MSG_TICK_DIRECTION);
 
