@@ -592,7 +592,7 @@ namespace AddIns_Global_View
             if (null == candleGrp)
                 return;
             int cgNum = candleGrp.RecordCount;
-            //1 1分钟；3 5分钟；4 15分钟；5 30分钟；6 小时；0 日线；7 周线；8 月线；9 年线；
+            //1 1分钟；2 5分钟；3 15分钟；4 30分钟；5 60分钟；6 日线；7 周线；8 月线；9 年线；(RequestNo.H5SDK_ENUM_PEROID_*)
 
             int KlineTime = Convert.ToInt32(response.GetItem(RequestNo.H5SDK_TAG_CANDLE_PEROID).GetInt32(0));
 
@@ -612,8 +612,8 @@ namespace AddIns_Global_View
                 candleRecord = candleGrp.GetRecord(i);
                 kline = new Kline();
                 dateKLine = candleRecord.GetItem(RequestNo.H5SDK_TAG_DATE).GetInt64(0);
-                // Periods 0 to 5 (day and minute bars) take this branch. Per the period list
-                // above, day bars are built with a time suffix here as well.
+                // Periods 1 to 5 (1 to 60 minute bars, RequestNo.H5SDK_ENUM_PEROID_1MIN to _60MIN)
+                // take this branch; day (6) and longer bars keep the date alone.
                 if (KlineTime <= 5)
                 {
                     if (i == 0)
