@@ -260,14 +260,15 @@ namespace Trade.Orders.Tests
             }
         }
 
-        /// <summary>An Excel sheet in the pre-buy/pre-sell import layout (headers as UCPreBuy names them).</summary>
-        static string PreOrderSheet(string code, string name, decimal price, decimal amount, string prop)
+        /// <summary>An Excel sheet in the pre-buy/pre-sell import layout (headers as UCPreBuy names them); cell, if given, gets text instead.</summary>
+        static string PreOrderSheet(string code, string name, decimal price, decimal amount, string prop, int cell = -1, string text = null)
         {
             string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "preorder_" + Guid.NewGuid().ToString("N") + ".xlsx");
             NPOI.XSSF.UserModel.XSSFWorkbook wb = new NPOI.XSSF.UserModel.XSSFWorkbook();
             NPOI.SS.UserModel.ISheet sheet = wb.CreateSheet("Sheet1");
             string[] head = { "选择", "订单号", "订单日期", "订单时间", GlobalData.productName + "代码", GlobalData.productName + "名称", "下单价格", "下单数量", "交易属性" };
             string[] row = { "True", "", DateTime.Now.ToString("yyyyMMdd"), "", code, name, price.ToString(), amount.ToString(), prop };
+            if (cell >= 0) row[cell] = text;
             NPOI.SS.UserModel.IRow h = sheet.CreateRow(0), r = sheet.CreateRow(1);
             for (int i = 0; i < head.Length; i++)
             {
@@ -382,11 +383,7 @@ namespace Trade.Orders.Tests
                 F.Call(f.View, "btnLeftMaiDanSell_LinkClicked", null, null);
                 F.Pump(500);
                 object pre = F.Get(f.UcTrade, "UcPreSell1");
-                string sheet = f.FileToOpen = PreOrderSheet("600001", "青花瓷瓶", 33m, 4m, "0S0");
-                NPOI.XSSF.UserModel.XSSFWorkbook wb;
-                using (System.IO.FileStream fs = System.IO.File.OpenRead(sheet)) wb = new NPOI.XSSF.UserModel.XSSFWorkbook(fs);
-                wb.GetSheetAt(0).GetRow(1).GetCell(6).SetCellValue("¥33");   // 下单价格
-                using (System.IO.FileStream fs = System.IO.File.Create(sheet)) wb.Write(fs);
+                string sheet = f.FileToOpen = PreOrderSheet("600001", "青花瓷瓶", 33m, 4m, "0S0", 6, "¥33");   // 下单价格
                 F.Call(pre, "btnExcelImport_Click", null, EventArgs.Empty);
                 Assert.True(F.PumpUntil(() => HasCode(Grid(pre, "dgvMaiDanSell"), "600001"), 3000), "import did not fill the grid; dialogs: " + NoDialogs(f));
                 F.Call(pre, "btnSellAllCheck_Click", null, EventArgs.Empty);
@@ -457,11 +454,7 @@ namespace Trade.Orders.Tests
                 F.Call(f.View, "btnLeftMaiDanBuy_LinkClicked", null, null);
                 F.Pump(500);
                 object pre = F.Get(f.UcTrade, "UcPreBuy1");
-                string sheet = f.FileToOpen = PreOrderSheet("600001", "青花瓷瓶", 12m, 3m, "0B0");
-                NPOI.XSSF.UserModel.XSSFWorkbook wb;
-                using (System.IO.FileStream fs = System.IO.File.OpenRead(sheet)) wb = new NPOI.XSSF.UserModel.XSSFWorkbook(fs);
-                wb.GetSheetAt(0).GetRow(1).GetCell(0).SetCellValue("");   // 选择
-                using (System.IO.FileStream fs = System.IO.File.Create(sheet)) wb.Write(fs);
+                string sheet = f.FileToOpen = PreOrderSheet("600001", "青花瓷瓶", 12m, 3m, "0B0", 0, "");   // 选择
                 F.Call(pre, "btnExcelImport_Click", null, EventArgs.Empty);
                 Assert.True(F.PumpUntil(() => HasCode(Grid(pre, "dgvMaiDanBuy"), "600001"), 3000), "import did not fill the grid; dialogs: " + NoDialogs(f));
                 F.Call(pre, "btnMaiDanHuiXieBuy_Click", null, EventArgs.Empty);
